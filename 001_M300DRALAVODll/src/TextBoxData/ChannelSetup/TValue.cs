@@ -1,0 +1,48 @@
+using System;
+using System.Windows.Forms;
+
+using M300DRALAVODll.DataControl;
+using M300DRALAVODll.UpdateBuffer;
+using M300DRALAVODll.MachineStateManage;
+using M300DRALAVODll.RecvBuffer;
+using M300DRALAVODll.UserControls;
+using M300DRALAVODll;
+
+namespace M300DRALAVODll.TextBoxData.ChannelSetup
+{
+    public struct TValue
+    {
+        /// <summary>
+        /// The box is enabled only for an analog sensor; offset 0 checks slave 1 and any other
+        /// offset checks slave 2.
+        /// </summary>
+        public static void SetUI_TextBox(CfgData data)
+        {
+            TextBox ctrl = (TextBox)data.ui.ctrl;
+            ctrl.Visible = data.Visible;
+            ctrl.Enabled = (CUpdateBuffer.GetCurrentSensorType((SLAVEBOARD)((data.eeprom.offset.value == 0) ? 1 : 2)).Key == E_CHANNEL_ATTR.CHANATTR_ANALOG);
+            // A disabled box is not loaded and keeps its previous text.
+            if (!ctrl.Enabled) return;
+            try
+            {
+                Opts.SetUI_TextBox(data);
+            }
+            catch (Exception)
+            {
+            }
+        }
+        public static void SaveUI_TextBox(CfgData data)
+        {
+            TextBox ctrl = (TextBox)data.ui.ctrl;
+            // This checks data.Enable, not the control's Enabled state set on load.
+            if (!data.Enable) return;
+            try
+            {
+                Opts.SaveUI_TextBox(data);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

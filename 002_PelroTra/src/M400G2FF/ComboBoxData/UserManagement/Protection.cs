@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using PelroTra.M400;
+using System.Collections;
+
+namespace PelroTra.M400G2FF.ComboBoxData.UserManagement
+{
+    /////<summary>
+    ///// 保存用户保护信息
+    ///// </summary>
+    public struct Protection
+    {
+        /// <summary>
+        /// Display texts for the protection combo box. Each entry is matched by position with
+        /// Index2Value, so both lists must stay in the same order and length.
+        /// </summary>
+        public static readonly object[] items = new object[]
+	    {
+	    	"Off",
+            "Active",
+            "Password"
+	    };
+        public static readonly System.Collections.ArrayList Index2Value = new System.Collections.ArrayList()
+        {
+            (int)E_UserProtectionIndex.UPI_OFF,
+            (int)E_UserProtectionIndex.UPI_ACTIVE,
+            (int)E_UserProtectionIndex.UPI_PASSWORD
+        };
+    }
+}

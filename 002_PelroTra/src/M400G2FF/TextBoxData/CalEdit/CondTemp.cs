@@ -1,0 +1,70 @@
+namespace PelroTra.M400G2FF.TextBoxData.CalEdit
+{
+    using System.Collections.Generic;
+    public struct CondTemp
+    {
+        /// <summary>
+        /// Enabled for two- or four-electrode conductivity on an analog channel that exists.
+        /// </summary>
+        public static void SetUI_TextBox(CfgData data)
+        {
+            try
+            {
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
+                tb.Visible = data.Visible;
+              
+                M400G2FF.SLAVEBOARD BoardIdx = M400G2FF.SLAVEBOARD.SLAVE_SUM;
+                // The board comes from the offset value: 0 means slave 1 and any other value slave
+                // 2.
+                if (0 == data.eeprom.offset.value)//slave1
+                {
+                    BoardIdx = M400G2FF.SLAVEBOARD.SLAVE1;
+                }
+                else
+                {
+                    BoardIdx = M400G2FF.SLAVEBOARD.SLAVE2;
+                }
+               
+                if (BoardIdx == M400G2FF.SLAVEBOARD.SLAVE2 && !TabForm1.HasChannel2())
+                {
+                    data.Enable = false;
+                    return;
+                }
+
+                KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> ret= //.key:analog or ism channel, .value:sensor type
+                    M400G2FF.CUpdateBuffer.GetCurrentSensorType(BoardIdx);
+                if (ret.Key != E_CHANNEL_ATTR.CHANNEL_ATTR_ANALOG ||
+                    (ret.Value != E_SENSOR_TYPE.SENSOR_TYPE_COND4_1W &&
+                     ret.Value != E_SENSOR_TYPE.SENSOR_TYPE_COND2_1W))
+                {
+                    data.Enable = false;
+                    return;
+                }
+                data.Enable = true;
+                Opts.SetUI_TextBox(data);          
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Disabled fields are skipped; errors from the generic save are ignored.
+        /// </summary>
+        public static void SaveUI_TextBox(CfgData data)
+        {
+            System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
+            if (!data.Enable)
+            {
+                return;
+            }
+            try
+            {
+                Opts.SaveUI_TextBox(data);
+            }
+            catch
+            {
+            }
+        }
+    }
+}

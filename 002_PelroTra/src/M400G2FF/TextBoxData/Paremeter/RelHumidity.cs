@@ -1,0 +1,74 @@
+namespace PelroTra.M400G2FF.TextBoxData.Paremeter
+{
+    using System;
+    public struct RelHumidity
+    {
+        /// <summary>
+        /// Shows the stored humidity fraction as a percent, e.g. 0.45 shows as 45, only for an
+        /// optical oxygen sensor on an existing channel.
+        /// </summary>
+        public static void SetUI_TextBox(CfgData data)
+        {
+           
+            try
+            {
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
+                tb.Visible = data.Visible;
+                M400G2FF.SLAVEBOARD BoardIdx = M400G2FF.SLAVEBOARD.SLAVE_SUM;
+                BoardIdx = ((NVMemOffset_ISMParemeter)data.eeprom.offset).slave;
+                if (M400G2FF.SLAVEBOARD.SLAVE2 == BoardIdx && !TabForm1.HasChannel2())
+                {
+                    data.Enable = false;
+                    return;
+                }
+
+                System.Collections.Generic.KeyValuePair<M400G2FF.E_CHANNEL_ATTR, M400G2FF.E_SENSOR_TYPE> ret = //.key:analog or ism channel, .value:sensor type
+                   M400G2FF.CUpdateBuffer.GetCurrentSensorType(BoardIdx);
+                if (!TabForm1.O2OPTSensors.Contains(ret.Value))
+                {
+                    data.Enable = false;
+                    return;
+                }
+                data.Enable = true;
+
+                float humrity = Opts.ConvertT<float>(M400G2FF.CUpdateBuffer.GetNvmemValue(data.eeprom));
+                humrity *= 100;
+                string text = humrity.ToString(Helper.DigitMask);
+                tb.Text = (text.Length == 0) ? "0" : text;
+
+                // The value is shown but the field is left disabled, so the save path returns at
+                // once.
+                data.Enable = false;
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// The parsed value is divided by 100 but never written to the device.
+        /// </summary>
+        public static void SaveUI_TextBox(CfgData data)
+        {
+            System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
+            if (!data.Enable)
+            {
+                return;
+            }
+            string str = tb.Text.Trim();
+            try
+            {
+                float temperature = float.Parse(str);
+                temperature /= 100;
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+       
+    }
+
+}

@@ -1,0 +1,13 @@
+using System.Collections;
+
+namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
+{
+    public struct CO2HIStabilty
+    {
+        /// <summary>
+        /// Stored value 0 is Manual, 1 is Auto.
+        /// </summary>
+        public static readonly object[] items = { "Manual", "Auto" };
+        public static readonly ArrayList Index2Value = new ArrayList() { 0, 1 };
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections;
+
+namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
+{
+    /// <summary>
+    /// O2OPT proc cal mode
+    /// </summary>
+    public struct O2OPTProcCalMode
+    {
+        /// <summary>
+        /// items
+        /// </summary>
+        public static readonly object[] items = { "Calibration", "Scaling" };
+
+        /// <summary>
+        /// Dictionary from ui index to value
+        /// </summary>
+        public static readonly ArrayList Index2Value = new ArrayList() 
+            { 0, 1 };
+    }
+}
