@@ -77,13 +77,6 @@ namespace Transmitter_Configuration_Tool
             CMD_LOGCH6 = 20,      //  start log transfer from ch6, accord with local ch6 setting
 
         };
-        public enum                     UpdateStatus
-        {
-            STAT_IDLE       = 0,
-            STAT_READ       = 1,
-            STAT_WRITE      = 2,
-            STAT_STATCOUNT
-        };
         enum                            SendCMDRet
         {
             retWAIT             = 0,
@@ -273,12 +266,14 @@ namespace Transmitter_Configuration_Tool
                                     ShowMessage(CUpdateBasic.STRTINGLIST.Error11);
                                     break;
                                 case CMD_RESULT.RESULT_RETRY:
-                                    // A retry reply sends the same command again, because the
-                                    // state stays STAT_READ... the next pass reads again rather
-                                    // than rewrites. After MAX_RETRY (3) consecutive retries the
-                                    // transfer is abandoned. m_ErrCount resets on every OK.
+                                    // A retry reply sends the same command again. After
+                                    // MAX_RETRY (3) consecutive retries the transfer is abandoned.
+                                    // m_ErrCount resets on every OK.
                                     if(m_ErrCount < MAX_RETRY)
+                                    {
                                         m_ErrCount++;
+                                        m_UpdateStatus = UpdateStatus.STAT_WRITE;
+                                    }
                                     else
                                     {
                                         Clear();
