@@ -22,7 +22,7 @@ namespace PelroTra.LANVETIA {
         /// </summary>
         public Dictionary<E_NVMEM_S_FS_ID, S_NVMEM_DATA_RES> NVMem_Slave_FS_Table = new Dictionary<E_NVMEM_S_FS_ID, S_NVMEM_DATA_RES>();
 
-        private S_NVMEM_DATA_RES[] _NVMem_Main_FS_Table = {
+        internal S_NVMEM_DATA_RES[] _NVMem_Main_FS_Table = {
             //.ID_FS_CAL_DATA                　　 8  2号地址空间
             new S_NVMEM_DATA_RES(E_NVMEM_M_FS_ID.ID_FS_CAL_FLAG, DATATYPE.INT8U, EEPROM_PAGE_NUM.NVMEM_PAGENUM_0, EEPROM_MAINFIELD.ADDR_CAL_DATA_DEFAULT_FLAG, 2, CHECKRANGE_NOT_NEED, 0, 0),
             new S_NVMEM_DATA_RES(E_NVMEM_M_FS_ID.ID_FS_CONF_FLAG, DATATYPE.INT8U, EEPROM_PAGE_NUM.NVMEM_PAGENUM_0, EEPROM_MAINFIELD.ADDR_CONF_DATA_DEFAULT_FLAG, 2, CHECKRANGE_NOT_NEED, 0, 0),
@@ -1030,7 +1030,7 @@ namespace PelroTra.LANVETIA {
         };
 
         // First entry of each main-board page
-        private E_NVMEM_M_FS_ID[] _FSNumMain = {
+        internal E_NVMEM_M_FS_ID[] _FSNumMain = {
             E_NVMEM_M_FS_ID.ID_FS_CAL_FLAG,
             E_NVMEM_M_FS_ID.ID_FS_AIN_CAL_DATA_SLOPE_FACTORY,
             E_NVMEM_M_FS_ID.ID_FS_AOUT_CH1_CAL_DATA_SLOPE_FACTORY,
