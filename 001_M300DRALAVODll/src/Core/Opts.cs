@@ -47,8 +47,8 @@ public class Opts
     }
 
     /// <summary>
-    /// Writes the text as the field's data type. Nothing is written while the entry is disabled,
-    /// for text that does not parse, or for a value outside a range the table asks to check.
+    /// Writes the text as the field's data type. Nothing is written while the entry is disabled
+    /// or for text that is no number of that type.
     /// </summary>
     public static void SaveUI_TextBox(CfgData data)
     {
@@ -63,7 +63,6 @@ public class Opts
         }
         double value;
         if (!double.TryParse(text, out value)) return;
-        if (res.Checkrangeflag == M300DRALAVODll.Model.CHECKRANGE_NEED && (value < res.Minval || value > res.Maxval)) return;
         try
         {
             CUpdateBuffer.SetNvmemValue(data.eeprom, value);
