@@ -735,6 +735,7 @@ public enum BOARDTYPE
     BOARDTYPE_SLAVE
 }
 
+/// <summary>Transmitter variant; each model version names its own (the ISM names alias the plain ones).</summary>
 public enum MODELTYPE
 {
     MODEL1_TYPE1,
@@ -743,9 +744,9 @@ public enum MODELTYPE
     MODEL2_TYPE1,
     MODEL2_TYPE2,
     MODEL2_TYPE3,
-    MODEL1_TYPE1_ISM,
-    MODEL1_TYPE2_ISM,
-    FF_MODEL1_TYPE1
+    FF_MODEL1_TYPE1,
+    MODEL1_TYPE1_ISM = MODEL1_TYPE1,
+    MODEL1_TYPE2_ISM = MODEL1_TYPE2
 }
 
 /// <summary>Measurement slot of a channel: M_01..M_04 analog, M_05..M_08 ISM.</summary>

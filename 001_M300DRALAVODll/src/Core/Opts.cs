@@ -47,22 +47,21 @@ public class Opts
     }
 
     /// <summary>
-    /// Writes the text as the field's data type. Nothing is written while the entry is disabled
-    /// or for text that is no number of that type.
+    /// Writes the text as the field's data type. Nothing is written while the entry is disabled,
+    /// nor a number that does not parse or does not fit the type.
     /// </summary>
     public static void SaveUI_TextBox(CfgData data)
     {
         if (!data.Enable || data.eeprom == null || data.eeprom.res == null) return;
 
         S_NVMEM_DATA_RES res = data.eeprom.res;
-        string text = data.ui.ctrl.Text.Trim();
         if (res.DataType == DATATYPE.INT8U && res.Length > 1)
         {
-            CUpdateBuffer.SetNvmemValue(data.eeprom, text);
+            CUpdateBuffer.SetNvmemValue(data.eeprom, data.ui.ctrl.Text);
             return;
         }
         double value;
-        if (!double.TryParse(text, out value)) return;
+        if (!double.TryParse(data.ui.ctrl.Text.Trim(), out value)) return;
         try
         {
             CUpdateBuffer.SetNvmemValue(data.eeprom, value);
