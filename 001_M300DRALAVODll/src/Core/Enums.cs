@@ -538,7 +538,7 @@ public enum E_NVMEM_S_FS_ID
     ID_FS_VPOL_CAL_POINT2_ACTUAL
 }
 
-// Sensor-type codes are stored in the image; the repository does not give them, so they take plain values in declaration order.
+// Stored sensor-type codes; no source gives them, so they take plain values in declaration order.
 public enum E_SENSOR_TYPE
 {
     SENSOR_TYPE_UNKNOWN,
@@ -569,7 +569,7 @@ public enum E_SENSOR_TYPE
     TYPE_NONE = SENSOR_TYPE_UNKNOWN
 }
 
-// Unit codes are stored in the image; the repository does not give them, so they take plain values in declaration order.
+// Stored unit codes; no source gives them, so they take plain values in declaration order.
 public enum E_MEASUNITINDEX
 {
     UNIT_NONE,
@@ -697,7 +697,7 @@ public enum E_MEASUNITINDEX
     UNIT_mmHgO2
 }
 
-/// <summary>Channel attribute byte: the radio values analog = 0, ISM = 1.</summary>
+/// <summary>Channel attribute byte: the radio values analog = 0, ISM = 1; any other byte means no channel.</summary>
 public enum E_CHANNEL_ATTR
 {
     CHANATTR_ANALOG = 0,
