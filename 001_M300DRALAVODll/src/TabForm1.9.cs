@@ -10,36 +10,9 @@ namespace M300DRALAVODll
 	public partial class TabForm1 : Form
 	{
 		#region variables
-		// ComboBox Check
-		public ComboBox pid1RPLR1 = new ComboBox();
-		public ComboBox pid1RPLR2 = new ComboBox();
-		public ComboBox pid1RPFR1 = new ComboBox();
-		public ComboBox pid1RPFR2 = new ComboBox();
-		public ComboBox pid1Aout2 = new ComboBox();
-		public ComboBox pid1Aout1 = new ComboBox();
-		
-		public Label pid1CornerLowMeas = new Label();
-		public Label pid1CornerHighMeas = new Label();
 		public GroupBox pid1RelayPLGroup = new GroupBox();
 		public GroupBox pid1RelayPFGroup = new GroupBox();
 		public GroupBox pid1AnalogOutputGroup = new GroupBox();
-		public TextBox pid1CornerLimitLow = new TextBox();
-		public TextBox pid1CornerLimitHighInPercent = new TextBox();
-		public TextBox pid1CornerLimitLowInPercent = new TextBox();
-		public TextBox pid1CornerLimitHigh = new TextBox();
-		public TextBox pid1PropLow = new TextBox();
-		public Label pid1PropLowMeas = new Label();
-		public TextBox pid1PropHigh = new TextBox();
-		public Label pid1PropHighMeas = new Label();
-		public TextBox pid1DeadBand = new TextBox();
-		public Label pid1DeadbandMeas = new Label();
-		public Label pid1SPMeas = new Label();
-		public TextBox pid1SP = new TextBox();
-		public ComboBox RS485Mode = new ComboBox();
-		public ComboBox pid1Meas = new ComboBox();
-		public ComboBox pid1Ch = new ComboBox();
-		public ComboBox pid1Mode = new ComboBox();
-		public ComboBox pid1AoutSide = new ComboBox();
 
 		// control modes
 		public int pid1A1Used = 0;
