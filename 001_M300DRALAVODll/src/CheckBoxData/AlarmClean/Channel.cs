@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using PelroTra.M400;
 
-namespace PelroTra.M400G2FF.CheckBoxData.AlarmClean
+namespace M300DRALAVODll.CheckBoxData.AlarmClean
 {
     public struct Channel
     {

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using PelroTra.M400;
 
-namespace PelroTra.M400G2FF.CheckBoxData.SensorAlarm
+namespace M300DRALAVODll.CheckBoxData.SensorAlarm
 {
     /////<summary>
     ///// 保存传感器警告信息
@@ -24,29 +23,6 @@ namespace PelroTra.M400G2FF.CheckBoxData.SensorAlarm
             try
             {
                 CheckBox checkbox = (CheckBox) data.ui.ctrl;
-                // These CO2 and membrane events are hidden for the EMM_G2_PUR model. The method
-                // returns early, so their stored bits are not loaded into the control.
-                if (checkbox.Text == "CO2 not reliable" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-                {
-                    checkbox.Visible = false;
-                    return;
-                }
-                else if (checkbox.Text == "Temp. out of range" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-                {
-                    checkbox.Visible = false;
-                    return;
-                }
-                else if (checkbox.Text == "Change membrane" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-                {
-                    checkbox.Visible = false;
-                    return;
-                }
-                else if (checkbox.Text == "CO2 out of range" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-                {
-                    checkbox.Visible = false;
-                    return;
-                }
-                
                 checkbox.Visible = data.Visible;
                 uint nvramValCtrlByte = Opts.ConvertT<uint>(CUpdateBuffer.GetNvmemValue(data.eeprom));
                 checkbox.Checked = (Opts.ConvertT<uint>(data.ui.reserve) & nvramValCtrlByte) == 0 ? false : true;
@@ -55,6 +31,16 @@ namespace PelroTra.M400G2FF.CheckBoxData.SensorAlarm
             {
             }
 
+        }
+
+        /// <summary>
+        /// Loads like SetUI_CheckBox, then greys the box out, so its stored bit is shown and
+        /// saved back unchanged.
+        /// </summary>
+        public static void SetUI_CheckDisableBox(CfgData data)
+        {
+            SetUI_CheckBox(data);
+            data.ui.ctrl.Enabled = false;
         }
 
         public static void SaveUI_CheckBox(CfgData data)

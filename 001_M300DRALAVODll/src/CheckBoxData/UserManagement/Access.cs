@@ -1,9 +1,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using PelroTra.M400;
 
-namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
+namespace M300DRALAVODll.CheckBoxData.UserManagement
 {
     /////<summary>
     ///// 保存用户显示词条
@@ -26,11 +25,6 @@ namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
             {
                 CheckBox checkbox = (CheckBox)data.ui.ctrl;
                 checkbox.Visible = data.Visible;
-                if (checkbox.Text == "Calibrate Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-                {
-                    checkbox.Visible = false;
-                    return;
-                }
                 byte[] nvramVal = new byte[4];
                 int eepromOffset = data.eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(data.eeprom.boardIdx) + data.eeprom.res.StartAddr + data.eeprom.offset.value;
                 nvramVal[0] = m_UpdateBuffer.EEPROMBuf[(int)data.eeprom.boardIdx][eepromOffset];
@@ -48,6 +42,16 @@ namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
             catch (Exception ex)
             {
             }
+        }
+
+        /// <summary>
+        /// Loads like SetUI_CheckBox, then greys the box out, so its right is shown and saved back
+        /// unchanged.
+        /// </summary>
+        public static void SetUI_CheckDisableBox(CfgData data)
+        {
+            SetUI_CheckBox(data);
+            data.ui.ctrl.Enabled = false;
         }
 
         public static void SaveUI_CheckBox(CfgData data)

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PelroTra.M400;
 
-namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
+namespace M300DRALAVODll.CheckBoxData.UserManagement
 {
     /////<summary>
     ///// 保存用户收藏信息
@@ -42,21 +41,6 @@ namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
         public static void SetUI_CheckBox(CfgData data)
         {
             CheckBox checkbox = (CheckBox) data.ui.ctrl;
-            if (checkbox.Text == "Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-            {
-                checkbox.Visible = false;
-                return;
-            }
-            else if (checkbox.Text == "HART" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-            {
-                checkbox.Visible = false;
-                return;
-            }
-            else if (checkbox.Text == "Calibrate Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
-            {
-                checkbox.Visible = false;
-                return;
-            }
             var nvm = data.eeprom;
             // Absolute byte offset into the board buffer, worked out as page * pageSize +
             // StartAddr + offset. For example, page 2 with a page size of 256, StartAddr 16 and
@@ -82,6 +66,16 @@ namespace PelroTra.M400G2FF.CheckBoxData.UserManagement
             }
 
             checkbox.Checked = isActive;
+        }
+
+        /// <summary>
+        /// Loads like SetUI_CheckBox, then greys the box out. The slot it cleared is refilled on
+        /// save, so the favourite is kept unchanged.
+        /// </summary>
+        public static void SetUI_CheckDisableBox(CfgData data)
+        {
+            SetUI_CheckBox(data);
+            data.ui.ctrl.Enabled = false;
         }
 
         public static void SaveUI_CheckBox(CfgData data)

@@ -1,19 +1,17 @@
-using PelroTra.M400G2FF;
-using PelroTra.NVMem;
-using PelroTra.Res;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-namespace PelroTra.M400G2FF.ComboBoxData.AnalogOutput
+namespace M300DRALAVODll.ComboBoxData.AnalogOutput
 {
     public struct Channel
     {
         public static readonly object[] items = new object[] { "None", "CH1" };
+        public static readonly object[] items_2chan = new object[] { "None", "CH1", "CH2" };
 
         /// <summary>
-        /// Stored values 0 to 3 show CH1 (index 1) and 255 shows None. Values 4 to 7 map to index
-        /// 2, but items has only two entries. Any other value throws KeyNotFoundException, which
-        /// the catch ignores.
+        /// Stored values 0 to 3 show CH1 (index 1), 4 to 7 show CH2 (index 2, listed only on a
+        /// two-channel device) and 255 shows None. Any other value throws KeyNotFoundException,
+        /// which the catch ignores.
         /// </summary>
         public static readonly Dictionary<int, int> Value2Index = new Dictionary<int, int> {
                 { 0, 1},{ 1, 1},{ 2, 1},{ 3, 1},
@@ -28,7 +26,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.AnalogOutput
             com.Visible = data.Visible;
             com.Enabled = data.Enable;
 
-            TabForm1.ComboBoxAddRange(com, items);
+            TabForm1.ComboBoxAddRange(com, TabForm1.HasChannel2() ? items_2chan : items);
 
                 int value = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
 

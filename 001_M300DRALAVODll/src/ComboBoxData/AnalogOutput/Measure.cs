@@ -1,12 +1,9 @@
-using PelroTra.M400G2FF;
-using PelroTra.NVMem;
-using PelroTra.Res;
 using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace PelroTra.M400G2FF.ComboBoxData.AnalogOutput
+namespace M300DRALAVODll.ComboBoxData.AnalogOutput
 {
     public struct Measure
     {
@@ -62,27 +59,27 @@ namespace PelroTra.M400G2FF.ComboBoxData.AnalogOutput
                         com.SelectedIndex = 1;
                         // The matching unit field is refreshed so it follows the fixed
                         // measurement.
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout1_unit].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout1_unit", true)[0]].SetUI();
                     }
                     else if (com.Name == "a2Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M2hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout2_unit].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout2_unit", true)[0]].SetUI();
 
                     }
                     else if (com.Name == "a3Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M3hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout3_unit].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout3_unit", true)[0]].SetUI();
 
                     }
                     else if (com.Name == "a4Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M4hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout4_unit].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout4_unit", true)[0]].SetUI();
                     }
 
 

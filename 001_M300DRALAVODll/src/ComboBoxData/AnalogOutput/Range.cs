@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using PelroTra.M400G2FF;
-using PelroTra.NVMem;
-using PelroTra.Res;
-namespace PelroTra.M400G2FF.ComboBoxData.AnalogOutput
+namespace M300DRALAVODll.ComboBoxData.AnalogOutput
 {
     public struct Range
     {

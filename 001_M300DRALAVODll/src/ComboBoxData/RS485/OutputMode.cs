@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using PelroTra.M400;
 using System.Collections;
 
-namespace PelroTra.M400G2FF.ComboBoxData.RS485
+namespace M300DRALAVODll.ComboBoxData.RS485
 {
     /////<summary>
     ///// 保存RS 485输出模式

@@ -1,8 +1,7 @@
 using System.Windows.Forms;
-using PelroTra.M400;
 using System.Collections;
 
-namespace PelroTra.M400G2FF.ComboBoxData.UserManagement
+namespace M300DRALAVODll.ComboBoxData.UserManagement
 {
     /////<summary>
     ///// 保存用户保护信息
@@ -19,7 +18,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.UserManagement
             "Active",
             "Password"
 	    };
-        public static readonly System.Collections.ArrayList Index2Value = new System.Collections.ArrayList()
+        public static readonly ArrayList Index2Value = new ArrayList()
         {
             (int)E_UserProtectionIndex.UPI_OFF,
             (int)E_UserProtectionIndex.UPI_ACTIVE,

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using PelroTra.M400;
 
-namespace PelroTra.M400G2FF.TextBoxData.AlarmClean
+namespace M300DRALAVODll.TextBoxData.AlarmClean
 {
     /// <summary>
     /// Moves the relay delay for the relay chosen in the alarm relay combo box between the device
