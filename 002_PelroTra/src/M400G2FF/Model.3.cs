@@ -3,7 +3,7 @@ namespace PelroTra.M400G2FF
     /// <summary>
     /// Holds only the EEPROM layout enum and carries no state.
     /// </summary>
-    public class Model
+    public partial class Model
     {
 
         /// <summary>

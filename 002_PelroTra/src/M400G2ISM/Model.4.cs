@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace PelroTra.M400G2ISM
 {
-    public class Model
+    public partial class Model
     {
         #region EEPROM
         /// <summary>

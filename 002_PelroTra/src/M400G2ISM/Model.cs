@@ -191,7 +191,6 @@ namespace PelroTra.M400G2ISM
         private const int MAX_MESSAGE_EACH_PAGE = 23;
 
         private const int _EEPROM_ADDR = 0;
-        private static Model m_Instance;
 
         /// <summary>
         /// Creates the shared instance on the first call, and every later call returns that same

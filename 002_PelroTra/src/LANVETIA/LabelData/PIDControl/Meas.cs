@@ -40,7 +40,7 @@ namespace PelroTra.LANVETIA.LabelData.PIDControl
 				return;
 			}
 
-			E_MEASUNITINDEX idx = LANVETIA.CUpdateBuffer.GetCurrentMeas(b, m);
+			E_MEASUNITINDEX idx = CUpdateBuffer.GetCurrentMeas(b, m);
 						
 			// Throws if the unit index has no entry in the unit dictionary.
 			data.ui.ctrl.Text = ComboBoxData.ChannelSetup.Unit.g_UnitDict[idx];

@@ -1,6 +1,4 @@
 using PelroTra.M400G2FF;
-using PelroTra.NVMem;
-using PelroTra.Res;
 using System.Collections;
 using System.Windows.Forms;
 namespace PelroTra.M400G2FF.ComboBoxData.Paremeter

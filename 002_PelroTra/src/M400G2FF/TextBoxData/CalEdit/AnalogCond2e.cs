@@ -12,17 +12,17 @@ namespace PelroTra.M400G2FF.TextBoxData.CalEdit
             {
                 System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
                 tb.Visible = data.Visible;
-                M400G2FF.SLAVEBOARD BoardIdx = M400G2FF.SLAVEBOARD.SLAVE_SUM;
+                SLAVEBOARD BoardIdx = SLAVEBOARD.SLAVE_SUM;
                 BoardIdx = ((NVMemOffset_CalEdit)data.eeprom.offset).slave;
                 
-                if (BoardIdx == M400G2FF.SLAVEBOARD.SLAVE2 && !TabForm1.HasChannel2())
+                if (BoardIdx == SLAVEBOARD.SLAVE2 && !TabForm1.HasChannel2())
                 {
                     data.Enable = false;
                     return;
                 }
 
                 KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> ret = //.key:analog or ism channel, .value:sensor type
-                    M400G2FF.CUpdateBuffer.GetCurrentSensorType(BoardIdx);
+                    CUpdateBuffer.GetCurrentSensorType(BoardIdx);
                 if (ret.Value != E_SENSOR_TYPE.SENSOR_TYPE_COND2_1W ||
                     ret.Key != E_CHANNEL_ATTR.CHANNEL_ATTR_ANALOG)
                 {

@@ -13,26 +13,26 @@ namespace PelroTra.M400G2FF.TextBoxData.CalEdit
                 System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
                 tb.Visible = data.Visible;
               
-                M400G2FF.SLAVEBOARD BoardIdx = M400G2FF.SLAVEBOARD.SLAVE_SUM;
+                SLAVEBOARD BoardIdx = SLAVEBOARD.SLAVE_SUM;
                 // The board comes from the offset value: 0 means slave 1 and any other value slave
                 // 2.
                 if (0 == data.eeprom.offset.value)//slave1
                 {
-                    BoardIdx = M400G2FF.SLAVEBOARD.SLAVE1;
+                    BoardIdx = SLAVEBOARD.SLAVE1;
                 }
                 else
                 {
-                    BoardIdx = M400G2FF.SLAVEBOARD.SLAVE2;
+                    BoardIdx = SLAVEBOARD.SLAVE2;
                 }
                
-                if (BoardIdx == M400G2FF.SLAVEBOARD.SLAVE2 && !TabForm1.HasChannel2())
+                if (BoardIdx == SLAVEBOARD.SLAVE2 && !TabForm1.HasChannel2())
                 {
                     data.Enable = false;
                     return;
                 }
 
                 KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> ret= //.key:analog or ism channel, .value:sensor type
-                    M400G2FF.CUpdateBuffer.GetCurrentSensorType(BoardIdx);
+                    CUpdateBuffer.GetCurrentSensorType(BoardIdx);
                 if (ret.Key != E_CHANNEL_ATTR.CHANNEL_ATTR_ANALOG ||
                     (ret.Value != E_SENSOR_TYPE.SENSOR_TYPE_COND4_1W &&
                      ret.Value != E_SENSOR_TYPE.SENSOR_TYPE_COND2_1W))

@@ -9,7 +9,7 @@ namespace PelroTra.M400G2FF.TextBoxData.ISMSetup
         /// </summary>
         public static void SetUI_TextBox(CfgData data)
         {
-            M400G2FF.E_CHANNEL_ATTR type = CUpdateBuffer.GetCurrentSensorType(SLAVEBOARD.SLAVE1).Key;
+            E_CHANNEL_ATTR type = CUpdateBuffer.GetCurrentSensorType(SLAVEBOARD.SLAVE1).Key;
             if (type == E_CHANNEL_ATTR.CHANNEL_ATTR_ANALOG)
             {
                 data.Enable = false;

@@ -14,7 +14,7 @@ namespace PelroTra.M400G2FF.TextBoxData.ISMSetup
                 data.Enable = false;
                 return;
             }
-            M400G2FF.E_CHANNEL_ATTR type = M400G2FF.CUpdateBuffer.GetCurrentSensorType(SLAVEBOARD.SLAVE2).Key;
+            E_CHANNEL_ATTR type = CUpdateBuffer.GetCurrentSensorType(SLAVEBOARD.SLAVE2).Key;
             if (type == E_CHANNEL_ATTR.CHANNEL_ATTR_ANALOG)
             {
                 data.Enable = false;

@@ -121,9 +121,9 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
                 //pres unit value
                 NVMemOffset_ISMParemeter off = (NVMemOffset_ISMParemeter)data.eeprom.offset;
                 byte idx;
-                PelroTra.M400G2FF.S_NVMEM_DATA_RES res = PelroTra.M400G2FF.Model.GetInstance().NVMem_Main_FS_Table[
-                               PelroTra.M400G2FF.E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
-                CUpdateBuffer.GetNvmemValue(PelroTra.M400G2FF.BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, off.value, out idx);
+                S_NVMEM_DATA_RES res = PelroTra.M400G2FF.Model.GetInstance().NVMem_Main_FS_Table[
+                               E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, off.value, out idx);
 
                 ratio = Ratio[idx];
                 // Text that does not parse lands in the catch, and nothing is stored.

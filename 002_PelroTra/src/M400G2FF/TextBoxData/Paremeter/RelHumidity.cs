@@ -14,16 +14,16 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
             {
                 System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
                 tb.Visible = data.Visible;
-                M400G2FF.SLAVEBOARD BoardIdx = M400G2FF.SLAVEBOARD.SLAVE_SUM;
+                SLAVEBOARD BoardIdx = SLAVEBOARD.SLAVE_SUM;
                 BoardIdx = ((NVMemOffset_ISMParemeter)data.eeprom.offset).slave;
-                if (M400G2FF.SLAVEBOARD.SLAVE2 == BoardIdx && !TabForm1.HasChannel2())
+                if (SLAVEBOARD.SLAVE2 == BoardIdx && !TabForm1.HasChannel2())
                 {
                     data.Enable = false;
                     return;
                 }
 
-                System.Collections.Generic.KeyValuePair<M400G2FF.E_CHANNEL_ATTR, M400G2FF.E_SENSOR_TYPE> ret = //.key:analog or ism channel, .value:sensor type
-                   M400G2FF.CUpdateBuffer.GetCurrentSensorType(BoardIdx);
+                System.Collections.Generic.KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> ret = //.key:analog or ism channel, .value:sensor type
+                   CUpdateBuffer.GetCurrentSensorType(BoardIdx);
                 if (!TabForm1.O2OPTSensors.Contains(ret.Value))
                 {
                     data.Enable = false;
@@ -31,7 +31,7 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
                 }
                 data.Enable = true;
 
-                float humrity = Opts.ConvertT<float>(M400G2FF.CUpdateBuffer.GetNvmemValue(data.eeprom));
+                float humrity = Opts.ConvertT<float>(CUpdateBuffer.GetNvmemValue(data.eeprom));
                 humrity *= 100;
                 string text = humrity.ToString(Helper.DigitMask);
                 tb.Text = (text.Length == 0) ? "0" : text;

@@ -33,13 +33,13 @@ namespace PelroTra.M400G2ISM.ComboBoxData.PIDControl
                 data.Enable = false;
                 return;
             }
-            ComboBoxData.Opts.SetUI_ComboBox(data);
+            Opts.SetUI_ComboBox(data);
         }
 
         //Save
         static public void SaveUI_ComboBox(CfgData data)
         {
-            ComboBoxData.Opts.SaveUI_ComboBox(data);
+            Opts.SaveUI_ComboBox(data);
         }
     }
 
