@@ -5,8 +5,7 @@ using System.Collections;
 
 using HSUI;
 using MethodExtension;
-using SENSOR = HSUI.E_SENSOR_TYPE;
-using SENSORCHGABLE = HSUI.E_SENSOR_TYPE_CHANGEABLE;
+using SENSOR = E_SENSOR_TYPE;
 
 namespace PelroTra.LANVETIA.ComboBoxData.PIDControl
 {
