@@ -748,7 +748,7 @@ namespace M300DRALAVODll
             m_Instance.Invoke(new MethodInvoker(() =>
             {
                 // The clean hold time field appears only from eeprom version V3 onward.
-                if (m_eTransmitterEepromVer < eVersionDef.eVersionDef_V3)
+                if (m_eTransmitterEepromVer < TRANSMITTER_EEPROM_VER.TEV_V003)
                 {
                     this.label61.Visible = false;
                     m_UI_DATA[this.cleanHoldTime].Visible = false;

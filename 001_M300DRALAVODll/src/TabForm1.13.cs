@@ -43,7 +43,7 @@ namespace M300DRALAVODll
                 multiString[i + 7, 0] = cleanCh2.Text.ToString();
                 // Without channel 2 its ch2m* controls are not read, so stale text from an absent
                 // channel never reaches the report.
-                if (this.HasChannel2())
+                if (HasChannel2())
                 {
                     multiString[i + 7, 1] = string.Format("M{0}", i + 1);
                     multiString[i + 7, 2] = Helper.GetEnabledControlText(this, string.Format("ch2m{0}Comp", i + 1));
@@ -133,7 +133,7 @@ namespace M300DRALAVODll
             // One data row without channel 2, two with it. Row 2 still gets its channel name, but
             // its value cells stay null.
             int nChannelCount = 2;
-            if (!this.HasChannel2())
+            if (!HasChannel2())
                 nChannelCount = 1;
 
             for (int i = 0; i < nChannelCount; i++)
@@ -175,7 +175,7 @@ namespace M300DRALAVODll
             // Each channel drives two analog outputs: four rows with channel 2, two without. With
             // a single channel, rows 3 and 4 remain null.
             int nChannelCount = 4;
-            if (!this.HasChannel2())
+            if (!HasChannel2())
                 nChannelCount = 2;
             
             for (int i = 0; i < nChannelCount; i++)
@@ -210,7 +210,7 @@ namespace M300DRALAVODll
             // This recomputes the same output count as above, so both analog output tables always
             // have the same number of filled rows.
             nChannelCount = 4;
-            if (!this.HasChannel2())
+            if (!HasChannel2())
                 nChannelCount = 2;
             
             for (int i = 0; i < nChannelCount; i++)
@@ -424,7 +424,7 @@ namespace M300DRALAVODll
             // One block of rows per channel. Channel 2 is omitted entirely when the transmitter
             // lacks it.
             int nChannelCount = 2;
-            if (!this.HasChannel2())
+            if (!HasChannel2())
                 nChannelCount = 1;
 
             for (int i = 0; i < nChannelCount; i++)
@@ -519,7 +519,7 @@ namespace M300DRALAVODll
             // The hold relay table recomputes the channel count so its filled rows match the alarm
             // table above.
             nChannelCount = 2;
-            if (!this.HasChannel2())
+            if (!HasChannel2())
                 nChannelCount = 1;
             for (int i = 0; i < nChannelCount; i++)
             {

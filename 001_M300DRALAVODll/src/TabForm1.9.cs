@@ -1124,14 +1124,14 @@ namespace M300DRALAVODll
 		//All options for RS485
 		static List<KeyValuePair<string, string>> lineslist = new List<KeyValuePair<string, string>>
 		{
-			new KeyValuePair<string, string>("RS485Line1", "RS485LineFormat1"),
-			new KeyValuePair<string, string>("RS485Line2", "RS485LineFormat2"),
-			new KeyValuePair<string, string>("RS485Line3", "RS485LineFormat3"),
-			new KeyValuePair<string, string>("RS485Line4", "RS485LineFormat4"),
-			new KeyValuePair<string, string>("RS485Line5", "RS485LineFormat5"),
-			new KeyValuePair<string, string>("RS485Line6", "RS485LineFormat6"),
-			new KeyValuePair<string, string>("RS485Line7", "RS485LineFormat7"),
-			new KeyValuePair<string, string>("RS485Line8", "RS485LineFormat8"),
+			new KeyValuePair<string, string>("RS485Line1Ch", "RS484Line1M"),
+			new KeyValuePair<string, string>("RS485Line2Ch", "RS484Line2M"),
+			new KeyValuePair<string, string>("RS485Line3Ch", "RS484Line3M"),
+			new KeyValuePair<string, string>("RS485Line4Ch", "RS484Line4M"),
+			new KeyValuePair<string, string>("RS485Line5Ch", "RS484Line5M"),
+			new KeyValuePair<string, string>("RS485Line6Ch", "RS484Line6M"),
+			new KeyValuePair<string, string>("RS485Line7Ch", "RS484Line7M"),
+			new KeyValuePair<string, string>("RS485Line8Ch", "RS484Line8M"),
 		};
 	}
 }

@@ -154,7 +154,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 return Unit_Filter(aAnalogUnits, aAnalogUnits.Count,
                     IsSI, 0, isSingleChan);
             else
-                if (TabForm1.m_eTransmitterEepromVer <= E_TRAN_EEPROM_VERSION.TRANSMITTER_EEPROM_VERSION_3)
+                if (TabForm1.m_eTransmitterEepromVer <= TabForm1.TRANSMITTER_EEPROM_VER.TEV_V003)
                     return Unit_Filter(aFactorysUnits, aFactorysUnits.Count,
                         IsSI, 0, isSingleChan);
                 return Unit_Filter(aUnits, aUnits.Count,
