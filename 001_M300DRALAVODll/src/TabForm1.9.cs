@@ -10,36 +10,9 @@ namespace M300DRALAVODll
 	public partial class TabForm1 : Form
 	{
 		#region variables
-		// ComboBox Check
-		public ComboBox pid1RPLR1 = new ComboBox();
-		public ComboBox pid1RPLR2 = new ComboBox();
-		public ComboBox pid1RPFR1 = new ComboBox();
-		public ComboBox pid1RPFR2 = new ComboBox();
-		public ComboBox pid1Aout2 = new ComboBox();
-		public ComboBox pid1Aout1 = new ComboBox();
-		
-		public Label pid1CornerLowMeas = new Label();
-		public Label pid1CornerHighMeas = new Label();
 		public GroupBox pid1RelayPLGroup = new GroupBox();
 		public GroupBox pid1RelayPFGroup = new GroupBox();
 		public GroupBox pid1AnalogOutputGroup = new GroupBox();
-		public TextBox pid1CornerLimitLow = new TextBox();
-		public TextBox pid1CornerLimitHighInPercent = new TextBox();
-		public TextBox pid1CornerLimitLowInPercent = new TextBox();
-		public TextBox pid1CornerLimitHigh = new TextBox();
-		public TextBox pid1PropLow = new TextBox();
-		public Label pid1PropLowMeas = new Label();
-		public TextBox pid1PropHigh = new TextBox();
-		public Label pid1PropHighMeas = new Label();
-		public TextBox pid1DeadBand = new TextBox();
-		public Label pid1DeadbandMeas = new Label();
-		public Label pid1SPMeas = new Label();
-		public TextBox pid1SP = new TextBox();
-		public ComboBox RS485Mode = new ComboBox();
-		public ComboBox pid1Meas = new ComboBox();
-		public ComboBox pid1Ch = new ComboBox();
-		public ComboBox pid1Mode = new ComboBox();
-		public ComboBox pid1AoutSide = new ComboBox();
 
 		// control modes
 		public int pid1A1Used = 0;
@@ -1124,14 +1097,14 @@ namespace M300DRALAVODll
 		//All options for RS485
 		static List<KeyValuePair<string, string>> lineslist = new List<KeyValuePair<string, string>>
 		{
-			new KeyValuePair<string, string>("RS485Line1", "RS485LineFormat1"),
-			new KeyValuePair<string, string>("RS485Line2", "RS485LineFormat2"),
-			new KeyValuePair<string, string>("RS485Line3", "RS485LineFormat3"),
-			new KeyValuePair<string, string>("RS485Line4", "RS485LineFormat4"),
-			new KeyValuePair<string, string>("RS485Line5", "RS485LineFormat5"),
-			new KeyValuePair<string, string>("RS485Line6", "RS485LineFormat6"),
-			new KeyValuePair<string, string>("RS485Line7", "RS485LineFormat7"),
-			new KeyValuePair<string, string>("RS485Line8", "RS485LineFormat8"),
+			new KeyValuePair<string, string>("RS485Line1Ch", "RS484Line1M"),
+			new KeyValuePair<string, string>("RS485Line2Ch", "RS484Line2M"),
+			new KeyValuePair<string, string>("RS485Line3Ch", "RS484Line3M"),
+			new KeyValuePair<string, string>("RS485Line4Ch", "RS484Line4M"),
+			new KeyValuePair<string, string>("RS485Line5Ch", "RS484Line5M"),
+			new KeyValuePair<string, string>("RS485Line6Ch", "RS484Line6M"),
+			new KeyValuePair<string, string>("RS485Line7Ch", "RS484Line7M"),
+			new KeyValuePair<string, string>("RS485Line8Ch", "RS484Line8M"),
 		};
 	}
 }
