@@ -44,10 +44,6 @@ namespace M300DRALAVODll
         public TextBox ch2Name;
         public ComboBox ch2TSource;
         public TextBox ch2TValue;
-        public Channel1Analog chan1Analogfrm;
-        public Channel1ISM chan1ISMfrm;
-        public Channel2Analog chan2Analogfrm;
-        public Channel2ISM chan2ISMfrm;
         public Label label199;
         public Label label20;
         public Label label200;
@@ -558,6 +554,7 @@ namespace M300DRALAVODll
             var p1 = Page(tabControl1, tabPage2 = new TabPage(), "tabPage2", "System");
             var g2 = Box(p1, groupBox67 = new GroupBox(), "groupBox67", "Transmitter");
             Add(g2, transMitterModel = new Label(), "transMitterModel");
+            transMitterModel.AutoSize = true;
             Br(g2);
             Cap(g2, "");
             Add(g2, label16 = new Label(), "label16", "PN");
