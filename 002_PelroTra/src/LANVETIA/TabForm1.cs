@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace PelroTra.LANVETIA
@@ -14,6 +15,25 @@ namespace PelroTra.LANVETIA
         public enum TRANSMITTER_EEPROM_VER { TEV_V001 = 1, TEV_V002, TEV_V003, TEV_V004, TEV_V005 }
 
         public static TRANSMITTER_EEPROM_VER m_eTransmitterEepromVer;
+        public static MODELTYPE m_ModelType;
+        public static int ChanHartchange;
+        public static readonly List<E_SENSOR_TYPE> O2Sensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2HI, E_SENSOR_TYPE.SENSOR_TYPE_O2LOW, E_SENSOR_TYPE.SENSOR_TYPE_O2TRACE };
+        public static readonly List<E_SENSOR_TYPE> O2OPTSensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2OPT };
+
+        public Dictionary<Control, CfgData> m_UI_DATA = new Dictionary<Control, CfgData>();
+        public Dictionary<string, string> message_translation = new Dictionary<string, string>
+        {
+            { "Message24", "Print interval" }, { "Message25", "Data log" }, { "Message26", "Log interval" }
+        };
+
+        public RadioButton rBCh1Analog, rBCh1ISM, rBCh2Analog, rBCh2ISM;
+        public ComboBox RS485Mode, pid1Ch, pid1Meas;
+        public Label aout1_unit, aout2_unit, aout3_unit, aout4_unit;
+        public Control ch1pHTTMInitial, ch1TSource, ch1TValue, ch2TSource, ch2TValue;
+        public Control ch1m1Comp, ch1m1Linear, ch1m1Linear25, ch1m2Comp, ch1m2Linear, ch1m2Linear25;
+        public Control ch1m3Comp, ch1m3Linear, ch1m3Linear25, ch1m4Comp, ch1m4Linear, ch1m4Linear25;
+        public Control ch2m1Comp, ch2m1Linear, ch2m1Linear25, ch2m2Comp, ch2m2Linear, ch2m2Linear25;
+        public Control ch2m3Comp, ch2m3Linear, ch2m3Linear25, ch2m4Comp, ch2m4Linear, ch2m4Linear25;
 
         private static TabForm1 m_Instance;
 
@@ -24,6 +44,20 @@ namespace PelroTra.LANVETIA
                 m_Instance = new TabForm1();
             }
             return m_Instance;
+        }
+
+        /// <summary>
+        /// Every model of this version has two sensor channels (Model.MAX_CONF_SENSOR_CHAN).
+        /// </summary>
+        public static bool HasChannel2()
+        {
+            return Model.MAX_CONF_SENSOR_CHAN > 1;
+        }
+
+        public static void ComboBoxAddRange(ComboBox cb, object[] items)
+        {
+            cb.Items.Clear();
+            cb.Items.AddRange(items);
         }
 
         /// <summary>
@@ -39,8 +73,16 @@ namespace PelroTra.LANVETIA
             }
         }
 
+        /// <summary>
+        /// Shows the bound controls again for the version SetTransmitterEepromVer took; the
+        /// handlers decide per version (e.g. ISMSetup.AllChan1, CustomKey.Customkeytype).
+        /// </summary>
         public void ResetUIForSpecificTEVer(string strTransmitterEepromVer)
         {
+            foreach (CfgData data in m_UI_DATA.Values)
+            {
+                data.SetUI();
+            }
         }
     }
 }

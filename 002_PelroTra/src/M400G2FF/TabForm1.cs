@@ -20,7 +20,6 @@ namespace PelroTra.M400G2FF
             { "Message23", "Printer" }, { "Message24", "Print interval" }, { "Message25", "Data log" }, { "Message26", "Log interval" }
         };
 
-        public ChannelForm chan1Analogfrm, chan1ISMfrm, chan2Analogfrm, chan2ISMfrm;
         public RadioButton rBCh1Analog, rBCh1ISM, rBCh2Analog, rBCh2ISM;
         public ComboBox RS485Mode, pid1Ch, pid1Meas;
         public Label aout1_unit, aout2_unit, aout3_unit, aout4_unit;

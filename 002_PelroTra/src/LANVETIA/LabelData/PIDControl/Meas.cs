@@ -43,7 +43,7 @@ namespace PelroTra.LANVETIA.LabelData.PIDControl
 			E_MEASUNITINDEX idx = CUpdateBuffer.GetCurrentMeas(b, m);
 						
 			// Throws if the unit index has no entry in the unit dictionary.
-			data.ui.ctrl.Text = ComboBoxData.ChannelSetup.Unit.g_UnitDict[idx];
+			data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[idx];
 
 			// Same name-to-unit rewrite as the relay and output labels, e.g. "Amps O2" becomes "nA
 			// O2".

@@ -48,7 +48,7 @@ namespace PelroTra.M400G2FF.LabelData.PIDControl
 
             E_MEASUNITINDEX ui = CUpdateBuffer.GetCurrentMeas(slv, me);
             // A unit missing from g_UnitDict throws KeyNotFoundException here.
-            data.ui.ctrl.Text = PelroTra.M400G2FF.ComboBoxData.ChannelSetup.Unit.g_UnitDict[ui];
+            data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[ui];
             // The same renaming is applied as on the setpoint and output labels, for example "O3"
             // becomes "ppmO3".
             if (data.ui.ctrl.Text == "O2" || data.ui.ctrl.Text == "O3")

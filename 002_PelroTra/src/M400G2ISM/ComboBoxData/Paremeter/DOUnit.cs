@@ -151,7 +151,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             data.Enable = true;
 
             //Add items
-            if (MODELTYPE.MODEL1_TYPE1_ISM == TabForm1.m_ModelType)
+            if (MODELTYPE.MODEL1_TYPE1 == TabForm1.m_ModelType)
             {
                 TabForm1.ComboBoxAddRange(ui, items_Type1);
 
@@ -192,7 +192,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
 
             byte value;
             // Any model other than type 1 uses the two-entry list, matching the ISM branch in Set.
-            if (MODELTYPE.MODEL1_TYPE1_ISM == TabForm1.m_ModelType)
+            if (MODELTYPE.MODEL1_TYPE1 == TabForm1.m_ModelType)
             {
                 value = Opts.ConvertT<byte>(Index2Value_Tpye1[ui.SelectedIndex]);
             }
@@ -231,7 +231,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             // These channel 1 pressure unit controls are turned off on model type 1.
             if ("ch1O24mAunit" == ui.Name || "ch1O220mAunit" == ui.Name)
             {
-                if (MODELTYPE.MODEL1_TYPE1_ISM == TabForm1.m_ModelType)//no chan2
+                if (MODELTYPE.MODEL1_TYPE1 == TabForm1.m_ModelType)//no chan2
                 {
                     data.Enable = false;//turn off it
                     return;
