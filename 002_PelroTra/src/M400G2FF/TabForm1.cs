@@ -11,13 +11,13 @@ namespace PelroTra.M400G2FF
     {
         public static MODELTYPE m_ModelType;
         public static int ChanHartchange;
-        public static readonly List<E_SENSOR_TYPE> O2Sensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2HI, E_SENSOR_TYPE.SENSOR_TYPE_O2LOW, E_SENSOR_TYPE.SENSOR_TYPE_O2TRACE };
+        public static readonly List<E_SENSOR_TYPE> O2Sensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2HI, E_SENSOR_TYPE.SENSOR_TYPE_O2LOW, E_SENSOR_TYPE.SENSOR_TYPE_O2TRACE, E_SENSOR_TYPE.SENSOR_TYPE_O2OPT, E_SENSOR_TYPE.SENSOR_TYPE_O2MECSENS };
         public static readonly List<E_SENSOR_TYPE> O2OPTSensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2OPT };
 
         public Dictionary<Control, CfgData> m_UI_DATA = new Dictionary<Control, CfgData>();
         public Dictionary<string, string> message_translation = new Dictionary<string, string>
         {
-            { "Message23", "Printer" }, { "Message24", "Print interval" }, { "Message25", "Data log" }, { "Message26", "Log interval" }
+            { "Message23", "Printer" }, { "Message24", "Print interval" }, { "Message25", "Data Log" }, { "Message26", "Data log interval" }
         };
 
         public RadioButton rBCh1Analog, rBCh1ISM, rBCh2Analog, rBCh2ISM;

@@ -17,7 +17,7 @@ namespace PelroTra.M400G2ISM
         public static TRANSMITTER_EEPROM_VER m_eTransmitterEepromVer;
         public static MODELTYPE m_ModelType;
         public static int ChanHartchange;
-        public static readonly List<E_SENSOR_TYPE> O2Sensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2HI, E_SENSOR_TYPE.SENSOR_TYPE_O2LOW, E_SENSOR_TYPE.SENSOR_TYPE_O2TRACE };
+        public static readonly List<E_SENSOR_TYPE> O2Sensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2HI, E_SENSOR_TYPE.SENSOR_TYPE_O2LOW, E_SENSOR_TYPE.SENSOR_TYPE_O2TRACE, E_SENSOR_TYPE.SENSOR_TYPE_O2OPT, E_SENSOR_TYPE.SENSOR_TYPE_O2MECSENS };
         public static readonly List<E_SENSOR_TYPE> O2OPTSensors = new List<E_SENSOR_TYPE> { E_SENSOR_TYPE.SENSOR_TYPE_O2OPT };
 
         public Dictionary<Control, CfgData> m_UI_DATA = new Dictionary<Control, CfgData>();
