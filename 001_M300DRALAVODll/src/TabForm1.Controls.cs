@@ -1965,12 +1965,13 @@ namespace M300DRALAVODll
         }
 
         /// <summary>
-        /// Names a control after its field, gives it its caption and one cell of width, and appends it
-        /// to its parent. Combo boxes only take the items their binding handlers put in.
+        /// Names a control after its field (captions and containers no code reads keep no name), gives
+        /// it its caption and one cell of width, and appends it to its parent. Combo boxes only take the
+        /// items their binding handlers put in.
         /// </summary>
         internal static T Add<T>(Control parent, T c, string name, string text = null) where T : Control
         {
-            c.Name = name;
+            if (name != null) c.Name = name;
             if (text != null) c.Text = text;
             if (!(c is Panel || c is GroupBox || c is TabControl)) c.Width = CellWidth;
             var label = c as Label;
