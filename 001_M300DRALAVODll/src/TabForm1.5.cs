@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using LsNvMem = M300DRALAVODll.NVMem;
+using LsNvMem = NVMem;
 
 namespace M300DRALAVODll
 {

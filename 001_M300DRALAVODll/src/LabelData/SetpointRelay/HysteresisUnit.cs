@@ -53,7 +53,7 @@ namespace M300DRALAVODll.LabelData.SetpointRelay
 				slaveX = SLAVEBOARD.SLAVE2;
 				break;
 			}
-			M300DRALAVODll.E_MEAID meaX;
+			E_MEAID meaX;
 			// Only the four measurement slots are supported; any other index leaves the text
 			// empty.
 			switch (objSpMeas.SelectedIndex)
