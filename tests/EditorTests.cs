@@ -60,4 +60,30 @@ public class EditorTests
         leave.Invoke(editor, new object[] { editor.pid1PulseLength, EventArgs.Empty });
         Assert.Equal(45f, Convert.ToSingle(CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_PID_PULSE_LENGTH))));
     }
+
+    [Fact]
+    public void CleanHoldTimeIsShownFromEepromVersionV003On()
+    {
+        TabForm1 editor = LoadEditor();
+        IntPtr handle = editor.Handle;
+
+        editor.SetTransmitterEepromVer("V002");
+        editor.ResetUIForSpecificTEVer("V002");
+        Assert.False(editor.m_UI_DATA[editor.cleanHoldTime].Visible);
+
+        editor.SetTransmitterEepromVer("V003");
+        editor.ResetUIForSpecificTEVer("V003");
+        Assert.True(editor.m_UI_DATA[editor.cleanHoldTime].Visible);
+    }
+
+    [Fact]
+    public void LinesToPrintEnableTheirChannelAndMeasurementBoxes()
+    {
+        TabForm1 editor = LoadEditor();
+        editor.RS485Mode.SelectedIndex = 1;
+        editor.RS485LineToPrint.SelectedIndex = 2;
+
+        Assert.True(editor.RS485Line3Ch.Enabled && editor.RS484Line3M.Enabled);
+        Assert.False(editor.RS485Line4Ch.Enabled || editor.RS484Line4M.Enabled);
+    }
 }
