@@ -65,8 +65,6 @@ namespace M300DRALAVODll
         public static Action ChanAttr_SaveUI;
         public static Action<object> ChanAttr_SetUI_prio;
 
-        private static bool isReloading;
-
         public ChannelForm(SLAVEBOARD slave, E_CHANNEL_ATTR chanattr)
         {
             this.slave = slave;
@@ -140,17 +138,16 @@ namespace M300DRALAVODll
 
         /// <summary>
         /// The unit lists are built from the stored sensor type, and the unit labels of the outputs
-        /// and setpoints from the chosen unit. A user's choice is therefore saved first and every
-        /// binding after it loaded again; loading itself and the reload it starts change nothing.
+        /// and setpoints from the chosen unit, so a choice is saved at once and the bindings after
+        /// it are loaded again (nothing while the configuration is loading).
         /// </summary>
         private void SensorTypeOrUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (TabForm1.OnLoading || isReloading)
+            if (TabForm1.OnLoading)
                 return;
-            isReloading = true;
-            ChanAttr_SaveUI();
-            ChanAttr_SetUI_prio(m_UI_DATA[(Control)sender].priority + 1);
-            isReloading = false;
+            CfgData cfgData = m_UI_DATA[(Control)sender];
+            cfgData.SaveUI();
+            ChanAttr_SetUI_prio(cfgData.priority + 1);
         }
     }
 }
