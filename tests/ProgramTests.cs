@@ -66,4 +66,23 @@ public class ProgramTests
             Assert.False(CUpdateComDevice.combox_open);
         }
     }
+
+    [Fact]
+    public void PrinterTurnsReportValuesIntoTexts()
+    {
+        CUpdatePrinter printer = CUpdatePrinter.GetInstance();
+        int length;
+
+        Assert.Equal("7", printer.GetValueAsString((byte)7));
+        Assert.Equal("2", printer.GetValueAsString(2f));
+        Assert.Null(printer.GetValueAsString(7));
+        Assert.Equal(new[] { "1", "300" }, printer.GetArrayValueAsString(new ushort[] { 1, 300 }, out length));
+        Assert.Equal(2, length);
+        Assert.Equal(new[] { "5", "6", "7", "8" }, printer.GetFavMenuIDValAsString(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, 1));
+        Assert.Equal(new[] { "1", "0" }, printer.GetGenAlarmEvtAsString(new byte[] { 0x05, 0xFF }).Take(2));
+        Assert.Equal(new[] { "1", "0", "1", "1", "0", "0", "0", "0", "1" }, printer.GetBitArrayValAsString(new byte[] { 0x0D, 0x01 }, 9).Take(9));
+        string[] access = printer.GetUserAccessValAsString(new uint[] { 0, 0x200001 }, 1);
+        Assert.Equal(new[] { "1", "0", "1" }, new[] { access[0], access[1], access[21] });
+        Assert.Equal(22, access.Length);
+    }
 }
