@@ -20,6 +20,7 @@ namespace PelroTra.M400G2FF
             { "Message23", "Printer" }, { "Message24", "Print interval" }, { "Message25", "Data Log" }, { "Message26", "Data log interval" }
         };
 
+        public ChannelForm chan1Analogfrm, chan1ISMfrm, chan2Analogfrm, chan2ISMfrm;
         public RadioButton rBCh1Analog, rBCh1ISM, rBCh2Analog, rBCh2ISM;
         public ComboBox RS485Mode, pid1Ch, pid1Meas;
         public Label aout1_unit, aout2_unit, aout3_unit, aout4_unit;

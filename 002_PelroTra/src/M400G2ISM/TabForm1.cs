@@ -22,6 +22,7 @@ namespace PelroTra.M400G2ISM
 
         public Dictionary<Control, CfgData> m_UI_DATA = new Dictionary<Control, CfgData>();
 
+        public ChannelForm chan1ISMfrm, chan2ISMfrm;
         public RadioButton rBCh1ISM, rBCh2ISM;
         public Label aout1_unit, aout2_unit, aout3_unit, aout4_unit;
         public Control ch1pHTTMInitial;
