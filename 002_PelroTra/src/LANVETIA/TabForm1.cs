@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace PelroTra.LANVETIA
 {
     /// <summary>
-    /// Holds what this model's handlers and the program's EEPROM version check use. It is never
-    /// shown, so GetInstance only creates the object and needs no EEPROM data.
+    /// Holds what this model's handlers and the program's EEPROM version check use. The program
+    /// never shows it, so GetInstance only creates the object and needs no EEPROM data; no screen
+    /// of this model is opened, so the controls below stay unset.
     /// </summary>
     public class TabForm1 : Form
     {

@@ -5,7 +5,8 @@ namespace PelroTra.M400G2FF
 {
     /// <summary>
     /// Holds what this model's handlers use. It is never shown, so GetInstance only creates the
-    /// object and needs no EEPROM data.
+    /// object and needs no EEPROM data; no screen of this model is opened, so the controls below
+    /// stay unset.
     /// </summary>
     public class TabForm1 : Form
     {
