@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace PelroTra.LANVETIA
 {
     /// <summary>
-    /// Holds what this model's handlers and the program's EEPROM version check use. It is never
-    /// shown, so GetInstance only creates the object and needs no EEPROM data.
+    /// Holds what this model's handlers and the program's EEPROM version check use. The program
+    /// never shows it, so GetInstance only creates the object and needs no EEPROM data; no screen
+    /// of this model is opened, so the controls below stay unset.
     /// </summary>
     public class TabForm1 : Form
     {
@@ -26,6 +27,7 @@ namespace PelroTra.LANVETIA
             { "Message24", "Print interval" }, { "Message25", "Data Log" }, { "Message26", "Data log interval" }
         };
 
+        public ChannelForm chan1Analogfrm, chan1ISMfrm, chan2Analogfrm, chan2ISMfrm;
         public RadioButton rBCh1Analog, rBCh1ISM, rBCh2Analog, rBCh2ISM;
         public ComboBox RS485Mode, pid1Ch, pid1Meas;
         public Label aout1_unit, aout2_unit, aout3_unit, aout4_unit;
