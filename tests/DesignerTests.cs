@@ -10,11 +10,7 @@ public class DesignerTests
 {
     private static TabForm1 LoadEditor(E_SENSOR_TYPE channel1Sensor, float pulseLength)
     {
-        foreach (byte[] board in CUpdateBuffer.GetInstance().EEPROMBuf) Array.Clear(board, 0, board.Length);
-        TabForm1 editor = TabForm1.GetInstance() ?? new TabForm1();
-        CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_TRANSMITTER_PN), "30280772");
-        CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_BACKLIGHT_MAX), 32);
-        CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_BACKLIGHT_DIM), 1);
+        TabForm1 editor = EditorTests.LoadEditor();
         CUpdateBuffer.SetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR, 0, (byte)channel1Sensor);
         CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_PID_PULSE_LENGTH), pulseLength);
         ChannelForm.ChanAttr_SetUI();

@@ -8,11 +8,13 @@ using Xunit;
 /// </summary>
 public class EditorTests
 {
-    private static TabForm1 LoadEditor()
+    internal static TabForm1 LoadEditor()
     {
         CUpdateBuffer buffer = CUpdateBuffer.GetInstance();
         foreach (byte[] board in buffer.EEPROMBuf) Array.Clear(board, 0, board.Length);
-        TabForm1 editor = TabForm1.GetInstance() ?? new TabForm1();
+        // A main window closed by another test takes its editor with it.
+        TabForm1 editor = TabForm1.GetInstance();
+        if (editor == null || editor.IsDisposed) editor = new TabForm1();
         CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_TRANSMITTER_PN), "30280772");
         CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_CHAN_DESC, 0, true), "TANK1");
         CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_BACKLIGHT), 1);
