@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Transmitter_Configuration_Tool;
 using Xunit;
 
 public class PelroTraTests
@@ -28,6 +29,31 @@ public class PelroTraTests
         Assert.Throws<ArgumentException>(() => PelroTra.LANVETIA.Model.GetInstance().InitFSTable());
         Assert.Throws<ArgumentException>(() => PelroTra.M400G2FF.Model.GetInstance().InitFSTable());
         Assert.Throws<ArgumentException>(() => PelroTra.M400G2ISM.Model.GetInstance().InitFSTable());
+    }
+
+    [Fact]
+    public void TheRemoteVersionCheckSetsTheVersionOfTheShownModelFormOnly()
+    {
+        M300DRALAVODll.TabForm1 editor = M300DRALAVODll.TabForm1.GetInstance();
+        if (editor == null || editor.IsDisposed) editor = new M300DRALAVODll.TabForm1();
+        IntPtr handle = editor.Handle;
+        var lan = PelroTra.LANVETIA.TabForm1.GetInstance();
+        var ism = PelroTra.M400G2ISM.TabForm1.GetInstance();
+        string supported;
+        try
+        {
+            lan.Visible = true;
+            Assert.True(CUpdateEeprom.GetInstance().NVMem_IsCurrentNvMemSupportedFromRemoteInfo(out supported, "V002"));
+            lan.Visible = false;
+            ism.Visible = true;
+            Assert.True(CUpdateEeprom.GetInstance().NVMem_IsCurrentNvMemSupportedFromRemoteInfo(out supported, "V004"));
+        }
+        finally
+        {
+            lan.Visible = ism.Visible = false;
+        }
+        Assert.Equal(PelroTra.LANVETIA.TabForm1.TRANSMITTER_EEPROM_VER.TEV_V002, PelroTra.LANVETIA.TabForm1.m_eTransmitterEepromVer);
+        Assert.Equal(PelroTra.M400G2ISM.TabForm1.TRANSMITTER_EEPROM_VER.TEV_V004, PelroTra.M400G2ISM.TabForm1.m_eTransmitterEepromVer);
     }
 
     [Fact]
