@@ -72,7 +72,7 @@ public class PelroTraTests
             worker.Start();
             worker.Join();
         };
-        // The processor's worker thread makes the form; it has no handle and is never shown.
+        // The calls come from a worker thread, as the processor makes them.
         remoteVersion("V001");
         form.m_UI_DATA.Add(customKey, new CfgData3(new UICtrl_ComboBox(customKey,
             new Opt(PelroTra.LANVETIA.ComboBoxData.CustomKey.Customkeytype.SetUI_ComboBox),
