@@ -24,5 +24,12 @@ namespace PelroTra.General.Packets { }
 namespace PelroTra.General.Serial { }
 namespace PelroTra.LANVETIA.TextBoxData.public_def { }
 namespace PelroTra.M200G1FT { }
-namespace PelroTra.M400 { }
+namespace PelroTra.M400
+{
+    /// <summary>The module type whose entries the other version's handlers hide; no model of this program is one.</summary>
+    public static class E_MODULELTYPE
+    {
+        public const MODELTYPE EMM_G2_PUR = MODELTYPE.EMM_G2_PUR;
+    }
+}
 namespace PelroTra.M400G2ISM.MemoryMap { }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using PelroTra.M400;
 
 namespace M300DRALAVODll.CheckBoxData.AlarmClean
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using PelroTra.M400;
 
 namespace M300DRALAVODll.CheckBoxData.SensorAlarm
 {
@@ -23,6 +24,29 @@ namespace M300DRALAVODll.CheckBoxData.SensorAlarm
             try
             {
                 CheckBox checkbox = (CheckBox) data.ui.ctrl;
+                // These CO2 and membrane events are hidden for the EMM_G2_PUR model. The method
+                // returns early, so their stored bits are not loaded into the control.
+                if (checkbox.Text == "CO2 not reliable" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+                {
+                    checkbox.Visible = false;
+                    return;
+                }
+                else if (checkbox.Text == "Temp. out of range" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+                {
+                    checkbox.Visible = false;
+                    return;
+                }
+                else if (checkbox.Text == "Change membrane" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+                {
+                    checkbox.Visible = false;
+                    return;
+                }
+                else if (checkbox.Text == "CO2 out of range" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+                {
+                    checkbox.Visible = false;
+                    return;
+                }
+                
                 checkbox.Visible = data.Visible;
                 uint nvramValCtrlByte = Opts.ConvertT<uint>(CUpdateBuffer.GetNvmemValue(data.eeprom));
                 checkbox.Checked = (Opts.ConvertT<uint>(data.ui.reserve) & nvramValCtrlByte) == 0 ? false : true;

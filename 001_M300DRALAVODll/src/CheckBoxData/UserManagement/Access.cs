@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using PelroTra.M400;
 
 namespace M300DRALAVODll.CheckBoxData.UserManagement
 {
@@ -25,6 +26,11 @@ namespace M300DRALAVODll.CheckBoxData.UserManagement
             {
                 CheckBox checkbox = (CheckBox)data.ui.ctrl;
                 checkbox.Visible = data.Visible;
+                if (checkbox.Text == "Calibrate Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+                {
+                    checkbox.Visible = false;
+                    return;
+                }
                 byte[] nvramVal = new byte[4];
                 int eepromOffset = data.eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(data.eeprom.boardIdx) + data.eeprom.res.StartAddr + data.eeprom.offset.value;
                 nvramVal[0] = m_UpdateBuffer.EEPROMBuf[(int)data.eeprom.boardIdx][eepromOffset];

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using PelroTra.M400;
 
 namespace M300DRALAVODll.CheckBoxData.UserManagement
 {
@@ -41,6 +42,21 @@ namespace M300DRALAVODll.CheckBoxData.UserManagement
         public static void SetUI_CheckBox(CfgData data)
         {
             CheckBox checkbox = (CheckBox) data.ui.ctrl;
+            if (checkbox.Text == "Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+            {
+                checkbox.Visible = false;
+                return;
+            }
+            else if (checkbox.Text == "HART" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+            {
+                checkbox.Visible = false;
+                return;
+            }
+            else if (checkbox.Text == "Calibrate Analog Outputs" && TabForm1.m_ModelType == E_MODULELTYPE.EMM_G2_PUR)
+            {
+                checkbox.Visible = false;
+                return;
+            }
             var nvm = data.eeprom;
             // Absolute byte offset into the board buffer, worked out as page * pageSize +
             // StartAddr + offset. For example, page 2 with a page size of 256, StartAddr 16 and

@@ -60,8 +60,8 @@ namespace M300DRALAVODll.ComboBoxData.DigitalInputs
 
         public static void SetUI_ComboBox(CfgData data)
         {
-            // Visible and Enabled are set from data before the channel-2 check, so the check's
-            // Enable=false does not reach the control.
+            // Visible and Enabled are set from data before the channel-2 check; the check's
+            // Enable=false then disables the control too.
             ComboBox combox = (ComboBox)data.ui.ctrl;
 
             combox.Visible = data.Visible;

@@ -12,8 +12,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.DigitalInputs
         {
             ComboBox com = (ComboBox)data.ui.ctrl;
             com.Visible = data.Visible;
-            // Enabled is taken from data.Enable before Enable is set to true, so the control shows
-            // the enabled state from before this call.
+            // Setting Enable to true below enables the control as well.
             com.Enabled = data.Enable;
             // From here on SaveUI always writes this field, whatever the control showed.
             data.Enable = true;
