@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Transmitter_Configuration_Tool;
 using Xunit;
 
 public class PelroTraTests
@@ -31,6 +32,31 @@ public class PelroTraTests
     }
 
     [Fact]
+    public void TheRemoteVersionCheckSetsTheVersionOfTheShownModelFormOnly()
+    {
+        M300DRALAVODll.TabForm1 editor = M300DRALAVODll.TabForm1.GetInstance();
+        if (editor == null || editor.IsDisposed) editor = new M300DRALAVODll.TabForm1();
+        IntPtr handle = editor.Handle;
+        var lan = PelroTra.LANVETIA.TabForm1.GetInstance();
+        var ism = PelroTra.M400G2ISM.TabForm1.GetInstance();
+        string supported;
+        try
+        {
+            lan.Visible = true;
+            Assert.True(CUpdateEeprom.GetInstance().NVMem_IsCurrentNvMemSupportedFromRemoteInfo(out supported, "V002"));
+            lan.Visible = false;
+            ism.Visible = true;
+            Assert.True(CUpdateEeprom.GetInstance().NVMem_IsCurrentNvMemSupportedFromRemoteInfo(out supported, "V004"));
+        }
+        finally
+        {
+            lan.Visible = ism.Visible = false;
+        }
+        Assert.Equal(PelroTra.LANVETIA.TabForm1.TRANSMITTER_EEPROM_VER.TEV_V002, PelroTra.LANVETIA.TabForm1.m_eTransmitterEepromVer);
+        Assert.Equal(PelroTra.M400G2ISM.TabForm1.TRANSMITTER_EEPROM_VER.TEV_V004, PelroTra.M400G2ISM.TabForm1.m_eTransmitterEepromVer);
+    }
+
+    [Fact]
     public void TheRemoteEepromVersionRefillsTheBoundControlsFromTheWorkerThread()
     {
         PelroTra.LANVETIA.TabForm1 form = null;
@@ -46,7 +72,7 @@ public class PelroTraTests
             worker.Start();
             worker.Join();
         };
-        // The processor's worker thread makes the form; it has no handle and is never shown.
+        // The calls come from a worker thread, as the processor makes them.
         remoteVersion("V001");
         form.m_UI_DATA.Add(customKey, new CfgData3(new UICtrl_ComboBox(customKey,
             new Opt(PelroTra.LANVETIA.ComboBoxData.CustomKey.Customkeytype.SetUI_ComboBox),
