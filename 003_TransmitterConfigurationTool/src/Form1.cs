@@ -101,6 +101,10 @@ namespace Transmitter_Configuration_Tool
             m_Editor.BringToFront();
             m_Editor.Show();
             IntPtr handle = m_Editor.Handle;
+            // The other models' forms, which the transmitter's version check asks, also come from
+            // this thread.
+            PelroTra.LANVETIA.TabForm1.GetInstance();
+            PelroTra.M400G2ISM.TabForm1.GetInstance();
 
             CUpdatePrinter.GetInstance().SetForm1Instance(this);
             m_UpdateProcessor = new CUpdateProcessor(this);
