@@ -58,8 +58,6 @@ public class MainWindow : IDisposable
     {
         m_Closer.Stop();
         Form.Close();
-        // The editor is one for the program and went with the window; later tests get a live one.
-        new M300DRALAVODll.TabForm1();
     }
 }
 
