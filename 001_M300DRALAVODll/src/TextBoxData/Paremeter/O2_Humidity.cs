@@ -1,23 +1,19 @@
 namespace M300DRALAVODll.TextBoxData.Paremeter
 {
     /// <summary>
-    /// Relative humidity of the calibration gas for an oxygen channel. Loaded and saved only while
-    /// the channel exists and carries a sensor of TabForm1.O2Sensors; otherwise the box is disabled
-    /// and its stored value kept.
+    /// Relative humidity of the calibration gas for an oxygen channel; loaded and saved as O2 (the
+    /// salinity) is.
     /// </summary>
     public struct O2_Humidity
     {
         public static void SetUI_TextBox(CfgData data)
         {
-            SLAVEBOARD slave = ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
-            data.Enable = (SLAVEBOARD.SLAVE1 == slave || TabForm1.HasChannel2())
-                && TabForm1.O2Sensors.Contains(CUpdateBuffer.GetCurrentSensorType(slave).Value);
-            if (data.Enable) Opts.SetUI_TextBox(data);
+            O2.SetUI_TextBox(data);
         }
 
         public static void SaveUI_TextBox(CfgData data)
         {
-            if (data.Enable) Opts.SaveUI_TextBox(data);
+            O2.SaveUI_TextBox(data);
         }
     }
 }

@@ -1,23 +1,18 @@
 namespace M300DRALAVODll.TextBoxData.Paremeter
 {
     /// <summary>
-    /// Solution temperature coefficient of a pH channel. Loaded and saved only while the channel
-    /// exists and carries a sensor of TabForm1.pHSensors; otherwise the box is disabled and its
-    /// stored value kept.
+    /// Solution temperature coefficient of a pH channel; loaded and saved as pH_Ref is.
     /// </summary>
     public struct pH_STC
     {
         public static void SetUI_TextBox(CfgData data)
         {
-            SLAVEBOARD slave = ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
-            data.Enable = (SLAVEBOARD.SLAVE1 == slave || TabForm1.HasChannel2())
-                && TabForm1.pHSensors.Contains(CUpdateBuffer.GetCurrentSensorType(slave).Value);
-            if (data.Enable) Opts.SetUI_TextBox(data);
+            pH_Ref.SetUI_TextBox(data);
         }
 
         public static void SaveUI_TextBox(CfgData data)
         {
-            if (data.Enable) Opts.SaveUI_TextBox(data);
+            pH_Ref.SaveUI_TextBox(data);
         }
     }
 }
