@@ -77,8 +77,19 @@ namespace Transmitter_Configuration_Tool
             }
             else if (name == "CSD")
             {
-                Array.Copy(WriteBuf, 10, Image[board], addr, len);
-                reply.AddRange(new ArraySegment<byte>(WriteBuf, 3, 7));
+                byte[] data = new byte[len];
+                Array.Copy(WriteBuf, 10, data, 0, len);
+                ushort crc = CUpdateBasic.CRC_GetCRC16_CCITT(ref data, (uint)len);
+                if (WriteBuf[10 + len] != (byte)(crc >> 8) || WriteBuf[11 + len] != (byte)crc)
+                {
+                    // a block whose CRC does not match is not taken: the reply has no OK
+                    reply = new List<byte>(Encoding.ASCII.GetBytes(name));
+                }
+                else
+                {
+                    Array.Copy(data, 0, Image[board], addr, len);
+                    reply.AddRange(new ArraySegment<byte>(WriteBuf, 3, 7));
+                }
             }
 
             m_Reply = reply.ToArray();

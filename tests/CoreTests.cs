@@ -74,4 +74,26 @@ public class CoreTests
         Assert.Equal("30280770", data.ui.ctrl.Text);
         Assert.Equal(pn, Main.Skip(60).Take(pn.Length).ToArray());
     }
+
+    // A relay's delay box writes the element of the relay the channel's alarm names; with no relay
+    // (None) it writes nothing.
+    [Fact]
+    public void RelayDelayFollowsTheAlarmRelayAndNoneWritesNothing()
+    {
+        var relay = new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_ISM_ALARM_RELAY, 0);
+        var delays = new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_RELAY_DELAY);
+        var data = new CfgData2(new UICtrl_TextBox(new TextBox { Text = "9" }), new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_RELAY_DELAY,
+            new NVMemOffset_Relay(BOARDINDEX.BOARDINDEX_SLAVE1, E_NVMEM_M_FS_ID.ID_FS_ISM_ALARM_RELAY)));
+        int start = delays.Address - 4;
+        Array.Clear(Main, start, 4 * 5);
+
+        CUpdateBuffer.SetNvmemValue(relay, (byte)3);
+        data.SaveUI();
+        Assert.Equal(9, Convert.ToInt32(CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_RELAY_DELAY, 2))));
+
+        CUpdateBuffer.SetNvmemValue(relay, (byte)0);
+        Array.Clear(Main, start, 4 * 5);
+        data.SaveUI();
+        Assert.All(Main.Skip(start).Take(4 * 5), b => Assert.Equal(0, b));
+    }
 }

@@ -89,10 +89,10 @@ namespace M300DRALAVODll
         public TextBox a2max1;
         public TextBox a1max1;
         #endregion
-        private Label aout4_unit;
-        private Label aout3_unit;
-        private Label aout2_unit;
-        private Label aout1_unit;
+        public Label aout4_unit;
+        public Label aout3_unit;
+        public Label aout2_unit;
+        public Label aout1_unit;
 
         // Cal Edit tab page control definition
         public TextBox Analog1Cond2eSlope;

@@ -5,7 +5,8 @@ using System.Threading;
 namespace Transmitter_Configuration_Tool
 {
     /// <summary>
-    /// Runs one task on a background thread: Init once, then RunTask every period until ShutDown.
+    /// Runs one task on a background thread: Init once, then RunTask every period until ShutDown
+    /// (skipped while the main window's processor is busy).
     /// </summary>
     public class TaskRunner
     {
@@ -13,11 +14,13 @@ namespace Transmitter_Configuration_Tool
         private readonly int m_Period;
         private readonly Thread m_Thread;
         private volatile bool m_bIsToShutDown;
+        private readonly Form1 m_Form1;
 
         public TaskRunner(ITask task, object p, int period)
         {
             m_Task = task;
             m_Period = period;
+            m_Form1 = p as Form1;
             m_Task.Init(p);
             m_Thread = new Thread(Run);
             m_Thread.IsBackground = true;
@@ -37,7 +40,11 @@ namespace Transmitter_Configuration_Tool
             {
                 try
                 {
-                    m_Task.RunTask();
+                    // The probe shares the transmitter's port: it waits while a job uses it.
+                    if (m_Form1 == null || m_Form1.m_UpdateProcessor.m_UpdateStatus == UpdateStatus.STAT_IDLE)
+                    {
+                        m_Task.RunTask();
+                    }
                 }
                 catch (Exception e)
                 {

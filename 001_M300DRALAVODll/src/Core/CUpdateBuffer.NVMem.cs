@@ -15,11 +15,12 @@ public partial class CUpdateBuffer
 
     /// <summary>
     /// The field's value: byte, ushort, uint or float by its data type, and a string for a
-    /// one-byte type longer than one byte; null for a field without storage.
+    /// one-byte type longer than one byte; null for a field without storage (or without an
+    /// element, as a relay of None).
     /// </summary>
     public static object GetNvmemValue(NVMem nvMem)
     {
-        if (nvMem == null || nvMem.res == null) return null;
+        if (nvMem == null || nvMem.res == null || nvMem.offset.value < 0) return null;
 
         byte[] buf = m_Instance.EEPROMBuf[(int)nvMem.boardIdx];
         int addr = nvMem.Address;
@@ -64,7 +65,7 @@ public partial class CUpdateBuffer
     /// </summary>
     public static void SetNvmemValue(NVMem nvMem, object value)
     {
-        if (nvMem == null || nvMem.res == null || nvMem.isOnlyRead) return;
+        if (nvMem == null || nvMem.res == null || nvMem.isOnlyRead || nvMem.offset.value < 0) return;
 
         byte[] buf = m_Instance.EEPROMBuf[(int)nvMem.boardIdx];
         int addr = nvMem.Address;

@@ -153,7 +153,7 @@ public class NVMemOffset_Access : NVMemOffset
 
 /// <summary>
 /// Element of a relay's state or delay: the relay is the one a channel's alarm, hold or clean
-/// field names (1..4), read when the offset is used.
+/// field names (1..4), read when the offset is used. A relay of None (0) names no element (-1).
 /// </summary>
 public class NVMemOffset_Relay : NVMemOffset
 {

@@ -42,7 +42,7 @@ public class Opts
         }
         else
         {
-            tb.Text = value.ToString();
+            tb.Text = Convert.ToString(value);
         }
     }
 

@@ -59,27 +59,27 @@ namespace M300DRALAVODll.ComboBoxData.AnalogOutput
                         com.SelectedIndex = 1;
                         // The matching unit field is refreshed so it follows the fixed
                         // measurement.
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout1_unit", true)[0]].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout1_unit].SetUI();
                     }
                     else if (com.Name == "a2Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M2hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout2_unit", true)[0]].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout2_unit].SetUI();
 
                     }
                     else if (com.Name == "a3Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M3hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout3_unit", true)[0]].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout3_unit].SetUI();
 
                     }
                     else if (com.Name == "a4Measure")
                     {
                         TabForm1.ComboBoxAddRange(com, items_M4hart);
                         com.SelectedIndex = 1;
-                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().Controls.Find("aout4_unit", true)[0]].SetUI();
+                        TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout4_unit].SetUI();
                     }
 
 
