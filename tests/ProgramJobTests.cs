@@ -180,6 +180,21 @@ public class ProgramJobTests : IClassFixture<MainWindow>
     }
 
     [Fact]
+    public void ReportWritesTheEditorsConfigurationIntoAnHtmlFile()
+    {
+        m_Window.Form.OpenConfiguration(Folder(Image(TwoChannelPN, "TANK1")));
+        string file = Path.Combine(Folder(null), "report.html");
+
+        m_Window.Form.Report(file);
+
+        m_Window.Until(() => File.Exists(file));
+        string html = File.ReadAllText(file);
+        Assert.Contains(">" + M300DRALAVODll.TabForm1.GetInstance().transMitterModel.Text + "</h1>", html);
+        Assert.Contains(">TANK1</td>", html);
+        Assert.Equal(32, html.Split(new[] { "<table" }, StringSplitOptions.None).Length - 1);
+    }
+
+    [Fact]
     public void ProbeFindsNoTransmitterHere()
     {
         m_Window.Until(() => m_Window.Form.toolStripStatusLabel3.Text == "Transmitter not connected");

@@ -38,7 +38,6 @@ namespace Transmitter_Configuration_Tool
             { "Message3", "The board part numbers in the files do not match the model." },
             { "Message4", "The file is being written by another program." },
             { "Message5", "Error" },
-            { "Message6", "The report needs a web browser engine, which this system does not have." },
             { "Message82", "Transmitter connected" },
             { "Message83", "Transmitter not connected" },
         };
@@ -274,15 +273,22 @@ namespace Transmitter_Configuration_Tool
 
         private void reportToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            saveFileDialog1.Filter = "HTML|*.html";
+            if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                Report(saveFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the editor's configuration report into an HTML file.
+        /// </summary>
+        public void Report(string fileName)
+        {
             CUpdatePrinter printer = CUpdatePrinter.GetInstance();
             WebBrowser browser = new WebBrowser();
 
-            saveFileDialog1.Filter = "HTML|*.html";
-            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
-            {
-                return;
-            }
-            printer.HtmlFileName = saveFileDialog1.FileName;
+            printer.HtmlFileName = fileName;
             browser.DocumentCompleted += (s, a) =>
             {
                 m_Editor.ReportHtml(browser.Document);
@@ -290,10 +296,6 @@ namespace Transmitter_Configuration_Tool
                 browser.Dispose();
             };
             browser.DocumentText = "<html><body></body></html>";
-            if (browser.Document == null)
-            {
-                ShowError("Message6");
-            }
         }
 
         private void uploadToolStripMenuItem_Click(object sender, EventArgs e)
