@@ -75,11 +75,15 @@ public class Opts
     {
         if (data.eeprom == null || data.eeprom.res == null) return;
 
+        SetUI_ComboBox(data, (object[])StaticMember(data.ui.itemsType, "items"), (ArrayList)StaticMember(data.ui.itemsType, "Index2Value"));
+    }
+
+    /// <summary>Shows the items and selects the one whose Index2Value entry is the stored value.</summary>
+    public static void SetUI_ComboBox(CfgData data, object[] items, ArrayList index2Value)
+    {
         ComboBox cb = (ComboBox)data.ui.ctrl;
         cb.Visible = data.Visible;
         cb.Enabled = data.Enable;
-        object[] items = (object[])StaticMember(data.ui.itemsType, "items");
-        ArrayList index2Value = (ArrayList)StaticMember(data.ui.itemsType, "Index2Value");
         cb.Items.Clear();
         cb.Items.AddRange(items);
 
@@ -97,11 +101,17 @@ public class Opts
 
     public static void SaveUI_ComboBox(CfgData data)
     {
-        ComboBox cb = (ComboBox)data.ui.ctrl;
-        if (!data.Enable || cb.SelectedIndex == -1 || data.eeprom == null) return;
+        if (data.eeprom == null) return;
 
-        ArrayList index2Value = (ArrayList)StaticMember(data.ui.itemsType, "Index2Value");
-        if (cb.SelectedIndex >= index2Value.Count) return;
+        SaveUI_ComboBox(data, (ArrayList)StaticMember(data.ui.itemsType, "Index2Value"));
+    }
+
+    /// <summary>Stores the Index2Value entry of the selected item.</summary>
+    public static void SaveUI_ComboBox(CfgData data, ArrayList index2Value)
+    {
+        ComboBox cb = (ComboBox)data.ui.ctrl;
+        if (!data.Enable || cb.SelectedIndex == -1 || cb.SelectedIndex >= index2Value.Count) return;
+
         CUpdateBuffer.SetNvmemValue(data.eeprom, index2Value[cb.SelectedIndex]);
     }
 

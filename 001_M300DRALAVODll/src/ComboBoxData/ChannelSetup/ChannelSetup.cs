@@ -19,15 +19,12 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             if (data.ui.ctrl.Name.Contains("ch2") && !TabForm1.HasChannel2())
             { data.Enable = false; return; }
 
-            ComboBox combox = (ComboBox)data.ui.ctrl;
-            combox.Visible = data.Visible;
-            combox.Enabled = data.Enable;
-            Row.Select(combox, items, Index2Value, CUpdateBuffer.GetNvmemValue(data.eeprom));
+            Opts.SetUI_ComboBox(data, items, Index2Value);
         }
 
         public static void SaveUI_ComboBox(CfgData data)
         {
-            Row.Save(data, Index2Value);
+            Opts.SaveUI_ComboBox(data, Index2Value);
         }
     }
 
@@ -41,15 +38,12 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
 
         public static void SetUI_ComboBox(CfgData data)
         {
-            ComboBox combox = (ComboBox)data.ui.ctrl;
-            combox.Visible = data.Visible;
-            combox.Enabled = data.Enable;
-            Row.Select(combox, items, Index2Value, CUpdateBuffer.GetNvmemValue(data.eeprom));
+            Opts.SetUI_ComboBox(data, items, Index2Value);
         }
 
         public static void SaveUI_ComboBox(CfgData data)
         {
-            Row.Save(data, Index2Value);
+            Opts.SaveUI_ComboBox(data, Index2Value);
         }
     }
 
@@ -63,15 +57,12 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
 
         public static void SetUI_ComboBox(CfgData data)
         {
-            ComboBox combox = (ComboBox)data.ui.ctrl;
-            combox.Visible = data.Visible;
-            combox.Enabled = data.Enable;
-            Row.Select(combox, items, Index2Value, CUpdateBuffer.GetNvmemValue(data.eeprom));
+            Opts.SetUI_ComboBox(data, items, Index2Value);
         }
 
         public static void SaveUI_ComboBox(CfgData data)
         {
-            Row.Save(data, Index2Value);
+            Opts.SaveUI_ComboBox(data, Index2Value);
         }
     }
 
@@ -160,26 +151,6 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             combox.Enabled = data.Enable;
             TabForm1.ComboBoxAddRange(combox, items);
             combox.SelectedIndex = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom)) % 4;
-        }
-
-        public static void Select(ComboBox combox, object[] items, ArrayList index2Value, object value)
-        {
-            TabForm1.ComboBoxAddRange(combox, items);
-            for (int j = 0; j < index2Value.Count; j++)
-            {
-                if (Opts.CompareObj(index2Value[j], value))
-                {
-                    combox.SelectedIndex = j;
-                    return;
-                }
-            }
-        }
-
-        public static void Save(CfgData data, ArrayList index2Value)
-        {
-            ComboBox combox = (ComboBox)data.ui.ctrl;
-            if (!data.Enable || combox.SelectedIndex == -1) return;
-            CUpdateBuffer.SetNvmemValue(data.eeprom, Opts.ConvertT<byte>(index2Value[combox.SelectedIndex]));
         }
 
         public static void SaveSlot(CfgData data, int channelBase, bool isISM)

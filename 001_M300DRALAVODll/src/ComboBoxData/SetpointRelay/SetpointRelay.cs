@@ -131,25 +131,12 @@ namespace M300DRALAVODll.ComboBoxData.SetpointRelay
             data.Enable = meas != 0xFF;
             if (!data.Enable) return;
 
-            combox.Enabled = data.Enable;
-            TabForm1.ComboBoxAddRange(combox, items);
-            object value = CUpdateBuffer.GetNvmemValue(data.eeprom);
-            for (int j = 0; j < Index2Value.Count; j++)
-            {
-                if (Opts.CompareObj(Index2Value[j], value))
-                {
-                    combox.SelectedIndex = j;
-                    return;
-                }
-            }
+            Opts.SetUI_ComboBox(data, items, Index2Value);
         }
 
         public static void SaveUI_ComboBox(CfgData data)
         {
-            ComboBox combox = (ComboBox)data.ui.ctrl;
-            if (!data.Enable || combox.SelectedIndex == -1) return;
-
-            CUpdateBuffer.SetNvmemValue(data.eeprom, Opts.ConvertT<byte>(Index2Value[combox.SelectedIndex]));
+            Opts.SaveUI_ComboBox(data, Index2Value);
         }
     }
 }
