@@ -132,7 +132,7 @@ namespace M300DRALAVODll
                                  );
             DataBind(cfgData);
 
-             cfgData = new CfgData5(new UICtrl_TextBox(ch1m2FP),
+             cfgData = new CfgData7(new UICtrl_TextBox(ch1m2FP),
                                  new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 5)
                                  );
             DataBind(cfgData);
