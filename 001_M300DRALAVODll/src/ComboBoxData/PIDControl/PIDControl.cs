@@ -145,6 +145,7 @@ namespace M300DRALAVODll.ComboBoxData.PIDControl
                 return ;
             }
 
+            data.Enable = true;
             Opts.SetUI_ComboBox(data);
 
             return ;

@@ -59,6 +59,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.PIDControl
                 return;
             }
 
+            data.Enable = true;
             Opts.SetUI_ComboBox(data);
         }
 
@@ -146,6 +147,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             if (data.ui.ctrl.Name.Contains("ch2") && !TabForm1.HasChannel2())
             {
                 data.Enable = false;
+                data.ui.ctrl.Enabled = false;
                 return;
             }
 
@@ -164,11 +166,12 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             ComboBox cb = (ComboBox)data.ui.ctrl;
             cb.Visible = data.Visible;
 
-            // Leaves the list unfilled and not re-enabled when compensation does not apply to the
+            // Leaves the list unfilled and disabled when compensation does not apply to the
             // unit.
             if (!Compensation.IsCompenEnabled(measUnitIdx))
             {
                 data.Enable = false;
+                cb.Enabled = false;
                 return;
             }
 
