@@ -185,28 +185,28 @@ namespace M300DRALAVODll
                                       new Opt(ComboBoxData.Paremeter.Compensation.SaveUI_ComboBox)),
                                       new MainNVMem(
                                           E_NVMEM_M_FS_ID.ID_FS_COND_COMP,
-                                          new NVMemOffset(0)));
+                                          new NVMemOffset(8)));
             DataBind(cfg);
             cfg = new CfgData7(new UICtrl_ComboBox(ch2m2Comp,
                                     new Opt(ComboBoxData.Paremeter.Compensation.SetUI_ComboBox),
                                     new Opt(ComboBoxData.Paremeter.Compensation.SaveUI_ComboBox)),
                                     new MainNVMem(
                                         E_NVMEM_M_FS_ID.ID_FS_COND_COMP,
-                                        new NVMemOffset(1)));
+                                        new NVMemOffset(9)));
             DataBind(cfg);
             cfg = new CfgData7(new UICtrl_ComboBox(ch2m3Comp,
                                     new Opt(ComboBoxData.Paremeter.Compensation.SetUI_ComboBox),
                                     new Opt(ComboBoxData.Paremeter.Compensation.SaveUI_ComboBox)),
                                     new MainNVMem(
                                         E_NVMEM_M_FS_ID.ID_FS_COND_COMP,
-                                        new NVMemOffset(2)));
+                                        new NVMemOffset(10)));
             DataBind(cfg);
             cfg = new CfgData7(new UICtrl_ComboBox(ch2m4Comp,
                                     new Opt(ComboBoxData.Paremeter.Compensation.SetUI_ComboBox),
                                     new Opt(ComboBoxData.Paremeter.Compensation.SaveUI_ComboBox)),
                                     new MainNVMem(
                                         E_NVMEM_M_FS_ID.ID_FS_COND_COMP,
-                                        new NVMemOffset(3)));
+                                        new NVMemOffset(11)));
             DataBind(cfg);
 
             cfg = new CfgData9(new UICtrl_TextBox(ch2m1Linear), new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_COND_LINEAR_20_COEF, new NVMemOffset_Paremeter_Linear(SLAVEBOARD.SLAVE2, E_MEAID.M_01)));
