@@ -257,6 +257,7 @@ namespace M300DRALAVODll
 
             try
             {
+                if (text.Text.Length == 0 || text.Text == "-") return;
                 fVal = Convert.ToSingle(text.Text);
                 // The manual temperature must lie within the configured °C min and max. A parse
                 // failure also lands in the catch, which restores the stored value.
@@ -280,6 +281,7 @@ namespace M300DRALAVODll
             float fVal = 0;
             try
             {
+                if (text.Text.Length == 0 || text.Text == "-") return;
                 fVal = Convert.ToSingle(text.Text);
                 if ((fVal > ConfigData_Unit_IniVal.ConfigData_Unit_MaxIniVal[E_MEASUNITINDEX.UNIT_oC]) || (fVal < ConfigData_Unit_IniVal.ConfigData_Unit_MinIniVal[E_MEASUNITINDEX.UNIT_oC])) throw new Exception();
                 cfgData.SaveUI();
@@ -469,8 +471,8 @@ namespace M300DRALAVODll
         {
             ComboBox combo = (ComboBox)sender;
             CfgData cfgData = m_UI_DATA[combo];
-            // Index 0 means no hold input. Only a real pin choice is checked for conflicts and
-            // saved.
+            // Index 0 means no hold input. Only a real pin choice is checked for conflicts; the
+            // selection is saved in both cases.
             if (ch1DinHold.SelectedIndex > 0)
             {             
                 // On a conflict, the combo goes back to the last accepted pin. That assignment
@@ -481,7 +483,11 @@ namespace M300DRALAVODll
                 else ch1DinHold.SelectedIndex = ch1HoldDin;
                 cfgData.SaveUI();
             }
-            else ch1HoldDin = 0;
+            else
+            {
+                ch1HoldDin = 0;
+                cfgData.SaveUI();
+            }
 
             // DI1State and DI2State are editable only while at least one channel holds on input 1
             // or 2 respectively. Both start disabled, then are re-enabled from the current
@@ -506,7 +512,11 @@ namespace M300DRALAVODll
                 else  ch2DinHold.SelectedIndex = ch2HoldDin;
                 cfgData.SaveUI();
             }
-            else ch2HoldDin = 0;
+            else
+            {
+                ch2HoldDin = 0;
+                cfgData.SaveUI();
+            }
             // The DI state enable flags are recomputed from both channels, so clearing one
             // channel's hold does not disable an input the other channel still uses.
             m_UI_DATA[DI1State].Enable = m_UI_DATA[DI2State].Enable = false;
