@@ -532,14 +532,16 @@ namespace M300DRALAVODll
 			if (ctl_cfg.IsInEvent)
 				return;
 			ctl_cfg.IsInEvent = true;
-			// Returning here leaves IsInEvent set to true, so every later Leave on this box
-			// returns at once.
+			// Returning here clears IsInEvent first, so later Leave events on this box still
+			// run.
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
@@ -603,10 +605,12 @@ namespace M300DRALAVODll
 			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
@@ -643,10 +647,12 @@ namespace M300DRALAVODll
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			
@@ -705,10 +711,12 @@ namespace M300DRALAVODll
 			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
@@ -745,10 +753,12 @@ namespace M300DRALAVODll
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			
@@ -803,10 +813,12 @@ namespace M300DRALAVODll
 			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
@@ -860,10 +872,12 @@ namespace M300DRALAVODll
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
@@ -907,10 +921,12 @@ namespace M300DRALAVODll
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
+				ctl_cfg.IsInEvent = false;
 				return;
 			}
 
