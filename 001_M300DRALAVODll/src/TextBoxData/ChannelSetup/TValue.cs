@@ -34,8 +34,9 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
         public static void SaveUI_TextBox(CfgData data)
         {
             TextBox ctrl = (TextBox)data.ui.ctrl;
-            // This checks data.Enable, not the control's Enabled state set on load.
+            // This checks data.Enable and the channel's sensor type, not the control's Enabled state.
             if (!data.Enable) return;
+            if (CUpdateBuffer.GetCurrentSensorType((SLAVEBOARD)((data.eeprom.offset.value == 0) ? 1 : 2)).Key != E_CHANNEL_ATTR.CHANATTR_ANALOG) return;
             try
             {
                 Opts.SaveUI_TextBox(data);
