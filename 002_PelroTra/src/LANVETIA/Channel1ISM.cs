@@ -158,7 +158,7 @@ namespace PelroTra.LANVETIA
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 4));
             base.DataBind(uiData);
             // Index 5 goes with the measurement 2 filter above.
-            uiData = new CfgData5(
+            uiData = new CfgData7(
                 new UICtrl_TextBox(base.ch1m2FP),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 5));
             base.DataBind(uiData);
