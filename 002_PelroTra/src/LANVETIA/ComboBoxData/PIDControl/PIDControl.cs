@@ -297,8 +297,9 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
         {
             ComboBox cb = (ComboBox)data.ui.ctrl;
             if (!data.Enable || -1 == cb.SelectedIndex) return;
-            // Offset 0 maps to slave board 1, and any other offset maps to slave board 2.
-            var sensor = CUpdateBuffer.GetCurrentSensorType((SLAVEBOARD)(data.eeprom.offset._offset == 0 ? 1 : 2));
+            // The slave board is taken from the parameter offset, as when filling.
+            NVMemOffset_Paremeter offset = Opts.ConvertT<NVMemOffset_Paremeter>(data.eeprom.offset);
+            var sensor = CUpdateBuffer.GetCurrentSensorType(offset.slave);
             // On a Na sensor only index 0 exists, so the value written is 10.
             byte setValue = Opts.ConvertT<byte>((sensor.Value == SENSOR.SENSOR_TYPE_PHPNA ? Index2Value_Na : Index2Value_pH)[cb.SelectedIndex]);
             CUpdateBuffer.SetNvmemValue(data.eeprom, setValue);
