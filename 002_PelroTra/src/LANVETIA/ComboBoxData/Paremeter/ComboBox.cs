@@ -416,8 +416,8 @@ namespace PelroTra.LANVETIA.ComboBoxData.DigitalInputs
             if (!TabForm1.O2OPTSensors.Contains(attr.Value))
             {
                 data.Enable = false;
-                // Set before the items are added, so the list must already hold entries from an
-                // earlier fill; an empty list makes this throw.
+                // The list is filled first, so index 0 exists even on a first call.
+                TabForm1.ComboBoxAddRange(comboBox, items);
                 comboBox.SelectedIndex = 0;
                 return;
             }
@@ -916,8 +916,12 @@ namespace PelroTra.LANVETIA.ComboBoxData.AnalogOutput
             else
             {
                 // Read before writing so the bits above the low two are carried over; a stored
-                // 0xff keeps its upper bits, so "M1" after "None" gives 0 + 252 = 252.
+                // 0xff ("None") is treated as 0, so "M1" after "None" gives 0.
                 byte ErrorHandling_Latch_Current_Value = (byte)CUpdateBuffer.GetNvmemValue(data.eeprom);
+                if (ErrorHandling_Latch_Current_Value == 0xff)
+                {
+                    ErrorHandling_Latch_Current_Value = 0;
+                }
                 // If the HART branch matches no known control name, 0xff ("None") is written.
                 byte nvmem_value = 0xff;
                 byte hartMode;
