@@ -155,7 +155,7 @@ namespace PelroTra.M400G2FF
                 (new UICtrl_TextBox(ch1m1FP),
                  new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 4));
             DataBind(sd);
-            sd = new CfgData5
+            sd = new CfgData7
                 (new UICtrl_TextBox(ch1m2FP),
                  new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 5));
             DataBind(sd);
