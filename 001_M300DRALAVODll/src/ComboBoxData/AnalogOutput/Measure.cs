@@ -100,9 +100,11 @@ namespace M300DRALAVODll.ComboBoxData.AnalogOutput
                 return;
             }
 
-            // For 0xFF (None), OldState/4*4 is 252, so the channel bits come out as 252 and the
+            // For 0xFF (None) there is no channel part, so OldState is taken as 0 and the
             // result stays in a byte.
             byte OldState = (byte)CUpdateBuffer.GetNvmemValue(data.eeprom);
+            if (OldState == 0xFF)
+                OldState = 0;
             byte state = 0xFF;
 
             byte HART_STATE;
