@@ -220,7 +220,7 @@ namespace PelroTra.M400G2ISM
 
             {//CH1 CUSTOM M2 Filter <TextBox>
                 // M2 custom filter point, at offset 5.
-                CfgData cfg = new CfgData5(
+                CfgData cfg = new CfgData7(
                       new UICtrl_TextBox(ch1m2FP)
                     , new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_MEAS_CUSTOMFILTER_POINT, 5)
                     );
