@@ -173,6 +173,10 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
             // The stored byte holds channel*4 + measure; only the measure part, value % 4, is
             // replaced below.
             byte value = (byte)CUpdateBuffer.GetNvmemValue(data.eeprom);
+            if (value == 255)
+            {
+                value = 0;
+            }
             // A control name not in the list leaves 255, so the write below stores "None".
             byte val = 255;
             byte Mode;
@@ -191,8 +195,8 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
             }
             else if (comboBox.Name == "a1Measure")
             {
-                // value/4*4 keeps the channel group and sets measure M1; if the stored value was
-                // 255 this gives 252+0.
+                // value/4*4 keeps the channel group and sets measure M1; a stored "None" (255)
+                // counts as group 0.
                 val = (byte)(0 + value / 4 * 4);
             }
             else if (comboBox.Name == "a2Measure")
