@@ -48,12 +48,12 @@ namespace PelroTra.M400G2ISM.ComboBoxData.DigitalInputs
             KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> curKVP = CUpdateBuffer.GetCurrentSensorType(slave);
 
             // For non-O2OPT sensors the selection is forced to index 0 before returning, so the
-            // list must already hold items from an earlier fill or this throws.
+            // list is filled first.
             if(!TabForm1.O2OPTSensors.Contains(curKVP.Value))
             {
                 data.Enable = false;
-                // This runs before ComboBoxAddRange, so on a first call with an empty list index 0
-                // is out of range.
+                // Fill the list so that index 0 exists even on a first call.
+                TabForm1.ComboBoxAddRange(comboBox, items);
                 comboBox.SelectedIndex = 0;
                 return;
             }
