@@ -37,6 +37,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             if (data.ui.ctrl.Name.Contains("ch2") && false == TabForm1.HasChannel2())
             {//no chan2, so disable it
                 data.Enable = false;
+                data.ui.ctrl.Enabled = false;
                 return;
             }
             data.Enable = true;
@@ -59,6 +60,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             if (IsCompenEnabled(measUnitValue) == false)
             {
                 data.Enable = false;
+                ui.Enabled = false;
                 return;
             }
             ui.Enabled = data.Enable;
@@ -87,7 +89,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
         public static void SaveUI_ComboBox(CfgData data)
         {
             ComboBox ui = (ComboBox)data.ui.ctrl;
-            // Save tests the control's own Enabled, which Set leaves unchanged when it returns
+            // Save tests the control's own Enabled, which Set clears when it returns
             // early.
             if (false == ui.Enabled || -1 == ui.SelectedIndex)
                 return;
