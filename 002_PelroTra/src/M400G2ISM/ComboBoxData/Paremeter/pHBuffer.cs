@@ -70,10 +70,11 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             if (false == data.Enable || -1 == ui.SelectedIndex)
                 return;
 
-            // The board is chosen from the raw offset here, while Set uses the slave field; both
+            // The board is chosen from the slave field here, as in Set; both
             // must name the same board or Save maps through the wrong list.
+            NVMemOffset_Paremeter offset = Opts.ConvertT<NVMemOffset_Paremeter>(data.eeprom.offset);
             KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> channelAttrSensorType = CUpdateBuffer.GetCurrentSensorType(
-                data.eeprom.offset._offset == 0 ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2);
+                offset.slave);
 
             ArrayList Index2Value;
             if (E_SENSOR_TYPE.SENSOR_TYPE_PHPNA == channelAttrSensorType.Value)
