@@ -141,7 +141,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.ChannelSetup
                                 m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_a] = (byte)(m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_a] + 1);
                             }
 
-                            meas_num_b += brd_num * 8 + (chan_num * 4);
+                            meas_num_b += S * 8 + (C * 4);
                             if (m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_b] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
                                 m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_b] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
