@@ -492,8 +492,8 @@ namespace Transmitter_Configuration_Tool
                         com_port = Convert.ToInt32(t_com.com.Replace("COM", ""));
                         break;
                     }
-                    // combox_open is set so that later calls skip enumeration.
-                    combox_open = true;
+                    // combox_open stays clear so that later calls can reopen this port.
+                    combox_open = false;
                     return openPort(com_port);
                 }
                 else if (m_portlist.Count > 1)
