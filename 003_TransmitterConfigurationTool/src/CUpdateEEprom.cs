@@ -148,7 +148,7 @@ namespace Transmitter_Configuration_Tool
             ADDR_SLAVEBOARD2_SN = 158,
             ADDR_SLAVEBOARD2_PN = 175,
             ADDR_SLAVEBOARD3_SN = 186,
-            ADDR_SLAVEBOARD3_PN = 197,
+            ADDR_SLAVEBOARD3_PN = 203,
             ADDR_EEPROM_VER = 214,
         }
 
