@@ -523,10 +523,10 @@ namespace Transmitter_Configuration_Tool
                 while (i < 8)
                 {
                     ///Accept value according to the settings files
-                    if(returnCount == count)
+                    if(returnCount == count*8)
                     {
                         // This break only leaves the inner loop; the outer loop keeps running but
-                        // adds nothing once count has been reached.
+                        // adds nothing once count*8 bits have been reached.
                         break;
                     }
                     tempByte = (Byte)(bitMask & bitArray[loopCount]);
