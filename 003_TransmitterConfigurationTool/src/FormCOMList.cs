@@ -85,6 +85,7 @@ namespace Transmitter_Configuration_Tool
                 // Port_num holds how many ports were listed, not which one was chosen.
                 CUpdateComDevice.Port_num = m_portlist.Count;
 
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
