@@ -64,8 +64,8 @@ namespace PelroTra.M400G2FF.ComboBoxData.DigitalInputs
             if (!TabForm1.O2OPTSensors.Contains(curType.Value))
             {
                 data.Enable = false;
-                // Index 0 is set without refilling the list here, so it needs at least one item
-                // already in the control.
+                // The list is filled first, so index 0 exists even on a first call.
+                TabForm1.ComboBoxAddRange(com, items);
                 com.SelectedIndex = 0;
                 return;
             }
