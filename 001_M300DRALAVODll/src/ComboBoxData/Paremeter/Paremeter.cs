@@ -76,7 +76,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
         {
             // Controls named with "ch2" belong to channel 2.
             if (data.ui.ctrl.Name.Contains("ch2") && !TabForm1.HasChannel2())
-            { data.Enable = false; return; }
+            { data.Enable = false; data.ui.ctrl.Enabled = false; return; }
 
             data.Enable = true;
 
@@ -95,10 +95,10 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
             combox.Visible = data.Visible;
 
             // Returns after setting Visible but before filling, so a disabled box keeps its
-            // earlier items and Enabled state.
+            // earlier items; it is disabled, so Save skips it.
             if (!IsCompenEnabled(measUnitIdx))
             { 
-                data.Enable = false; return;
+                data.Enable = false; combox.Enabled = false; return;
             }
             combox.Enabled = data.Enable;
 
@@ -121,7 +121,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
         public static void SaveUI_ComboBox(CfgData data)
         {
             ComboBox combox = (ComboBox)data.ui.ctrl;
-            // Checks the control's Enabled state, which is set only after IsCompenEnabled passes.
+            // Checks the control's Enabled state, which SetUI clears when it returns early.
             if (!combox.Enabled || combox.SelectedIndex == -1) return;
 
             CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx,
