@@ -85,6 +85,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
                 && !TabForm1.HasChannel2())
             {
                 data.Enable = false;
+                data.ui.ctrl.Enabled = false;
                 return;
             }
 
@@ -101,10 +102,11 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
 
             cb.Visible = data.Visible;
 
-            // The early return leaves cb.Enabled unchanged, but it clears data.Enable.
+            // The early return clears both cb.Enabled and data.Enable.
             if (!IsCompenEnabled(measUnitIdx))
             {
                 data.Enable = false;
+                cb.Enabled = false;
                 return;
             }
             else
@@ -139,7 +141,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
         {
             ComboBox cb = data.ui.ctrl as ComboBox;
 
-            // This checks cb.Enabled, so a box left enabled from an earlier pass can still write.
+            // This checks cb.Enabled, which SetUI clears when it returns early.
             if (!cb.Enabled || -1 == cb.SelectedIndex) return;
 
             byte value = Opts.ConvertT<byte>(Index2Value[cb.SelectedIndex]);
