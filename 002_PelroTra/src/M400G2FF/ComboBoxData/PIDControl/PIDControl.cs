@@ -146,6 +146,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.PIDControl
                 return;
             }
 
+            data.Enable = true;
             Opts.SetUI_ComboBox(data);
         }
 
