@@ -33,6 +33,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.PIDControl
                 data.Enable = false;
                 return;
             }
+            data.Enable = true;
             Opts.SetUI_ComboBox(data);
         }
 
