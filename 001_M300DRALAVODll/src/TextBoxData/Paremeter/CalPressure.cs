@@ -79,7 +79,7 @@ namespace M300DRALAVODll.TextBoxData.Paremeter
                     string valToShow = valCov.ToString(Helper.DigitMask);
                     // If the rounded text, scaled back, passes 9999, it is formatted again from a
                     // double with five decimals, so large values keep more digits.
-                    if( Convert.ToSingle(valToShow) * ratio > 9999.0f )
+                    if( valToShow.Length > 0 && Convert.ToSingle(valToShow) * ratio > 9999.0f )
                     {
                         double dValCov = Opts.ConvertT<double>(val);
                         dValCov /= ratio;
