@@ -75,7 +75,7 @@ namespace M300DRALAVODll.TextBoxData.Paremeter
                     string valToShow = valCov.ToString(Helper.DigitMask);
                     // Values that pass 9999 once scaled back are formatted again from a double
                     // with five decimals.
-                    if (Convert.ToSingle(valToShow) * ratio > 9999.0f)
+                    if (valToShow.Length > 0 && Convert.ToSingle(valToShow) * ratio > 9999.0f)
                     {
                         double dValCov = Opts.ConvertT<double>(val);
                         dValCov /= ratio;
