@@ -71,7 +71,7 @@ namespace PelroTra.LANVETIA.TextBoxData.Paremeter
                     string strTmp = temp.ToString(Helper.DigitMask);
                     // If the rounded text, scaled back, exceeds 9999, the value is formatted again
                     // from a double with five fixed decimals.
-                    if (System.Convert.ToSingle(strTmp) * ratio > 9999)
+                    if (strTmp.Length > 0 && System.Convert.ToSingle(strTmp) * ratio > 9999)
                     {
                         double temp2 = Opts.ConvertT<double>(obj);
                         temp2 = temp2 / ratio;
