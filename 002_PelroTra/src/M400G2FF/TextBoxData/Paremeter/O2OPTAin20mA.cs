@@ -80,7 +80,7 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
                     string text = fv.ToString(Helper.DigitMask);
                     // The rounded text is scaled back and checked; above 9999 the value is
                     // reformatted from double with five decimals.
-                    float test = Convert.ToSingle(text) * ratio;
+                    float test = text.Length == 0 ? 0 : Convert.ToSingle(text) * ratio;
                     if (test > 9999)
                     {
                         double fv2 = Opts.ConvertT<double>(v);
