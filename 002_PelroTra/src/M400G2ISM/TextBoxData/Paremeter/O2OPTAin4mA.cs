@@ -69,7 +69,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                     conv /= ratio;
                     string show = conv.ToString(Helper.DigitMask);
                     // Large values are re-formatted from a double with five decimals.
-                    if (Convert.ToSingle(show) * ratio > 9999.0F)
+                    if (show.Length > 0 && Convert.ToSingle(show) * ratio > 9999.0F)
                     {
                         double conv2 = Opts.ConvertT<double>(val);
                         conv2 /= ratio;
