@@ -68,7 +68,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                     string show = conv.ToString(Helper.DigitMask);
                     // If the rounded text, scaled back, exceeds 9999, the text is rebuilt from a
                     // double with five decimals. This keeps more precision for large values.
-                    if (Convert.ToSingle(show) * ratio > 9999.0F)
+                    if (show.Length > 0 && Convert.ToSingle(show) * ratio > 9999.0F)
                     {
                         double conv2 = Opts.ConvertT<double>(val);
                         conv2 /= ratio;
