@@ -88,4 +88,34 @@ public class EditorTests
         Assert.True(editor.RS485Line3Ch.Enabled && editor.RS484Line3M.Enabled);
         Assert.False(editor.RS485Line4Ch.Enabled || editor.RS484Line4M.Enabled);
     }
+
+    [Fact]
+    public void AnOutputSetToNoneTakesAMeasurementOfTheFirstChannelAgain()
+    {
+        TabForm1 editor = LoadEditor();
+        CUpdateBuffer.SetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_AOUT_MEAS), (byte)0xFF);
+        ChannelForm.ChanAttr_SetUI();
+        Assert.Equal("None", editor.a1Measure.SelectedItem);
+
+        editor.a1Measure.SelectedItem = "M2";
+        ChannelForm.ChanAttr_SaveUI();
+
+        Assert.Equal(1, Convert.ToInt32(CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_AOUT_MEAS))));
+    }
+
+    [Fact]
+    public void AZeroProcessPressureIsShownAsZero()
+    {
+        MainNVMem pressure = new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_O2_PROC_PRESS, new NVMemOffset_Paremeter(SLAVEBOARD.SLAVE1));
+        TabForm1 editor = LoadEditor();
+        CUpdateBuffer.SetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR, 0, (byte)E_SENSOR_TYPE.SENSOR_TYPE_O2HI);
+        CUpdateBuffer.SetNvmemValue(pressure, 5f);
+        ChannelForm.ChanAttr_SetUI();
+        Assert.Equal("5", editor.ch1ProcEdit.Text);
+
+        CUpdateBuffer.SetNvmemValue(pressure, 0f);
+        ChannelForm.ChanAttr_SetUI();
+
+        Assert.Equal("0", editor.ch1ProcEdit.Text);
+    }
 }
