@@ -5,7 +5,6 @@ using System.Collections;
 
 using HSUI;
 using MethodExtension;
-using SENSOR = E_SENSOR_TYPE;
 
 namespace PelroTra.LANVETIA.ComboBoxData.PIDControl
 {
@@ -261,7 +260,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             ArrayList index2ValueArray;
             // For the Na sensor, the only item is selected without reading the stored value, so a
             // save writes 10 whatever was stored before.
-            if (sensor.Value == SENSOR.SENSOR_TYPE_PHPNA)
+            if (sensor.Value == E_SENSOR_TYPE.SENSOR_TYPE_PHPNA)
             {
                 itemsArray = items_Na;
                 index2ValueArray = Index2Value_Na;
@@ -301,7 +300,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             NVMemOffset_Paremeter offset = Opts.ConvertT<NVMemOffset_Paremeter>(data.eeprom.offset);
             var sensor = CUpdateBuffer.GetCurrentSensorType(offset.slave);
             // On a Na sensor only index 0 exists, so the value written is 10.
-            byte setValue = Opts.ConvertT<byte>((sensor.Value == SENSOR.SENSOR_TYPE_PHPNA ? Index2Value_Na : Index2Value_pH)[cb.SelectedIndex]);
+            byte setValue = Opts.ConvertT<byte>((sensor.Value == E_SENSOR_TYPE.SENSOR_TYPE_PHPNA ? Index2Value_Na : Index2Value_pH)[cb.SelectedIndex]);
             CUpdateBuffer.SetNvmemValue(data.eeprom, setValue);
         }
     }
