@@ -31,9 +31,9 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
                 }
                 data.Enable = true;
 
-                float humrity = Opts.ConvertT<float>(CUpdateBuffer.GetNvmemValue(data.eeprom));
-                humrity *= 100;
-                string text = humrity.ToString(Helper.DigitMask);
+                float humidity = Opts.ConvertT<float>(CUpdateBuffer.GetNvmemValue(data.eeprom));
+                humidity *= 100;
+                string text = humidity.ToString(Helper.DigitMask);
                 tb.Text = (text.Length == 0) ? "0" : text;
 
                 // The value is shown but the field is left disabled, so the save path returns at
@@ -59,8 +59,8 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
             string str = tb.Text.Trim();
             try
             {
-                float temperature = float.Parse(str);
-                temperature /= 100;
+                float humidity = float.Parse(str);
+                humidity /= 100;
             }
             catch (Exception ex)
             {
