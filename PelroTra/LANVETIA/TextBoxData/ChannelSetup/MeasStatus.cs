@@ -25,7 +25,7 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
             NVMem nvminfo = data.eeprom;
             // Absolute buffer index equals page times page size, plus start address, plus field
             // offset.
-            int addrbase = (int)(nvminfo.res.Page * CUpdateBuffer.GetNvmemPageSize(nvminfo.boardIdx) + nvminfo.res.StartAddr + nvminfo.offset.value);
+            int addrbase = nvminfo.res.Page * CUpdateBuffer.GetNvmemPageSize(nvminfo.boardIdx) + nvminfo.res.StartAddr + nvminfo.offset.value;
             for (int idx = 0; idx < 16; idx++)
             {
                 m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + idx] = 0;
@@ -37,7 +37,7 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
              * one status byte per measurement 1..4 of each block. */
             TextBox fTBox = (TextBox)data.ui.ctrl;
             NVMem nvminfo = data.eeprom;
-            int addrbase = (int)(nvminfo.res.Page * CUpdateBuffer.GetNvmemPageSize(nvminfo.boardIdx) + nvminfo.res.StartAddr + nvminfo.offset.value);
+            int addrbase = nvminfo.res.Page * CUpdateBuffer.GetNvmemPageSize(nvminfo.boardIdx) + nvminfo.res.StartAddr + nvminfo.offset.value;
             // Clear first, so counters from an earlier save do not add up again.
             for (int idx = 0; idx < 16; idx++)
             {
@@ -45,12 +45,12 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
             }
             TabForm1 chanTab = TabForm1.GetInstance();
             ChannelForm chanForm = chanTab.chan1Analogfrm;
-            // chIdx 0 is channel 1 and chIdx 1 is channel 2. selfChIdx is the index of the other
+            // chIdx 0 is channel 1 and chIdx 1 is channel 2. otherChanIdx is the index of the other
             // channel, used for the B operand.
             for(int chIdx = 0; chIdx < 2; chIdx++)
             {
-                int selfChIdx = 0;
-                if(chIdx == 0) { selfChIdx = 1; }
+                int otherChanIdx = 0;
+                if(chIdx == 0) { otherChanIdx = 1; }
                 if(chIdx == 1) 
                 {
                     if (!TabForm1.HasChannel2())
@@ -58,13 +58,13 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
                         // Without channel 2, its eight bytes stay FREEDOM.
                         continue;
                     }
-                    selfChIdx = 0;
+                    otherChanIdx = 0;
                 }
                 // loops 0 is the analog block and loops 1 is the ISM block. Only the block whose
                 // radio button is checked is handled.
                 for (int loops = 0; loops < 2; loops++)
                 {
-                    int otherChIdx = 0;
+                    int otherBlockIdx = 0;
                     if (chIdx == 0)
                     {
                         if (loops == 0)
@@ -84,9 +84,9 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
                             chanForm = chanTab.chan1ISMfrm;
 
                         }
-                        // otherChIdx picks the partner channel's block from its radio button: 0
+                        // otherBlockIdx picks the partner channel's block from its radio button: 0
                         // for analog, 1 for ISM.
-                        otherChIdx = chanTab.rBCh2Analog.Checked ? 0 : 1;
+                        otherBlockIdx = chanTab.rBCh2Analog.Checked ? 0 : 1;
                     }
                     if (chIdx == 1)
                     {
@@ -106,41 +106,41 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
                             }
                             chanForm = chanTab.chan2ISMfrm;
                         }
-                        otherChIdx = chanTab.rBCh1Analog.Checked ? 0 : 1;
+                        otherBlockIdx = chanTab.rBCh1Analog.Checked ? 0 : 1;
                     }
                     // Mode and source controls are named ch1m* on every channel form, so the same
                     // names serve all four forms.
                     for (int mIdx = 0; mIdx < 4; mIdx++)
                     {
                         int selfAddr = 0;
-                        int oppositeChk1 = 0;
-                        int oppositeChk2 = 0;
-                        bool gotach = false;
+                        int srcAIdx = 0;
+                        int srcBIdx = 0;
+                        bool isCombined = false;
                         if (mIdx == 0 && CombineUnitSet.Contains((string)chanForm.ch1m1Mode.SelectedItem))
                         {
-                            gotach = true;
-                            oppositeChk1 = chanForm.ch1m1AM.SelectedIndex;
-                            oppositeChk2 = chanForm.ch1m1BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chanForm.ch1m1AM.SelectedIndex;
+                            srcBIdx = chanForm.ch1m1BM.SelectedIndex;
                         }
                         if (mIdx == 1 && CombineUnitSet.Contains((string)chanForm.ch1m2Mode.SelectedItem))
                         {
-                            gotach = true;
-                            oppositeChk1 = chanForm.ch1m2AM.SelectedIndex;
-                            oppositeChk2 = chanForm.ch1m2BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chanForm.ch1m2AM.SelectedIndex;
+                            srcBIdx = chanForm.ch1m2BM.SelectedIndex;
                         }
                         if (mIdx == 2 && CombineUnitSet.Contains((string)chanForm.ch1m3Mode.SelectedItem))
                         {
-                            gotach = true;
-                            oppositeChk1 = chanForm.ch1m3AM.SelectedIndex;
-                            oppositeChk2 = chanForm.ch1m3BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chanForm.ch1m3AM.SelectedIndex;
+                            srcBIdx = chanForm.ch1m3BM.SelectedIndex;
                         }
                         if (mIdx == 3 && CombineUnitSet.Contains((string)chanForm.ch1m4Mode.SelectedItem))
                         {
-                            gotach = true;
-                            oppositeChk1 = chanForm.ch1m4AM.SelectedIndex;
-                            oppositeChk2 = chanForm.ch1m4BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chanForm.ch1m4AM.SelectedIndex;
+                            srcBIdx = chanForm.ch1m4BM.SelectedIndex;
                         }
-                        if(gotach)
+                        if(isCombined)
                         {   
                             // Byte index equals channel*8 plus block*4 plus measurement. Example:
                             // channel 2, ISM, measurement 3 gives 8+4+2 = 14.
@@ -148,26 +148,26 @@ namespace PelroTra.LANVETIA.TextBoxData.ChannelSetup
                             // A combined measurement is marked BOSS.
                             m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + selfAddr] = (byte)MeasStatusVal.BOSS_STATUS;
                             // Operand A is a measurement in the same channel and block.
-                            oppositeChk1 += (chIdx * 8) + (loops * 4);
-                            if (m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk1] == (byte)MeasStatusVal.FREEDOM_STATUS)
+                            srcAIdx += (chIdx * 8) + (loops * 4);
+                            if (m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcAIdx] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
                                 // A source goes from FREEDOM to WAITER_STATUS_BASE, then rises by
                                 // one for each further combined user. Example: two users give 3.
-                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk1] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcAIdx] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if(m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk1] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
+                            else if(m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcAIdx] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk1]++;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcAIdx]++;
                             }
-                            // Operand B is in the other channel's block chosen by otherChIdx.
-                            oppositeChk2 += (selfChIdx * 8) + (otherChIdx * 4);
-                            if (m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk2] == (byte)MeasStatusVal.FREEDOM_STATUS)
+                            // Operand B is in the other channel's block chosen by otherBlockIdx.
+                            srcBIdx += (otherChanIdx * 8) + (otherBlockIdx * 4);
+                            if (m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcBIdx] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk2] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcBIdx] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if(m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk2] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
+                            else if(m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcBIdx] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + oppositeChk2]++;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvminfo.boardIdx][addrbase + srcBIdx]++;
                             }
                         }
                     }
