@@ -30,7 +30,7 @@ namespace PelroTra.M400G2FF.TextBoxData.ChannelSetup
             NVMem eeprom = data.eeprom;
             // Absolute buffer address is page times page size, plus the start address, plus the
             // field offset.
-            int addr = (int)(eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(eeprom.boardIdx)) + eeprom.res.StartAddr + eeprom.offset.value;
+            int addr = eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(eeprom.boardIdx) + eeprom.res.StartAddr + eeprom.offset.value;
             for (int i = 0; i < 16; i++)
             {
                 m_UpdateBuffer.EEPROMBuf[(int)eeprom.boardIdx][addr + i] = 0;
@@ -45,7 +45,7 @@ namespace PelroTra.M400G2FF.TextBoxData.ChannelSetup
         {
             TextBox tb = (System.Windows.Forms.TextBox)data.ui.ctrl;
             NVMem eeprom = data.eeprom;
-            int addr =  (int)(eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(eeprom.boardIdx)) + eeprom.res.StartAddr + eeprom.offset.value;
+            int addr =  eeprom.res.Page * CUpdateBuffer.GetNvmemPageSize(eeprom.boardIdx) + eeprom.res.StartAddr + eeprom.offset.value;
             for (int i = 0; i < 16; i++)
             {
                 m_UpdateBuffer.EEPROMBuf[(int)eeprom.boardIdx][addr + i] = 0;
@@ -116,68 +116,68 @@ namespace PelroTra.M400G2FF.TextBoxData.ChannelSetup
                     for (int measIdx = 0; measIdx <= 3; measIdx++)
                     {
                         int addrOffset = 0;
-                        int temp = 0; //A unit PageOffset
-                        int temp2 = 0;//B unit PageOffset
-                        bool ccc = false;
+                        int srcAIdx = 0; //A unit PageOffset
+                        int srcBIdx = 0;//B unit PageOffset
+                        bool isCombined = false;
                         // Only measurements whose mode is a combination mark status; the selected
                         // A and B indices become source offsets.
                         if (measIdx == 0 && CombineUnitSet.Contains((string) chnFm.ch1m1Mode.SelectedItem))
                         {
-                            ccc = true;
-                            temp = chnFm.ch1m1AM.SelectedIndex;
-                            temp2 = chnFm.ch1m1BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chnFm.ch1m1AM.SelectedIndex;
+                            srcBIdx = chnFm.ch1m1BM.SelectedIndex;
                         }
                         if (measIdx == 1 && CombineUnitSet.Contains((string) chnFm.ch1m2Mode.SelectedItem))
                         {
-                            ccc = true;
-                            temp = chnFm.ch1m2AM.SelectedIndex;
-                            temp2 = chnFm.ch1m2BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chnFm.ch1m2AM.SelectedIndex;
+                            srcBIdx = chnFm.ch1m2BM.SelectedIndex;
                         }
                         if (measIdx == 2 && CombineUnitSet.Contains((string) chnFm.ch1m3Mode.SelectedItem))
                         {
-                            ccc = true;
-                            temp = chnFm.ch1m3AM.SelectedIndex;
-                            temp2 = chnFm.ch1m3BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chnFm.ch1m3AM.SelectedIndex;
+                            srcBIdx = chnFm.ch1m3BM.SelectedIndex;
                         }
                         if (measIdx == 3 && CombineUnitSet.Contains((string) chnFm.ch1m4Mode.SelectedItem))
                         {
-                            ccc = true;
-                            temp = chnFm.ch1m4AM.SelectedIndex;
-                            temp2 = chnFm.ch1m4BM.SelectedIndex;
+                            isCombined = true;
+                            srcAIdx = chnFm.ch1m4AM.SelectedIndex;
+                            srcBIdx = chnFm.ch1m4BM.SelectedIndex;
                         }
 
-                        if (ccc)
+                        if (isCombined)
                         {
                             // Layout is 8 bytes per channel and 4 per type, e.g. channel 2 ISM
                             // measurement 3 maps to 8+4+2=14.
                             addrOffset = chanNum * 8 + chanType * 4 + measIdx; //current measure channel offset in MeasStatus
                             m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + addrOffset] =
                                 (byte) MeasStatusVal.BOSS_STATUS;
-                            temp += (chanNum * 8 + chanType * 4);
+                            srcAIdx += (chanNum * 8 + chanType * 4);
                             // A source at 0 becomes 2; each further use adds one. A byte at 1,
                             // itself a combined measurement, is left as it is.
-                            if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp] == 0)
+                            if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcAIdx] == (byte) MeasStatusVal.FREEDOM_STATUS)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp] =
+                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcAIdx] =
                                     (int) MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp] >=
+                            else if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcAIdx] >=
                                      (int) MeasStatusVal.WAITER_STATUS_BASE)
-                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp] =
-                                    (byte) (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp] + 1);
+                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcAIdx] =
+                                    (byte) (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcAIdx] + 1);
 
                             // The B index is taken within the other channel's block, e.g. index 1
                             // on channel 2 analog gives 0+8+1=9.
-                            temp2 += (anaSelOffset + otherChanOffset * 8);
-                            if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp2] == 0)
+                            srcBIdx += (anaSelOffset + otherChanOffset * 8);
+                            if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcBIdx] == (byte) MeasStatusVal.FREEDOM_STATUS)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp2] =
+                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcBIdx] =
                                     (int) MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp2] >=
+                            else if (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcBIdx] >=
                                      (int) MeasStatusVal.WAITER_STATUS_BASE)
-                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp2] =
-                                    (byte) (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + temp2] + 1);
+                                m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcBIdx] =
+                                    (byte) (m_UpdateBuffer.EEPROMBuf[(int) eeprom.boardIdx][addr + srcBIdx] + 1);
                         }
                     }
                 }
