@@ -612,10 +612,10 @@ namespace PelroTra.LANVETIA.ComboBoxData.CustomKey
                 }
                 TabForm1.ComboBoxAddRange(comboBox, items_customkey.ToArray());
                 ArrayList tmp_Index2Value_customkey = Index2Value_customkey;
-                byte customkervalue = Convert.ToByte(CUpdateBuffer.GetNvmemValue(data.eeprom));
+                byte customKeyValue = Convert.ToByte(CUpdateBuffer.GetNvmemValue(data.eeprom));
                 for (int i = 0; i < tmp_Index2Value_customkey.Count; i++)
                 {
-                    if (Opts.CompareObj(tmp_Index2Value_customkey[i], customkervalue))
+                    if (Opts.CompareObj(tmp_Index2Value_customkey[i], customKeyValue))
                     {
                         comboBox.SelectedIndex = i;
                         return;
@@ -917,10 +917,10 @@ namespace PelroTra.LANVETIA.ComboBoxData.AnalogOutput
             {
                 // Read before writing so the bits above the low two are carried over; a stored
                 // 0xff ("None") is treated as 0, so "M1" after "None" gives 0.
-                byte ErrorHandling_Latch_Current_Value = (byte)CUpdateBuffer.GetNvmemValue(data.eeprom);
-                if (ErrorHandling_Latch_Current_Value == 0xff)
+                byte storedValue = (byte)CUpdateBuffer.GetNvmemValue(data.eeprom);
+                if (storedValue == 0xff)
                 {
-                    ErrorHandling_Latch_Current_Value = 0;
+                    storedValue = 0;
                 }
                 // If the HART branch matches no known control name, 0xff ("None") is written.
                 byte nvmem_value = 0xff;
@@ -931,7 +931,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.AnalogOutput
                 {
                     // Replaces the low two bits with the measurement (index 1-4 gives 0-3) and
                     // keeps the upper bits: index 3 with a stored 5 gives 2 + (5/4)*4 = 6.
-                    nvmem_value = (byte)((comboBox.SelectedIndex - 1) + ((ErrorHandling_Latch_Current_Value / 4) * 4));
+                    nvmem_value = (byte)((comboBox.SelectedIndex - 1) + ((storedValue / 4) * 4));
                     CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, data.eeprom.res.DataID, data.eeprom.offset.value, nvmem_value);
                 }
                 else
@@ -940,19 +940,19 @@ namespace PelroTra.LANVETIA.ComboBoxData.AnalogOutput
                     {
                         // With HART on, the measurement is fixed by the control's name, not by the
                         // selected index; a1 to a4 map to low bits 0 to 3.
-                        nvmem_value = (byte)(0 + ((ErrorHandling_Latch_Current_Value / 4) * 4)); 
+                        nvmem_value = (byte)(0 + ((storedValue / 4) * 4)); 
                     }
                     else if (comboBox.Name == "a2Measure")
                     {
-                        nvmem_value = (byte)(1 + ((ErrorHandling_Latch_Current_Value / 4) * 4));
+                        nvmem_value = (byte)(1 + ((storedValue / 4) * 4));
                     }
                     else if (comboBox.Name == "a3Measure")
                     {
-                        nvmem_value = (byte)(2 + ((ErrorHandling_Latch_Current_Value / 4) * 4));
+                        nvmem_value = (byte)(2 + ((storedValue / 4) * 4));
                     }
                     else if (comboBox.Name == "a4Measure")
                     {
-                        nvmem_value = (byte)(3 + ((ErrorHandling_Latch_Current_Value / 4) * 4));
+                        nvmem_value = (byte)(3 + ((storedValue / 4) * 4));
                     }
                 }
                 // In the non-HART path this repeats the write just made with the same value.
