@@ -279,16 +279,16 @@ namespace PelroTra.M400G2ISM.ComboBoxData.ChannelSetup
         /// </summary>
         public static E_CHANNEL_ATTR GetSensorType( CfgData data)
         {
-            CUpdateBuffer	M100_Buff	= CUpdateBuffer.GetInstance();
-            Model			Model		= Model.GetInstance();
-            SLAVEBOARD		slave		= (SLAVEBOARD)((NVMemOffset_Paremeter)data.eeprom.offset).slave;
-            S_NVMEM_DATA_RES res		= Model.NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE];
+            CUpdateBuffer	updateBuffer	= CUpdateBuffer.GetInstance();
+            Model			model		= Model.GetInstance();
+            SLAVEBOARD		slave		= ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
+            S_NVMEM_DATA_RES res		= model.NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE];
 
             // Absolute byte position in the main board buffer. For example, page 2 with a 256-byte
             // page and StartAddr 16 gives 2 * 256 + 16 = 528.
-            int DataPosition = (int)res.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + res.StartAddr;
+            int DataPosition = res.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + res.StartAddr;
             int AttrIndex = slave == SLAVEBOARD.SLAVE1 ? 0 : 1;
-            return (E_CHANNEL_ATTR)M100_Buff.EEPROMBuf[0][DataPosition + AttrIndex];
+            return (E_CHANNEL_ATTR)updateBuffer.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][DataPosition + AttrIndex];
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.ChannelSetup
             {
                 ComboBox cb = (ComboBox)data.ui.ctrl;
                 cb.Visible = data.Visible;
-                ChannelForm frm2S = (ChannelForm)cb.FindForm();
+                ChannelForm channelForm = (ChannelForm)cb.FindForm();
                 var items = SeneorType.Analogitems;
                 TabForm1.ComboBoxAddRange(cb, items);
 
@@ -331,13 +331,13 @@ namespace PelroTra.M400G2ISM.ComboBoxData.ChannelSetup
             {
                 ComboBox cb = (ComboBox)data.ui.ctrl;
                 cb.Visible = data.Visible;
-                ChannelForm frm2S = (ChannelForm)cb.FindForm();
+                ChannelForm channelForm = (ChannelForm)cb.FindForm();
                 var items = SeneorType.ISMitems;
 
                 TabForm1.ComboBoxAddRange(cb, items);
 
                 // The auto flag has one byte per slave: 0 for SLAVE1 and 1 for any other slave.
-                byte AutoFlag = (byte)CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG, SLAVEBOARD.SLAVE1 == frm2S.slave ? 0 : 1));
+                byte AutoFlag = (byte)CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG, SLAVEBOARD.SLAVE1 == channelForm.slave ? 0 : 1));
                 // A nonzero auto flag overrides the stored type: "Auto" is shown even when a
                 // concrete type is still in memory.
                 if (AutoFlag != 0) cb.SelectedIndex = 0;
@@ -370,13 +370,13 @@ namespace PelroTra.M400G2ISM.ComboBoxData.ChannelSetup
 
             try
             {
-                ChannelForm frm2S	= (ChannelForm)cb.FindForm();
+                ChannelForm channelForm	= (ChannelForm)cb.FindForm();
                 // The sensor type is narrowed to a byte, so the enum values in this list must fit
                 // in 0 to 255.
                 byte		value	= Opts.ConvertT<byte>(AnalogIndex2Value[cb.SelectedIndex]);
                 // For analog channels the type byte sits at offset 0 for SLAVE1 and 2 for the
                 // other slave.
-                int			Idx		= (int)(SLAVEBOARD.SLAVE1 == frm2S.slave ? 0 : 2);
+                int			Idx		= (SLAVEBOARD.SLAVE1 == channelForm.slave ? 0 : 2);
                 CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, data.eeprom.res.DataID, Idx, value);
             }
             catch (Exception)
@@ -396,17 +396,17 @@ namespace PelroTra.M400G2ISM.ComboBoxData.ChannelSetup
 
             try
             {
-                ChannelForm frm2S = (ChannelForm)cb.FindForm();
+                ChannelForm channelForm = (ChannelForm)cb.FindForm();
                 E_SENSOR_TYPE value = (E_SENSOR_TYPE)ISMIndex2Value[cb.SelectedIndex];
                 // The flag is 1 exactly when "Auto" (SENSOR_TYPE_UNKNOWN) is chosen, and 0
                 // otherwise.
-                CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG, SLAVEBOARD.SLAVE1 == frm2S.slave ? 0 : 1, (byte)(E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN == value ? 1 : 0));
+                CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG, SLAVEBOARD.SLAVE1 == channelForm.slave ? 0 : 1, (byte)(E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN == value ? 1 : 0));
                 if (E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN != value)
                 {
                     byte Val = Opts.ConvertT<byte>(value);
                     // ISM channels store the type one byte after the analog slot: offset 1 for
                     // SLAVE1 and 3 for the other slave.
-                    int Idx = (int)(SLAVEBOARD.SLAVE1 == frm2S.slave ? 0 : 2) + 1;
+                    int Idx = (SLAVEBOARD.SLAVE1 == channelForm.slave ? 0 : 2) + 1;
                     CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, data.eeprom.res.DataID, Idx, Val);
                 }
             }
