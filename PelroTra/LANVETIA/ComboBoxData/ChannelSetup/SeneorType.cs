@@ -273,7 +273,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.ChannelSetup
             // The channel attribute is one byte per channel at page * page size + start address,
             // plus 0 for SLAVE1 and 1 for any other slave. With page 2, page size 256 and start
             // 10, the second channel reads byte 523.
-            return (E_CHANNEL_ATTR)buf.EEPROMBuf[0][res.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + res.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];
+            return (E_CHANNEL_ATTR)buf.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][res.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + res.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];
         }
 
         /// <summary>
@@ -288,8 +288,8 @@ namespace PelroTra.LANVETIA.ComboBoxData.ChannelSetup
                 ComboBox cbx = (ComboBox)data.ui.ctrl;
                 cbx.Visible = data.Visible;
                 ChannelForm form = (ChannelForm)cbx.FindForm();
-                object[] isMitem = Analogitems;
-                TabForm1.ComboBoxAddRange(cbx, isMitem);
+                object[] items = Analogitems;
+                TabForm1.ComboBoxAddRange(cbx, items);
                 int val = Opts.ConvertT<int>(CUpdateBuffer.GetNvmemValue(data.eeprom));
                 ArrayList idxMap = AnalogIndex2Value;
                 // A stored value that matches no entry leaves SelectedIndex unchanged, and the
@@ -317,8 +317,8 @@ namespace PelroTra.LANVETIA.ComboBoxData.ChannelSetup
                 ComboBox cbx = (ComboBox)data.ui.ctrl;
                 cbx.Visible = data.Visible;
                 ChannelForm form = (ChannelForm)cbx.FindForm();
-                object[] isMitem = ISMitems;
-                TabForm1.ComboBoxAddRange(cbx, isMitem);
+                object[] items = ISMitems;
+                TabForm1.ComboBoxAddRange(cbx, items);
                 // When the auto flag for this channel is nonzero, "Auto" is shown whatever sensor
                 // type is stored; the stored type is read only when the flag is 0.
                 if ((byte)CUpdateBuffer.GetNvmemValue(new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG,
@@ -373,18 +373,18 @@ namespace PelroTra.LANVETIA.ComboBoxData.ChannelSetup
             try
             {
                 ChannelForm form = (ChannelForm)cbx.FindForm();
-                E_SENSOR_TYPE eval = (E_SENSOR_TYPE)ISMIndex2Value[cbx.SelectedIndex];
+                E_SENSOR_TYPE sensorType = (E_SENSOR_TYPE)ISMIndex2Value[cbx.SelectedIndex];
                 // The auto flag is always written, set to 1 only when "Auto" (SENSOR_TYPE_UNKNOWN)
                 // is chosen and cleared otherwise, so picking a fixed type turns automatic
                 // detection off.
                 CUpdateBuffer.SetNvmemValue(data.eeprom.boardIdx, E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG,
                     SLAVEBOARD.SLAVE1 == form.slave ? 0 : 1,
-                    (byte)(E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN == eval ? 1 : 0));
+                    (byte)(E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN == sensorType ? 1 : 0));
                 // With "Auto" chosen, the stored sensor type byte is left untouched and keeps its
                 // previous value.
-                if (E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN != eval)
+                if (E_SENSOR_TYPE.SENSOR_TYPE_UNKNOWN != sensorType)
                 {
-                    byte val = Opts.ConvertT<byte>(eval);
+                    byte val = Opts.ConvertT<byte>(sensorType);
                     // The ISM sensor type is written one byte after the channel's base offset, so
                     // SLAVE1 uses 1 and the other channel uses 3; the analog save writes at 0 or 2
                     // with no extra byte.
