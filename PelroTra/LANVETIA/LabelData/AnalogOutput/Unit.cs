@@ -18,8 +18,8 @@ namespace PelroTra.LANVETIA.LabelData.AnalogOutput
 
 			byte hartmode;
 			// Reads the HART mode byte from main-board memory before choosing how to map outputs.
-			S_NVMEM_DATA_RES buf = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
-			CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, buf.Page, buf.StartAddr, 0, out hartmode);
+			S_NVMEM_DATA_RES hartModeRes = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
+			CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, hartModeRes.Page, hartModeRes.StartAddr, 0, out hartmode);
 			
 			lb.Text = "";
 

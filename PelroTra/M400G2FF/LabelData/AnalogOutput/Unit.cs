@@ -21,10 +21,10 @@ namespace PelroTra.M400G2FF.LabelData.AnalogOutput
             Label txtUnit = (Label)data.ui.ctrl;
             txtUnit.Visible = data.Visible;
             txtUnit.Enabled = data.Enable;
-            byte ValType;
-            S_NVMEM_DATA_RES hardwareData = PelroTra.M400G2FF.Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
+            byte hartMode;
+            S_NVMEM_DATA_RES hartModeRes = PelroTra.M400G2FF.Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
             // Only the out parameter is used; it holds the HART mode state tested below.
-            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, hardwareData.Page, hardwareData.StartAddr, 0, out ValType);
+            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, hartModeRes.Page, hartModeRes.StartAddr, 0, out hartMode);
             txtUnit.Text = "";
 
             Control objHolder = data.ui.ctrl.Parent;
@@ -76,10 +76,9 @@ namespace PelroTra.M400G2FF.LabelData.AnalogOutput
             // the channel 1 forms are always used. The two can therefore differ.
             KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> val = CUpdateBuffer.GetCurrentSensorType(slv);
             strSp = "ch1m";
-            String strHolder = strSp;
-            strSp = strHolder+ cboMeas.SelectedIndex.ToString();
+            strSp += cboMeas.SelectedIndex.ToString();
             strSp += "Mode";
-            if (ValType == 0x00)
+            if (hartMode == 0x00)
             {
                 if (1 == cboSP.SelectedIndex)
                 {

@@ -72,8 +72,7 @@ namespace PelroTra.M400G2FF.LabelData.SetpointRelay
             // Both channels use the "ch1m" field prefix, and the channel form chosen below decides
             // which channel is read. For example, measurement 3 gives "ch1m3Mode".
             strSp = "ch1m";
-            String strHolder = strSp;
-            strSp = strHolder + cboMeas.SelectedIndex.ToString();
+            strSp += cboMeas.SelectedIndex.ToString();
             strSp += "Mode";
             if (1 == cboSP.SelectedIndex)
             {
