@@ -18,8 +18,8 @@ namespace PelroTra.LANVETIA.TextBoxData.CalEdit
                 TextBox fTBox = (TextBox)data.ui.ctrl;
                 fTBox.Visible = data.Visible;
                 SLAVEBOARD slave = SLAVEBOARD.SLAVE_SUM;
-                NVMemOffset_CalEdit noce = (NVMemOffset_CalEdit)data.eeprom.offset;
-                slave = noce.slave;
+                NVMemOffset_CalEdit offset = (NVMemOffset_CalEdit)data.eeprom.offset;
+                slave = offset.slave;
                 // A missing second channel disables channel 2 fields before the sensor is checked.
                 if (SLAVEBOARD.SLAVE2 == slave)
                 {

@@ -20,8 +20,8 @@ namespace PelroTra.LANVETIA.TextBoxData.Paremeter
                 TextBox fTBox = (TextBox)data.ui.ctrl;
                 fTBox.Visible = data.Visible;
                 SLAVEBOARD slave = SLAVEBOARD.SLAVE_SUM;
-                NVMemOffset_ISMParemeter nomis = (NVMemOffset_ISMParemeter)data.eeprom.offset;
-                slave = nomis.slave;
+                NVMemOffset_ISMParemeter offset = (NVMemOffset_ISMParemeter)data.eeprom.offset;
+                slave = offset.slave;
                 // Channel 2 fields are disabled when the device reports no second channel, before
                 // any sensor lookup for that slave.
                 if (SLAVEBOARD.SLAVE2 == slave)
@@ -56,9 +56,9 @@ namespace PelroTra.LANVETIA.TextBoxData.Paremeter
                 S_NVMEM_DATA_RES resPro20ma = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
                 object obj;
                 byte pro_20ma_sel;
-                // The unit selector is read at the field's own offset (nomis.value), so each
+                // The unit selector is read at the field's own offset (offset.value), so each
                 // channel has its own unit byte.
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resPro20ma.Page, resPro20ma.StartAddr, nomis.value, out pro_20ma_sel);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resPro20ma.Page, resPro20ma.StartAddr, offset.value, out pro_20ma_sel);
                 // Ratio has keys 0 to 4 only. Any other selector byte throws KeyNotFoundException,
                 // which the catch swallows, leaving the text unchanged.
                 ratio = Ratio[pro_20ma_sel];
@@ -102,10 +102,10 @@ namespace PelroTra.LANVETIA.TextBoxData.Paremeter
             try
             {
                 float ratio = 0;
-                NVMemOffset_ISMParemeter nomis = (NVMemOffset_ISMParemeter)data.eeprom.offset;
+                NVMemOffset_ISMParemeter offset = (NVMemOffset_ISMParemeter)data.eeprom.offset;
                 S_NVMEM_DATA_RES resPro20ma = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
                 byte pro_20ma_sel;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resPro20ma.Page, resPro20ma.StartAddr, nomis.value, out pro_20ma_sel);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resPro20ma.Page, resPro20ma.StartAddr, offset.value, out pro_20ma_sel);
                 // Save uses the same selector and ratio as display, so an unchanged value
                 // round-trips. Example: 2 shown with selector 2 is stored as 20.
                 ratio = Ratio[pro_20ma_sel];

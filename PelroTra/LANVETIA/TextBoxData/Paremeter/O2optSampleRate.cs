@@ -20,8 +20,8 @@ namespace PelroTra.LANVETIA.TextBoxData.Paremeter
                 TextBox fTBox = (TextBox)data.ui.ctrl;
                 fTBox.Visible = data.Visible;
                 SLAVEBOARD slave = SLAVEBOARD.SLAVE_SUM;
-                NVMemOffset_ISMParemeter nomis = (NVMemOffset_ISMParemeter)data.eeprom.offset;
-                slave = nomis.slave;
+                NVMemOffset_ISMParemeter offset = (NVMemOffset_ISMParemeter)data.eeprom.offset;
+                slave = offset.slave;
                 if (SLAVEBOARD.SLAVE2 == slave)
                 {
                     if (!TabForm1.HasChannel2())
