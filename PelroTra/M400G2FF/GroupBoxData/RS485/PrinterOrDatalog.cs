@@ -14,11 +14,11 @@ namespace PelroTra.M400G2FF.GroupBoxData.RS485
         {
             try
             {
-                GroupBox textBox = (GroupBox)data.ui.ctrl;
+                GroupBox groupBox = (GroupBox)data.ui.ctrl;
                 if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 2)
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message25"]; }
+                { groupBox.Text = TabForm1.GetInstance().message_translation["Message25"]; }
                 else
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message23"]; }
+                { groupBox.Text = TabForm1.GetInstance().message_translation["Message23"]; }
 
             }
             catch (Exception)
@@ -28,11 +28,11 @@ namespace PelroTra.M400G2FF.GroupBoxData.RS485
             // a second time.
             try
             {
-                GroupBox textBox = (GroupBox)data.ui.ctrl;
+                GroupBox groupBox = (GroupBox)data.ui.ctrl;
                 if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 2)
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message25"]; }
+                { groupBox.Text = TabForm1.GetInstance().message_translation["Message25"]; }
                 else
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message23"]; }
+                { groupBox.Text = TabForm1.GetInstance().message_translation["Message23"]; }
             }
             catch (Exception)
             {

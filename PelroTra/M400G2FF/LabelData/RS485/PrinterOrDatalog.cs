@@ -16,11 +16,11 @@ namespace PelroTra.M400G2FF.LabelData.RS485
         {
             try
             {
-                Label textBox = (Label)data.ui.ctrl;
+                Label label = (Label)data.ui.ctrl;
                 if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 2)
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message26"]; }
+                { label.Text = TabForm1.GetInstance().message_translation["Message26"]; }
                 else
-                { textBox.Text = TabForm1.GetInstance().message_translation["Message24"]; }
+                { label.Text = TabForm1.GetInstance().message_translation["Message24"]; }
             }
             catch (Exception)
             {
@@ -33,11 +33,11 @@ namespace PelroTra.M400G2FF.LabelData.RS485
         {
             try
             {
-                Label textBox = (Label)data.ui.ctrl;
+                Label label = (Label)data.ui.ctrl;
                 if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex != 1)
-                { textBox.Visible = false; }
+                { label.Visible = false; }
                 else
-                { textBox.Visible = true; }
+                { label.Visible = true; }
             }
             catch (Exception)
             {
