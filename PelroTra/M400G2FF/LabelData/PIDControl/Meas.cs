@@ -31,13 +31,13 @@ namespace PelroTra.M400G2FF.LabelData.PIDControl
                     }
             }
 
-            E_MEAID me = E_MEAID.M_NONE;
+            E_MEAID meaId = E_MEAID.M_NONE;
             switch (frmHolder.pid1Meas.SelectedIndex)
             {
-                case 1: me = E_MEAID.M_01; break;
-                case 2: me = E_MEAID.M_02; break;
-                case 3: me = E_MEAID.M_03; break;
-                case 4: me = E_MEAID.M_04; break;
+                case 1: meaId = E_MEAID.M_01; break;
+                case 2: meaId = E_MEAID.M_02; break;
+                case 3: meaId = E_MEAID.M_03; break;
+                case 4: meaId = E_MEAID.M_04; break;
                 default:
                     {
                         data.ui.ctrl.Text = "";
@@ -46,9 +46,9 @@ namespace PelroTra.M400G2FF.LabelData.PIDControl
             }
 
 
-            E_MEASUNITINDEX ui = CUpdateBuffer.GetCurrentMeas(slv, me);
+            E_MEASUNITINDEX unit = CUpdateBuffer.GetCurrentMeas(slv, meaId);
             // A unit missing from g_UnitDict throws KeyNotFoundException here.
-            data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[ui];
+            data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[unit];
             // The same renaming is applied as on the setpoint and output labels, for example "O3"
             // becomes "ppmO3".
             if (data.ui.ctrl.Text == "O2" || data.ui.ctrl.Text == "O3")

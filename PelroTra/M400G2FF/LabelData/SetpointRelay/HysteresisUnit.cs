@@ -56,19 +56,19 @@ namespace PelroTra.M400G2FF.LabelData.SetpointRelay
                 case 2: slv = SLAVEBOARD.SLAVE2; break;
             }
 
-            E_MEAID me = E_MEAID.M_NONE;
+            E_MEAID meaId = E_MEAID.M_NONE;
             switch (cboMeas.SelectedIndex)
             {
-                case 1: me = E_MEAID.M_01; break;
-                case 2: me = E_MEAID.M_02; break;
-                case 3: me = E_MEAID.M_03; break;
-                case 4: me = E_MEAID.M_04; break;
+                case 1: meaId = E_MEAID.M_01; break;
+                case 2: meaId = E_MEAID.M_02; break;
+                case 3: meaId = E_MEAID.M_03; break;
+                case 4: meaId = E_MEAID.M_04; break;
                 // Measurement indexes above 4 leave the text empty.
                 default: return;
             }
 
-            E_MEASUNITINDEX ui = CUpdateBuffer.GetCurrentMeas(slv, me);
-            ((Label)data.ui.ctrl).Text = (MeaUnitForHyst.ContainsKey(ui) ? MeaUnitForHyst[ui] : "%");
+            E_MEASUNITINDEX unit = CUpdateBuffer.GetCurrentMeas(slv, meaId);
+            ((Label)data.ui.ctrl).Text = (MeaUnitForHyst.ContainsKey(unit) ? MeaUnitForHyst[unit] : "%");
         }
 	}
 }
