@@ -27,8 +27,8 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                     return;
                 }
 
-                var now = CUpdateBuffer.GetCurrentSensorType(sel);
-                if (!(TabForm1.O2OPTSensors.Contains(now.Value)))
+                var sensor = CUpdateBuffer.GetCurrentSensorType(sel);
+                if (!(TabForm1.O2OPTSensors.Contains(sensor.Value)))
                 {
                     data.Enable = false;
                     return;
@@ -100,8 +100,8 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                     return;
                 }
 
-                var now = CUpdateBuffer.GetCurrentSensorType(sel);
-                if (!(TabForm1.O2OPTSensors.Contains(now.Value)))
+                var sensor = CUpdateBuffer.GetCurrentSensorType(sel);
+                if (!(TabForm1.O2OPTSensors.Contains(sensor.Value)))
                 {
                     data.Enable = false;
                     return;
