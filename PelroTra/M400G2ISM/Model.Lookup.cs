@@ -23,9 +23,9 @@ namespace PelroTra.M400G2ISM
         /// Range check modes for a field: 0 skips the check, 1 checks a numeric range, 2 checks a
         /// string.
         /// </summary>
-        public static readonly byte CHECKRANGE_NOT_NEED = Convert.ToByte(0);
-        public static readonly byte CHECKRANGE_NEED = Convert.ToByte(1);
-        public static readonly byte CHECKSTR_NEED = Convert.ToByte(2);
+        public static readonly byte CHECKRANGE_NOT_NEED = 0;
+        public static readonly byte CHECKRANGE_NEED = 1;
+        public static readonly byte CHECKSTR_NEED = 2;
         #endregion ------------------------ Variables -------------------------
 
         /// <summary>

@@ -161,7 +161,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
 
             // The byte is taken from the cached EEPROM buffer of the board given by data.eeprom,
             // not read from the device at this point.
-            byte measUnitIdx = CUpdateBuffer.GetInstance().EEPROMBuf[((int)data.eeprom.boardIdx)][(int)addr];
+            byte measUnitIdx = CUpdateBuffer.GetInstance().EEPROMBuf[((int)data.eeprom.boardIdx)][addr];
             ComboBox cb = (ComboBox)data.ui.ctrl;
             cb.Visible = data.Visible;
 

@@ -21,7 +21,7 @@ namespace PelroTra.M400G2FF.TextBoxData.Paremeter
             // Writes the coefficient to the main board at this entry's offset before the generic
             // save runs.
             CUpdateBuffer.SetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN,
-                                        (E_NVMEM_M_FS_ID)E_NVMEM_M_FS_ID.ID_FS_COND_LINEAR_25_COEF,
+                                        E_NVMEM_M_FS_ID.ID_FS_COND_LINEAR_25_COEF,
                                         data.eeprom.offset.value, new_value);
             Opts.SaveUI_TextBox(data);
         }

@@ -55,7 +55,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
                 S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
                 // With HART off, the stored byte is mapped through Value2Index; a value not in the
                 // table throws and the catch leaves no selection. With HART on, CH1 is always

@@ -104,7 +104,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
                 S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
                 // In standard mode all measures can be picked; in HART mode each output is tied to
                 // its own measure by the control name.
@@ -125,25 +125,25 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
                     comboBox.SelectedIndex = 1;
                     // The unit control for this output is refreshed so it follows the fixed
                     // measure.
-                    TabForm1.GetInstance().m_UI_DATA[(Control)TabForm1.GetInstance().aout1_unit].SetUI();
+                    TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout1_unit].SetUI();
                 }
                 else if (comboBox.Name == "a2Measure")
                 {
                     TabForm1.ComboBoxAddRange(comboBox, items_M2hart);
                     comboBox.SelectedIndex = 1;
-                    TabForm1.GetInstance().m_UI_DATA[(Control)TabForm1.GetInstance().aout2_unit].SetUI();
+                    TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout2_unit].SetUI();
                 }
                 else if (comboBox.Name == "a3Measure")
                 {
                     TabForm1.ComboBoxAddRange(comboBox, items_M3hart);
                     comboBox.SelectedIndex = 1;
-                    TabForm1.GetInstance().m_UI_DATA[(Control)TabForm1.GetInstance().aout3_unit].SetUI();
+                    TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout3_unit].SetUI();
                 }
                 else if (comboBox.Name == "a4Measure")
                 {
                     TabForm1.ComboBoxAddRange(comboBox, items_M4hart);
                     comboBox.SelectedIndex = 1;
-                    TabForm1.GetInstance().m_UI_DATA[(Control)TabForm1.GetInstance().aout4_unit].SetUI();
+                    TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().aout4_unit].SetUI();
                 }
             }
             catch (Exception)
@@ -183,7 +183,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
             S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
             if (Mode == 0)
             {

@@ -56,7 +56,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
                 S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
                 // With HART off both 0-20mA and 4-20mA are offered; with HART on only 4-20mA.
                 if (Mode == 0)
@@ -104,7 +104,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
             S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
             // Under HART the range is forced to 1 (4-20mA) whatever is selected, matching
             // Index2Value_hart.

@@ -58,7 +58,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
                 S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
                 // HART mode off (0) offers all output types; otherwise only "Normal" is available.
                 if (Mode == 0)
@@ -106,7 +106,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.AnalogOutput
 
             S_NVMEM_DATA_RES resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_HART_MODE_STATE];
 
-            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out Mode);
+            CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out Mode);
 
             // Mode is read again at save time; if HART is on, 0 (Normal) is written no matter what
             // is selected.

@@ -64,13 +64,13 @@ namespace PelroTra.M400G2ISM.ComboBoxData.CustomKey
 
                 byte PrintMode;
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out PrintMode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out PrintMode);
 
                 resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_PID_A_M];
 
                 byte PID;
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out PID);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out PID);
 
                 // The order of these branches must match SaveUI_ComboBox, which picks the saved
                 // list with the same tests.
@@ -148,13 +148,13 @@ namespace PelroTra.M400G2ISM.ComboBoxData.CustomKey
 
                 byte PrintMode;
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out PrintMode);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out PrintMode);
 
                 resource = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_PID_A_M];
 
                 byte PID;
 
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, (byte)0, out PID);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, resource.Page, resource.StartAddr, 0, out PID);
 
                 // The list is chosen with the same tests as in Set, so the index lines up only if
                 // those flags have not changed since the last Set.

@@ -43,7 +43,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
 
                 byte index;
                 S_NVMEM_DATA_RES res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRES_SEL];
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, 0, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, 0, out index);
                 // Selector 0 means a fixed pressure is used, so the current-input range is
                 // disabled.
                 if (index == 0)
@@ -58,7 +58,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                 // The 20 mA point has its own unit byte.
                 res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
                 object val;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 ratio = Ratio[index];
                 val = CUpdateBuffer.GetNvmemValue(data.eeprom);
                 if (val.GetType() == typeof(float))
@@ -104,7 +104,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
 
                 S_NVMEM_DATA_RES res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_20MA_UNIT];
                 byte index;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 ratio = Ratio[index];
                 // Parse failure or an unknown unit index throws, and the catch skips the write.
                 val = float.Parse(text);

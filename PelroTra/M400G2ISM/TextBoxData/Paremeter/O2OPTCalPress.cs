@@ -56,7 +56,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                 byte index;
                 // The unit byte is read at this parameter's channel offset, so each channel can
                 // keep its own unit.
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 ratio = Ratio[index];
                 val = CUpdateBuffer.GetNvmemValue(data.eeprom);
                 if (val.GetType() == typeof(float))
@@ -106,7 +106,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
 
                 S_NVMEM_DATA_RES res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_CAL_PRESS_UNIT];
                 byte index;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 ratio = Ratio[index];
                 float.Parse(text);
             }

@@ -43,7 +43,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
 
                 byte index;
                 S_NVMEM_DATA_RES res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRES_SEL];
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, 0, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, 0, out index);
                 // Selector value 1 means the pressure comes from the current input, so the fixed
                 // value is not editable. Channel 0 is always read for this selector.
                 if (index == 1)
@@ -57,7 +57,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
                 float ratio = 0;
                 res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_UNIT];
                 object val;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 // An unknown unit index throws here. The catch leaves the text box unchanged, and
                 // the field stays enabled.
                 ratio = Ratio[index];
@@ -108,7 +108,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.Paremeter
 
                 S_NVMEM_DATA_RES res = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_O2OPT_PROC_PRESS_UNIT];
                 byte index;
-                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, (ushort)res.StartAddr, offset.value, out index);
+                CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res.Page, res.StartAddr, offset.value, out index);
                 ratio = Ratio[index];
                 // Text that does not parse throws, and nothing is written.
                 val = float.Parse(text);
