@@ -588,7 +588,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.CustomKey
 
                 // A printer state of 2 enables "Data log" (4) and a PID flag of 1 enables "PID"
                 // (5); with both, the list ends 0,1,2,3,[6],4,5.
-                if ((printer_state == 2) && (PID_enable == 1))
+                if ((printer_state == (byte)E_485Mode.RS485_DATALOG) && (PID_enable == 1))
                 {
                     items_customkey.Add("Data log");
                     items_customkey.Add("PID");
@@ -598,7 +598,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.CustomKey
                     // again when it sees the same printer and PID state.
                     Index2Value_all = Index2Value_customkey;
                 }
-                else if (printer_state == 2)
+                else if (printer_state == (byte)E_485Mode.RS485_DATALOG)
                 {
                     items_customkey.Add("Data log");
                     Index2Value_customkey.Add(4);
@@ -652,11 +652,11 @@ namespace PelroTra.LANVETIA.ComboBoxData.CustomKey
                 // Repeats the set-up decision so the index maps through the same list that filled
                 // the box; if those settings changed in between, the index can point to another
                 // key or run out of range, and the catch drops the write.
-                if ((printer_state == 2) && (PID_enable == 1))
+                if ((printer_state == (byte)E_485Mode.RS485_DATALOG) && (PID_enable == 1))
                 {
                     tmpIndex2Value = Index2Value_all;
                 }
-                else if (printer_state == 2)
+                else if (printer_state == (byte)E_485Mode.RS485_DATALOG)
                 {
                     tmpIndex2Value = Index2Value_datalog;
                 }

@@ -43,13 +43,13 @@ namespace PelroTra.M400G2FF.ComboBoxData.CustomKey
                 var res2 = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_PID_A_M];
                 CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res2.Page, res2.StartAddr, 0, out pid);
 
-                if (printer == 2 && pid == 1)
+                if (printer == (byte)E_485Mode.RS485_DATALOG && pid == 1)
                 {
                     TabForm1.ComboBoxAddRange(com, items_all);
                     Index2Value = Index2Value_all;
 
                 }
-                else if (printer == 2)
+                else if (printer == (byte)E_485Mode.RS485_DATALOG)
                 {
                     TabForm1.ComboBoxAddRange(com, items_datalog);
                     Index2Value = Index2Value_datalog;
@@ -103,11 +103,11 @@ namespace PelroTra.M400G2FF.ComboBoxData.CustomKey
                 var res2 = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_PID_A_M];
                 CUpdateBuffer.GetNvmemValue(BOARDINDEX.BOARDINDEX_MAIN, res2.Page, res2.StartAddr, 0, out pid);
 
-                if (printer == 2 && pid == 1)
+                if (printer == (byte)E_485Mode.RS485_DATALOG && pid == 1)
                 {
                     Index2Value = Index2Value_all;
                 }
-                else if (printer == 2)
+                else if (printer == (byte)E_485Mode.RS485_DATALOG)
                 {
                     Index2Value = Index2Value_datalog;
 
