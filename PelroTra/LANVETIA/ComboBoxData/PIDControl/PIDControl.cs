@@ -367,7 +367,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
                 // With a plain offset, 0 means board 1 and any other value means board 2.
-                board_idx = (SLAVEBOARD)((data.eeprom.offset._offset == 0) ? 1 : 2);
+                board_idx = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
             if ((SLAVEBOARD.SLAVE2 == board_idx) && (!TabForm1.HasChannel2()))
             {
@@ -478,7 +478,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
-                board_idx = (SLAVEBOARD)((data.eeprom.offset._offset == 0) ? 1 : 2);
+                board_idx = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
             var sensor = CUpdateBuffer.GetCurrentSensorType(board_idx);
             if (!TabForm1.O2Sensors.Contains(sensor.Value))
@@ -571,7 +571,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
-                board_idx = (SLAVEBOARD)((data.eeprom.offset._offset == 0) ? 1 : 2);
+                board_idx = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
             // The two mA unit controls for channel 1 are unavailable on model type 1. This check
             // runs before the channel and sensor checks.
@@ -686,7 +686,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
-                board_idx = (SLAVEBOARD)((data.eeprom.offset._offset == 0) ? 1 : 2);
+                board_idx = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
             if ((SLAVEBOARD.SLAVE2 == board_idx) && (!TabForm1.HasChannel2()))
             {
@@ -749,7 +749,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
-                board_idx = (SLAVEBOARD)((data.eeprom.offset._offset == 0) ? 1 : 2);
+                board_idx = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
             if ((SLAVEBOARD.SLAVE2 == board_idx) && (!TabForm1.HasChannel2()))
             {

@@ -42,7 +42,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.DigitalInputs
             // Get SLAVE BOARD 
             if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
-                slave = (SLAVEBOARD)(data.eeprom.offset._offset == 0 ? 1 : 2);
+                slave = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
 
             KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> curKVP = CUpdateBuffer.GetCurrentSensorType(slave);

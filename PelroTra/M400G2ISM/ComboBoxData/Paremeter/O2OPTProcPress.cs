@@ -45,7 +45,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             else if (data.eeprom.offset.GetType() == typeof(NVMemOffset))
             {
                 // A plain NVMem offset of 0 selects slave 1; any other offset selects slave 2.
-                slave = (SLAVEBOARD)(data.eeprom.offset._offset == 0 ? 1 : 2);
+                slave = (data.eeprom.offset._offset == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2;
             }
 
             KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE> curKVP = CUpdateBuffer.GetCurrentSensorType(slave);
