@@ -387,7 +387,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             // The flag byte at main board address 4898 selects the short list. Save reads the same
             // byte, so both must agree for the index to map back correctly.
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
                 object obj2 = CUpdateBuffer.GetNvmemValue(data.eeprom);
@@ -427,7 +427,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             ComboBox cb = (ComboBox)data.ui.ctrl;
             if (!data.Enable || -1 == cb.SelectedIndex) return;
             byte byte_val;
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 byte_val = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
                 CUpdateBuffer.SetNvmemValue(data.eeprom, byte_val);
@@ -598,7 +598,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             {
                 data.Enable = true;
             }
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
                 object obj2 = CUpdateBuffer.GetNvmemValue(data.eeprom);
@@ -632,7 +632,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             ComboBox cb = (ComboBox)data.ui.ctrl;
             if (!data.Enable || -1 == cb.SelectedIndex) return;
             byte byte_val;
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 byte_val = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
                 CUpdateBuffer.SetNvmemValue(data.eeprom, byte_val);
@@ -1006,7 +1006,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             }
             var sensor = CUpdateBuffer.GetCurrentSensorType(board_idx);
             data.Enable = true; 
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
                 object obj2 = CUpdateBuffer.GetNvmemValue(data.eeprom);
@@ -1060,7 +1060,7 @@ namespace PelroTra.LANVETIA.ComboBoxData.Paremeter
             ComboBox cb = (ComboBox)data.ui.ctrl;
             if (!data.Enable || -1 == cb.SelectedIndex) return;
             byte byte_val;
-            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 byte_val = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
             }

@@ -325,7 +325,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
             object val;
             // When the unit-system flag is set, only the SI units hPa and kPa are offered. Load
             // and save must evaluate the same flag, or the index is mapped through the wrong list.
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN,4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN,(int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
 
@@ -366,7 +366,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
             byte value;
             // This is the same flag test as on load. If the flag changes between load and save,
             // the index is read against the other list and may go out of range.
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 value = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
             }
@@ -545,7 +545,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
                 data.Enable = true;
 
             object val;
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
 
@@ -584,7 +584,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
             if (!data.Enable || -1 == cb.SelectedIndex) return;
 
             byte value;
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 value = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
             }
@@ -1021,7 +1021,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
             // Any sensor type is accepted here. The result of the sensor lookup is not used.
             data.Enable = true;
 
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(cb, items_SI);
 
@@ -1075,7 +1075,7 @@ namespace PelroTra.M400G2FF.ComboBoxData.Paremeter
             if (!data.Enable || -1 == cb.SelectedIndex) return;
 
             byte value;
-            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+            if (MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 value = Opts.ConvertT<byte>(Index2Value_SI[cb.SelectedIndex]);
             }

@@ -42,7 +42,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             data.Enable = true;
             //Add items
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 TabForm1.ComboBoxAddRange(ui, items_SI);
 
@@ -98,7 +98,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
 
             byte value;
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 value = Opts.ConvertT<byte>(Index2Value_SI[ui.SelectedIndex]);
             }

@@ -57,7 +57,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
 
             //Add items
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 TabForm1.ComboBoxAddRange(ui, items_SI);
 
@@ -99,7 +99,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             // Must use the same flag read as Set, otherwise a position on the SI list would be
             // mapped through the full list.
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 value = Opts.ConvertT<byte>(Index2Value_SI[ui.SelectedIndex]);
             }
@@ -258,7 +258,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
 
             //Add items
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 TabForm1.ComboBoxAddRange(ui, items_SI);
 
@@ -301,7 +301,7 @@ namespace PelroTra.M400G2ISM.ComboBoxData.Paremeter
             // Must use the same flag read as Set so the selected position maps through the same
             // list.
             if (ChannelSetup.MeasurementUnit.CheckFlag(
-                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0)))
+                CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {//SI unit
                 value = Opts.ConvertT<byte>(Index2Value_SI[ui.SelectedIndex]);
             }
