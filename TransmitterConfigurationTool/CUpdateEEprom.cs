@@ -392,10 +392,8 @@ namespace Transmitter_Configuration_Tool
                     m_LocalHeader = new S_Header_Cfg(0);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    // The transmitter part number is read from offset 60, which is the value of
-                    // MAX_CUSTOM_FILTERPOINT and also of EEPROM_MFIELD.ADDR_TRANSMITTER_PN.
-                    // Changing MAX_CUSTOM_FILTERPOINT moves this field.
-                    Array.Copy(buffer[0], CUpdateEeprom.MAX_CUSTOM_FILTERPOINT, tempbuf, 0, 9);
+                    // The transmitter part number is read at its header offset.
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_TRANSMITTER_PN, tempbuf, 0, 9);
                     m_LocalHeader.MHeadCfg.TransmitterPN = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
@@ -494,7 +492,7 @@ namespace Transmitter_Configuration_Tool
                     // GetBytes must return at least as many bytes as are copied, here 9. A shorter
                     // or null string makes Array.Copy throw, and the buffer is then left partly
                     // written with no CRC.
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterPN), 0, buffer[0], CUpdateEeprom.MAX_CUSTOM_FILTERPOINT, 9);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterPN), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_TRANSMITTER_PN, 9);
                     Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterSN), 0, buffer[0], 43, 17);
                     Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardSN), 0, buffer[0], 70, 17);
                     Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardPN), 0, buffer[0], 90, 11);
