@@ -399,27 +399,27 @@ namespace Transmitter_Configuration_Tool
                     Array.Clear(tempbuf, 0, tempbuf.Length);
                     // The lengths copied here are 17, 17, 11, 12 and 5 bytes. They differ from the
                     // MAX_STRLEN_* constants, and the layout is defined by these literals.
-                    Array.Copy(buffer[0], 43, tempbuf, 0, 17);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_TRANSMITTER_SN, tempbuf, 0, 17);
                     m_LocalHeader.MHeadCfg.TransmitterSN = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    Array.Copy(buffer[0], 70, tempbuf, 0, 17);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_MAINBOARD_SN, tempbuf, 0, 17);
                     m_LocalHeader.MHeadCfg.MainboardSN = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    Array.Copy(buffer[0], 90, tempbuf, 0, 11);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_MAINBOARD_PN, tempbuf, 0, 11);
                     m_LocalHeader.MHeadCfg.MainboardPN = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    Array.Copy(buffer[0], 106, tempbuf, 0, 12);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_MIANBORAD_SW_VERSION, tempbuf, 0, 12);
                     m_LocalHeader.MHeadCfg.MainBoardSWVersion = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    Array.Copy(buffer[0], 118, tempbuf, 0, 5);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_MIANBORAD_HW_VERSION, tempbuf, 0, 5);
                     m_LocalHeader.MHeadCfg.MainBoardHWVersion = System.Text.Encoding.ASCII.GetString(tempbuf);
 
                     Array.Clear(tempbuf, 0, tempbuf.Length);
-                    Array.Copy(buffer[0], 214, tempbuf, 0, 4);
+                    Array.Copy(buffer[0], (int)EEPROM_MFIELD.ADDR_EEPROM_VER, tempbuf, 0, 4);
                     // Only 4 bytes are copied, so Substring(0, 4) removes the NUL padding and
                     // leaves a 4-character version that can match the entries in HistoryEepromVer.
                     m_LocalHeader.MHeadCfg.EepromVer = System.Text.Encoding.ASCII.GetString(tempbuf).Substring(0, 4);
@@ -493,12 +493,12 @@ namespace Transmitter_Configuration_Tool
                     // or null string makes Array.Copy throw, and the buffer is then left partly
                     // written with no CRC.
                     Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterPN), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_TRANSMITTER_PN, 9);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterSN), 0, buffer[0], 43, 17);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardSN), 0, buffer[0], 70, 17);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardPN), 0, buffer[0], 90, 11);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainBoardSWVersion), 0, buffer[0], 106, 12);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainBoardHWVersion), 0, buffer[0], 118, 5);
-                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.EepromVer), 0, buffer[0], 214, 4);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.TransmitterSN), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_TRANSMITTER_SN, 17);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardSN), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_MAINBOARD_SN, 17);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainboardPN), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_MAINBOARD_PN, 11);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainBoardSWVersion), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_MIANBORAD_SW_VERSION, 12);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.MainBoardHWVersion), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_MIANBORAD_HW_VERSION, 5);
+                    Array.Copy(System.Text.Encoding.ASCII.GetBytes(m_RemoteHeader.MHeadCfg.EepromVer), 0, buffer[0], (int)EEPROM_MFIELD.ADDR_EEPROM_VER, 4);
 
                     EEPROM_MFIELD[,] slaveBoardAddr = new EEPROM_MFIELD[3, 2] { { EEPROM_MFIELD.ADDR_SLAVEBOARD1_SN, EEPROM_MFIELD.ADDR_SLAVEBOARD1_PN }, { EEPROM_MFIELD.ADDR_SLAVEBOARD2_SN, EEPROM_MFIELD.ADDR_SLAVEBOARD2_PN }, { EEPROM_MFIELD.ADDR_SLAVEBOARD3_SN, EEPROM_MFIELD.ADDR_SLAVEBOARD3_PN } };
                     for (var i = 0; i < 3; i++)
