@@ -399,7 +399,7 @@ namespace Transmitter_Configuration_Tool
             {
                 // Throws if the file is shorter than 69 bytes, because the buffer tail past the
                 // loaded length may be stale, or the slot may be too small.
-                Array.Copy(m_UpdateBuffer.EEPROMBuf[0], 60, transPNBuf, 0, 9);
+                Array.Copy(m_UpdateBuffer.EEPROMBuf[0], (int)CUpdateEeprom.EEPROM_MFIELD.ADDR_TRANSMITTER_PN, transPNBuf, 0, 9);
                 if (CUpdateBasic.GetModelBoards(Encoding.ASCII.GetString(transPNBuf)) == null)
                 {
                     bRet = false;
