@@ -363,7 +363,7 @@ namespace Transmitter_Configuration_Tool
                 return false;
             }
 
-            for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; (int)i < 4; i++)
+            for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; i < CUpdateBasic.SLOTTYPE.BOARD_SUM; i++)
             {
                 if (block_list[(int)i] != CUpdateBasic.BOARDTYPE.BOARDTYPE_NONE)
                 {
@@ -443,7 +443,7 @@ namespace Transmitter_Configuration_Tool
                     // SLOTTYPE.SLAVE1_BOARD is taken to be 1, since buffer[0] is the main board
                     // and slot i maps to array index i - 1. The loop runs through slot 3, so
                     // buffer must hold at least 4 pages.
-                    for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; (int)i < 4; i++)
+                    for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; i < CUpdateBasic.SLOTTYPE.BOARD_SUM; i++)
                     {
                         Array.Clear(tempbuf, 0, tempbuf.Length);
                         // Plug-in board pages use the EEPROM_SFIELD offsets, 32, 64, 96 and 128,
@@ -528,7 +528,7 @@ namespace Transmitter_Configuration_Tool
 
 
                     int s_index = 0;
-                    for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; (int)i < 4; i++)
+                    for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; i < CUpdateBasic.SLOTTYPE.BOARD_SUM; i++)
                     {
                         if (m_RemoteHeader.SHeadCfg.SlaveBoardSN[s_index] != null)
                         {

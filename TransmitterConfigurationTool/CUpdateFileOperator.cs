@@ -113,7 +113,7 @@ namespace Transmitter_Configuration_Tool
 
             Clear();
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
             {
                 totalCount = 0;
 
@@ -254,7 +254,7 @@ namespace Transmitter_Configuration_Tool
             string fileName = "";
             Clear();
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
             {
                 //search file for each slot
                 fileName = m_ModelFileInfo.GetSlotFileNameViaModelNo(m_ModelNo, (int)i);
@@ -297,7 +297,7 @@ namespace Transmitter_Configuration_Tool
 
             FileStream fPath = null;
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
             {
                 j = 0;
                 strFileName = m_ModelFileInfo.GetSlotFileNameViaModelNo(m_ModelNo, (int)i);

@@ -936,7 +936,7 @@ namespace Transmitter_Configuration_Tool
                         // Only the first four boards get flags set here. Main boards get every
                         // logical page, sensor boards get all pages but a partial last flag byte,
                         // and empty slots get none.
-                        for(int i = 0; i < 4; i++)
+                        for(int i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
                         {
                             if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_MAIN)
                             {
@@ -963,7 +963,7 @@ namespace Transmitter_Configuration_Tool
                         CUpdateBasic.MemSet(bufSignature, 0, 0x0, BUFFERLENGTH);
                         // On download, sensor-board pages are cleared, so sensor data is never
                         // written. The other boards keep the flags reported by CGB.
-                        for(int i = 0; i < 4; i++)
+                        for(int i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
                         {
                             if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_SENSOR)
                             {
