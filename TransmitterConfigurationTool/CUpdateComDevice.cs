@@ -275,7 +275,7 @@ namespace Transmitter_Configuration_Tool
             // The port always opens at 115200 baud, 8 data bits, no parity and one stop bit,
             // whatever m_rate holds.
             SerialPort m_com =
-                new SerialPort(string.Format("COM{0}", port), 115200, Parity.None, 8, StopBits.One);
+                new SerialPort(string.Format("COM{0}", port), (int)CBR_115200, Parity.None, 8, StopBits.One);
             try
             {
                 if (!m_com.IsOpen)      // acquiring
