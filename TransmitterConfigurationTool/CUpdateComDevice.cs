@@ -170,9 +170,9 @@ namespace Transmitter_Configuration_Tool
             Dictionary<string, string> portmessage = new Dictionary<string, string>();
             List<string> listportName = new List<string>();
 
-            foreach (string portnum in SerialPort.GetPortNames())
+            foreach (string portName in SerialPort.GetPortNames())
             {
-                listportName.Add(portnum);
+                listportName.Add(portName);
             }
                 // Get GUID for COM
             Guid guid = new Guid(0x4d36e978, 0xe325, 0x11ce, 0xbf, 0xc1, 0x08, 0x00, 0x2b, 0xe1, 0x03, 0x18); // ports
@@ -182,14 +182,14 @@ namespace Transmitter_Configuration_Tool
             // 255 bytes holds about 127 UTF-16 characters of each registry property.
             UInt32 propertyBufferSize = 0xFF;
 
-            IntPtr dis = SetupDiGetClassDevs(
+            IntPtr deviceInfoSet = SetupDiGetClassDevs(
                 ref guid,
                 IntPtr.Zero, // enumerator
                 IntPtr.Zero, // parent
                 (int)DiGetClassFlagsEnum.DIGCF_PRESENT //Present device
                 );
             // 0xffffffff is INVALID_HANDLE_VALUE, which SetupDiGetClassDevs returns on failure.
-            if ((uint)dis != 0xffffffff)
+            if ((uint)deviceInfoSet != 0xffffffff)
             {
                 // For each item, fill in the outgoing buffer
                 DeviceInfoData = new DeviceManagement.SP_DEVINFO_DATA();
@@ -197,13 +197,13 @@ namespace Transmitter_Configuration_Tool
                 uint i;
                 // Enumeration stops at the first index for which SetupDiEnumDeviceInfo returns
                 // false.
-                for (i = 0; SetupDiEnumDeviceInfo(dis, i,ref DeviceInfoData); i++)
+                for (i = 0; SetupDiEnumDeviceInfo(deviceInfoSet, i,ref DeviceInfoData); i++)
                 {
                     byte[] propertyBuffer = new byte[propertyBufferSize];
-                    String buffer1 = "";
-                    String buffer2 = "";
+                    String deviceDescription = "";
+                    String friendlyName = "";
 
-                    if (SetupDiGetDeviceRegistryProperty(dis,
+                    if (SetupDiGetDeviceRegistryProperty(deviceInfoSet,
                                 ref DeviceInfoData,
                                 (uint)SetupDiGetDeviceRegistryPropertyEnum.SPDRP_DEVICEDESC,
                                 out propRegDataType,
@@ -212,11 +212,11 @@ namespace Transmitter_Configuration_Tool
                                 out requiredSize))
                     {
                         // Registry strings come back as UTF-16 with a terminating null.
-                        buffer1 = Encoding.Unicode.GetString(propertyBuffer).TrimEnd('\0');
-                        buffer1 = buffer1.Substring(0, buffer1.IndexOf('\0'));
+                        deviceDescription = Encoding.Unicode.GetString(propertyBuffer).TrimEnd('\0');
+                        deviceDescription = deviceDescription.Substring(0, deviceDescription.IndexOf('\0'));
                     }
 
-                    if (SetupDiGetDeviceRegistryProperty(dis,
+                    if (SetupDiGetDeviceRegistryProperty(deviceInfoSet,
                         ref DeviceInfoData,
                         (uint)SetupDiGetDeviceRegistryPropertyEnum.SPDRP_FRIENDLYNAME,
                         out propRegDataType,
@@ -224,8 +224,8 @@ namespace Transmitter_Configuration_Tool
                         propertyBufferSize,
                         out requiredSize))
                     {
-                        buffer2 = Encoding.Unicode.GetString(propertyBuffer).TrimEnd('\0');
-                        buffer2 = buffer2.Substring(0, buffer2.IndexOf('\0'));
+                        friendlyName = Encoding.Unicode.GetString(propertyBuffer).TrimEnd('\0');
+                        friendlyName = friendlyName.Substring(0, friendlyName.IndexOf('\0'));
                     }
                     // A device is matched to a port when its friendly name contains "(COMn)". The
                     // result maps the port name to the device description, and Dictionary.Add
@@ -234,15 +234,15 @@ namespace Transmitter_Configuration_Tool
                     {
                         string item_str = "(" + item + ")";
 
-                        if (buffer2.Contains(item_str))
+                        if (friendlyName.Contains(item_str))
                         {
-                            portmessage.Add(item,buffer1);
+                            portmessage.Add(item,deviceDescription);
                         }
                     }
                 }
             }
 
-            SetupDiDestroyDeviceInfoList(dis);
+            SetupDiDestroyDeviceInfoList(deviceInfoSet);
             return portmessage;
         }
         private bool IsValidRate(uint rate)
