@@ -339,7 +339,7 @@ namespace Transmitter_Configuration_Tool
         {
             try
             {
-                SerialPort m_com = (SerialPort)CUpdateComDevice.m_com;
+                SerialPort port = CUpdateComDevice.m_com;
                 // Frame layout is a 0x02 start byte, then the payload length low byte first, then
                 // the payload. For example, datalen 300 gives 02 2C 01 followed by 300 bytes, 303
                 // in all.
@@ -353,15 +353,15 @@ namespace Transmitter_Configuration_Tool
                 // The framed bytes are copied back over the caller's buffer, so WriteBuf must hold
                 // datalen + 3 bytes, and its original contents are replaced by the frame.
                 System.Array.ConstrainedCopy(header, 0, WriteBuf, 0, datalen);
-                if (m_com == null || !m_com.IsOpen)
+                if (port == null || !port.IsOpen)
                     throw new Exception("COM is null or is not opened in Write()!");
                 try
                 {
                     // Both buffers are emptied first so that leftover bytes are not sent and a
                     // stale reply is not read as the answer to this command.
-                    m_com.DiscardOutBuffer();
-                    m_com.DiscardInBuffer();
-                    m_com.Write(WriteBuf, 0, datalen);
+                    port.DiscardOutBuffer();
+                    port.DiscardInBuffer();
+                    port.Write(WriteBuf, 0, datalen);
                 }
                 catch
                 {
@@ -378,11 +378,11 @@ namespace Transmitter_Configuration_Tool
         {
             try
             {
-                SerialPort m_com = (SerialPort)CUpdateComDevice.m_com;
-                if (m_com == null || !m_com.IsOpen)
+                SerialPort port = CUpdateComDevice.m_com;
+                if (port == null || !port.IsOpen)
                     throw new Exception("COM is null or is not opened in Read()!");
                 int nData = 0,iData;
-                nData = m_com.BytesToRead;
+                nData = port.BytesToRead;
                 try
                 {
                     int nEmpty = 0;
@@ -393,15 +393,15 @@ namespace Transmitter_Configuration_Tool
                     {
                         System.Threading.Thread.Sleep(READ_SLEEP_MILISECOND);
                         iData = nData;
-                        nData = m_com.BytesToRead;
+                        nData = port.BytesToRead;
                         if (nData > iData)   //data still coming, keep waiting
                             continue;
                         nEmpty++;
                     }
-                    nData = m_com.BytesToRead;
+                    nData = port.BytesToRead;
                     // Everything queued is copied into pbuf, so pbuf must be at least as large as
                     // the reply. A zero-byte reply still returns true.
-                    m_com.Read(pbuf, 0, nData);
+                    port.Read(pbuf, 0, nData);
                 }
                 catch
                 {
@@ -417,11 +417,11 @@ namespace Transmitter_Configuration_Tool
 
         public bool ReadDatalog(byte[] pbuf)    //no tail for MCU logging data
         {
-            SerialPort m_com = (SerialPort)CUpdateComDevice.m_com;
-            if (m_com == null || !m_com.IsOpen)
+            SerialPort port = CUpdateComDevice.m_com;
+            if (port == null || !port.IsOpen)
                 throw new Exception("COM is null or is not opened in Read()!");
             int nData = 0,iData;
-            nData = m_com.BytesToRead;
+            nData = port.BytesToRead;
             try
             {
                 int nEmpty = 0;
@@ -430,13 +430,13 @@ namespace Transmitter_Configuration_Tool
                 while (nEmpty < READ_EMPTY_TOLLERANCE_WITHIN_DATA)
                 {
                     iData = nData;
-                    nData = m_com.BytesToRead;
+                    nData = port.BytesToRead;
                     if (nData > iData)   //data still coming, keep polling
                         continue;
                     nEmpty++;
                 }
-                nData = m_com.BytesToRead;
-                m_com.Read(pbuf, 0, nData);
+                nData = port.BytesToRead;
+                port.Read(pbuf, 0, nData);
             }
             catch
             {
