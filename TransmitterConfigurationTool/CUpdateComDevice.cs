@@ -308,7 +308,7 @@ namespace Transmitter_Configuration_Tool
 			// always created.
 			closePort();
 
-			if (GetPortStats() == false) // close it in drive layer.
+			if (IsPortOpen() == false) // close it in drive layer.
 			{
 				if (m_com == null)
 				{
@@ -323,14 +323,14 @@ namespace Transmitter_Configuration_Tool
 			}
 	
 			// Success means only that m_com is not null.
-			return GetPortStats();
+			return IsPortOpen();
         }
         private void closePort()
         {
             if (m_com == null)
                 return;
              m_com.Close();
-			 // Clearing the field is what makes GetPortStats report the port as closed.
+			 // Clearing the field is what makes IsPortOpen report the port as closed.
 			 m_com = null;
 			 return;
         }
@@ -510,7 +510,7 @@ namespace Transmitter_Configuration_Tool
             }
             return false;
         }
-        private bool GetPortStats()
+        private bool IsPortOpen()
         {
             if (m_com == null)
             {
