@@ -476,12 +476,12 @@ namespace Transmitter_Configuration_Tool
         /// <returns></returns>
         public String[] GetFavMenuIDValAsString(Object obj, int userIndex)
         {
-            String[] dataStr = new String[4];
+            String[] dataStr = new String[CUpdateEeprom.MAX_CONF_FAVITEM];
             Byte[] temp = (Byte[])(obj);
 
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < CUpdateEeprom.MAX_CONF_FAVITEM; j++)
             {
-                dataStr[j] = temp[userIndex * 4 + j].ToString();
+                dataStr[j] = temp[userIndex * CUpdateEeprom.MAX_CONF_FAVITEM + j].ToString();
             }
 
             return dataStr;
