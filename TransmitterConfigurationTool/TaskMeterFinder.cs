@@ -47,7 +47,7 @@ namespace Transmitter_Configuration_Tool
             }
             
             Trace.WriteLineIf(true,"FindDevice 7#");
-            if (SendLogCommand_UM0U1())
+            if (SendCommand_UM1U1())
             {
                 if (m_bIsToShudown)
                 {
@@ -84,7 +84,7 @@ namespace Transmitter_Configuration_Tool
         /// Returns true only when the reply contains "UM1U1OK", matched without regard to case, and
         /// may start a reset before returning.
         /// </summary>
-        bool SendLogCommand_UM0U1()// 入力モード
+        bool SendCommand_UM1U1()// 入力モード
         {
             if (!m_pDevice.FindDevice())
             {
@@ -130,7 +130,7 @@ namespace Transmitter_Configuration_Tool
                                 m_fmForm1.toolStripStatusLabel3.Text = Form1.GetMessageTranslation("Message82");
                                 m_fmForm1.toolStripStatusLabel3.BackColor = System.Drawing.Color.LightGreen;
                             });
-                            SendLogCommand_UM1UJ();
+                            SendCommand_UM1UJ();
                         }
                         // 成功
                         return true;
@@ -147,7 +147,7 @@ namespace Transmitter_Configuration_Tool
         /// Always returns false; while the command is sent it blocks this thread for 5 seconds with
         /// g_bIsHolding set.
         /// </summary>
-        bool SendLogCommand_UM1UJ()// リセット
+        bool SendCommand_UM1UJ()// リセット
         {
             if (!m_pDevice.FindDevice())
             {
