@@ -359,7 +359,7 @@ namespace Transmitter_Configuration_Tool
             // Each configuration data command moves a fixed 32-byte block. This must match
             // crcSrcBuf's size of 32 and fit the 65-byte buffer: 10 header + 32 data + 2 CRC = 44
             // bytes.
-            Int32 indexAddr = 32;
+            Int32 blockLen = 32;
             string strCmd;
             UInt16 crcVal;
 
@@ -475,28 +475,28 @@ namespace Transmitter_Configuration_Tool
                         m_WriteBuf[6] = (byte)((m_UpdateBuffer.ReadWriteAddr >> 16) & 0xff);
                         m_WriteBuf[7] = (byte)((m_UpdateBuffer.ReadWriteAddr >> 24) & 0xff);
 
-                        m_WriteBuf[8] = (byte)(indexAddr & 0xff);
-                        m_WriteBuf[9] = (byte)((indexAddr >> 8) & 0xff);
+                        m_WriteBuf[8] = (byte)(blockLen & 0xff);
+                        m_WriteBuf[9] = (byte)((blockLen >> 8) & 0xff);
 
                         // The data is taken from the local EEPROM image at the current board and
                         // address, so that image must hold the content to write before the
                         // transfer starts.
                         Array.Copy(m_UpdateBuffer.EEPROMBuf[m_UpdateBuffer.ReadWriteBoardNo], m_UpdateBuffer.ReadWriteAddr,
-                            m_WriteBuf, 10, indexAddr);
+                            m_WriteBuf, 10, blockLen);
 
                         // The length is recorded so ParseCMDRet can check the device echoes back
                         // the same length.
-                        m_UpdateBuffer.ReadWriteDataLen = indexAddr;
+                        m_UpdateBuffer.ReadWriteDataLen = blockLen;
 
                         Array.Clear(crcSrcBuf, 0, crcSrcBuf.Length);
-                        Array.Copy(m_WriteBuf, 10, crcSrcBuf, 0, indexAddr);
+                        Array.Copy(m_WriteBuf, 10, crcSrcBuf, 0, blockLen);
                         // The CRC covers only the 32 data bytes, not the header.
-                        crcVal = CUpdateBasic.CRC_GetCRC16_CCITT(ref crcSrcBuf, (uint)indexAddr);
+                        crcVal = CUpdateBasic.CRC_GetCRC16_CCITT(ref crcSrcBuf, (uint)blockLen);
 
-                        m_WriteBuf[10 + indexAddr] = (byte)((crcVal >> 8) & 0xff);
-                        m_WriteBuf[10 + indexAddr + 1] = (byte)(crcVal & 0xff);
+                        m_WriteBuf[10 + blockLen] = (byte)((crcVal >> 8) & 0xff);
+                        m_WriteBuf[10 + blockLen + 1] = (byte)(crcVal & 0xff);
 
-                        m_CMDLen = (byte)(10 + indexAddr + 2);
+                        m_CMDLen = (byte)(10 + blockLen + 2);
 
                         break;
                     }
@@ -511,10 +511,10 @@ namespace Transmitter_Configuration_Tool
                         m_WriteBuf[6] = (byte)((m_UpdateBuffer.ReadWriteAddr >> 16) & 0xff);
                         m_WriteBuf[7] = (byte)((m_UpdateBuffer.ReadWriteAddr >> 24) & 0xff);
 
-                        m_WriteBuf[8] = (byte)(indexAddr & 0xff);
-                        m_WriteBuf[9] = (byte)((indexAddr >> 8) & 0xff);
+                        m_WriteBuf[8] = (byte)(blockLen & 0xff);
+                        m_WriteBuf[9] = (byte)((blockLen >> 8) & 0xff);
 
-                        m_UpdateBuffer.ReadWriteDataLen = indexAddr;
+                        m_UpdateBuffer.ReadWriteDataLen = blockLen;
                         m_CMDLen = 10;
                         break;
                     }
@@ -932,7 +932,7 @@ namespace Transmitter_Configuration_Tool
                     if(m_UpdateMode == UPDATEMODE.MODE_UPLOAD)
                     {
                         m_UpdateCMD = UpdateCMD.CMD_CGD;
-                        byte[] bufSignature = new byte[BUFFERLENGTH];
+                        byte[] pageFlags = new byte[BUFFERLENGTH];
                         // Only the first four boards get flags set here. Main boards get every
                         // logical page, sensor boards get all pages but a partial last flag byte,
                         // and empty slots get none.
@@ -940,34 +940,34 @@ namespace Transmitter_Configuration_Tool
                         {
                             if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_MAIN)
                             {
-                                CUpdateBasic.MemSet(bufSignature, 0, 0xFF, BUFFERLENGTH); //  upload all main board module page
-                                m_UpdateBuffer.SetPageWriteFlag(i, bufSignature, m_UpdateBuffer.EEPROM_LOGIC_PAGE_NUM / 8);
+                                CUpdateBasic.MemSet(pageFlags, 0, 0xFF, BUFFERLENGTH); //  upload all main board module page
+                                m_UpdateBuffer.SetPageWriteFlag(i, pageFlags, m_UpdateBuffer.EEPROM_LOGIC_PAGE_NUM / 8);
                             }
                             else if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_SENSOR)
                             {
-                                CUpdateBasic.MemSet(bufSignature, 0, 0xFF, BUFFERLENGTH); //  upload all sensor page
-                                bufSignature[3] = 0x1F;                                     //  upload header page only
-                                m_UpdateBuffer.SetPageWriteFlag(i, bufSignature, 4);     //  now use every byte only 2bit for pagewriteflag
+                                CUpdateBasic.MemSet(pageFlags, 0, 0xFF, BUFFERLENGTH); //  upload all sensor page
+                                pageFlags[3] = 0x1F;                                     //  upload header page only
+                                m_UpdateBuffer.SetPageWriteFlag(i, pageFlags, 4);     //  now use every byte only 2bit for pagewriteflag
                             }
                             else if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_NONE)
                             {
-                                CUpdateBasic.MemSet(bufSignature, 0, 0x0, BUFFERLENGTH);         //  upload none optional module page
-                                m_UpdateBuffer.SetPageWriteFlag(i, bufSignature, 4);     //  now use every byte only 2bit for pagewriteflag
+                                CUpdateBasic.MemSet(pageFlags, 0, 0x0, BUFFERLENGTH);         //  upload none optional module page
+                                m_UpdateBuffer.SetPageWriteFlag(i, pageFlags, 4);     //  now use every byte only 2bit for pagewriteflag
                             }
                         }
                     }
                     else
                     {
                         m_UpdateCMD = UpdateCMD.CMD_CSD;
-                        byte[] bufSignature = new byte[BUFFERLENGTH];
-                        CUpdateBasic.MemSet(bufSignature, 0, 0x0, BUFFERLENGTH);
+                        byte[] pageFlags = new byte[BUFFERLENGTH];
+                        CUpdateBasic.MemSet(pageFlags, 0, 0x0, BUFFERLENGTH);
                         // On download, sensor-board pages are cleared, so sensor data is never
                         // written. The other boards keep the flags reported by CGB.
                         for(int i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
                         {
                             if(m_ModelBoards[i] == CUpdateBasic.BOARDTYPE.BOARDTYPE_SENSOR)
                             {
-                                m_UpdateBuffer.SetPageWriteFlag(i, bufSignature, 4);
+                                m_UpdateBuffer.SetPageWriteFlag(i, pageFlags, 4);
                             }
                         }
                     }
