@@ -96,7 +96,7 @@ namespace Transmitter_Configuration_Tool
             string strpath = "";
             string strFileName = "";
 
-            FileStream fPath = null;
+            FileStream stream = null;
 
             UInt32 i = 0;
             int PAGE_NUM = 0;
@@ -136,17 +136,17 @@ namespace Transmitter_Configuration_Tool
                     bRet = false;
                     try
                     {
-                        fPath = new FileStream(strpath, FileMode.Open, FileAccess.Read);
+                        stream = new FileStream(strpath, FileMode.Open, FileAccess.Read);
                         // The slot buffer's current size is the capacity limit, and it is
                         // overwritten below with the file length. A later read of a larger file
                         // into the same slot will therefore fail unless Clear restores the sizes.
-                        if (m_UpdateBuffer.EEPROMBufSize[i] >= fPath.Length)
+                        if (m_UpdateBuffer.EEPROMBufSize[i] >= stream.Length)
                         {
                             bRet = true;
                             totalCount = 0;
-                            while (totalCount < fPath.Length)
+                            while (totalCount < stream.Length)
                             {
-                                fdata = fPath.ReadByte();
+                                fdata = stream.ReadByte();
                                 if (fdata < 0)
                                 {
                                     bRet = false;
@@ -157,14 +157,14 @@ namespace Transmitter_Configuration_Tool
                             }
                             // From here on, EEPROMBufSize holds the real image length, and
                             // SaveFiles writes exactly this many bytes.
-                            m_UpdateBuffer.EEPROMBufSize[i] = (int)fPath.Length;
+                            m_UpdateBuffer.EEPROMBufSize[i] = (int)stream.Length;
                         }
                         else
                         {///File size too big for the buffer, need to enlarge buffer size
                             bRet = false;
                             Clear();
                         }
-                        fPath.Close();
+                        stream.Close();
                     }
                     catch (Exception)
                     {
@@ -295,7 +295,7 @@ namespace Transmitter_Configuration_Tool
             string filename = "";
             string strFileName = "";
 
-            FileStream fPath = null;
+            FileStream stream = null;
 
             for (i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
             {
@@ -316,31 +316,31 @@ namespace Transmitter_Configuration_Tool
                     {
                         // OpenOrCreate does not truncate. If the existing file is longer than the
                         // buffer, its trailing bytes remain after the write.
-                        fPath = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        stream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     }
                     catch (DirectoryNotFoundException)
                     {  //  Directory entered doesn't exist
-                        fPath = null;
+                        stream = null;
                         return false;
                     }
                     catch (Exception)
                     {    // Displays a message to state that the file is being write by another instrument
-                        fPath = null;
+                        stream = null;
                         // This method also shows a message box for any open failure other than a
                         // missing directory, so it must run on the UI thread.
                         MessageBox.Show(Form1.GetMessageTranslation("Message4"), Form1.GetMessageTranslation("Message5"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
 
-                    fPath.Seek(0, SeekOrigin.Begin);
+                    stream.Seek(0, SeekOrigin.Begin);
                     j = 0;
 
                     while (j < m_UpdateBuffer.EEPROMBufSize[i])
                     {
-                        fPath.WriteByte(m_UpdateBuffer.EEPROMBuf[i][j]);
+                        stream.WriteByte(m_UpdateBuffer.EEPROMBuf[i][j]);
                         j++;
                     }
-                    fPath.Close();
+                    stream.Close();
                 }
             }
             return bRet;
@@ -357,7 +357,7 @@ namespace Transmitter_Configuration_Tool
             bool bRet = false;
 
             int i = 0;
-            FileStream fPath;
+            FileStream stream;
             int fdata = 0;
 
             // The buffer is 65 bytes but only the first 9 are filled. GetString therefore returns
@@ -375,12 +375,12 @@ namespace Transmitter_Configuration_Tool
                 bRet = false;
                 // The stream is not wrapped in a try block, so an open or read error here
                 // propagates as an exception and the method does not return false.
-                fPath = new FileStream(filename, FileMode.Open, FileAccess.Read);
+                stream = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 bRet = true;
                 i = 0;
-                for (i = 0; i < fPath.Length; i++)
+                for (i = 0; i < stream.Length; i++)
                 {
-                    fdata = fPath.ReadByte();
+                    fdata = stream.ReadByte();
                     if (fdata < 0)
                     {
                         bRet = false;
@@ -389,10 +389,10 @@ namespace Transmitter_Configuration_Tool
                     m_UpdateBuffer.EEPROMBuf[0][i] = (byte)(fdata);
                 }
                 
-                m_UpdateBuffer.EEPROMBufSize[0] = (int)fPath.Length;
+                m_UpdateBuffer.EEPROMBufSize[0] = (int)stream.Length;
 
-                fPath.Close();
-                fPath.Close();
+                stream.Close();
+                stream.Close();
             }
 
             if (bRet)
