@@ -354,18 +354,18 @@ namespace Transmitter_Configuration_Tool
         /// </summary>
         public bool CheckLocalHeaderInfoValidity()
         {
-            CUpdateBasic.BOARDTYPE[] block_list = null;
+            CUpdateBasic.BOARDTYPE[] modelBoards = null;
 
-            block_list = CUpdateBasic.GetModelBoards(m_LocalHeader.MHeadCfg.TransmitterPN);
+            modelBoards = CUpdateBasic.GetModelBoards(m_LocalHeader.MHeadCfg.TransmitterPN);
 
-            if (block_list == null)
+            if (modelBoards == null)
             {
                 return false;
             }
 
             for (var i = CUpdateBasic.SLOTTYPE.SLAVE1_BOARD; i < CUpdateBasic.SLOTTYPE.BOARD_SUM; i++)
             {
-                if (block_list[(int)i] != CUpdateBasic.BOARDTYPE.BOARDTYPE_NONE)
+                if (modelBoards[(int)i] != CUpdateBasic.BOARDTYPE.BOARDTYPE_NONE)
                 {
                     // The main page copies are indexed from 0 while slots start at 1, so the index
                     // is i - 1.

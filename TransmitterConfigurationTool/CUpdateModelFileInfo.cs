@@ -33,7 +33,7 @@ namespace Transmitter_Configuration_Tool
         /// </summary>
         private void Init()
         {
-            int i = 0, j = 0, eSlot = 0;
+            int i = 0, j = 0, boardType = 0;
 
             for (i = 0; i < 5; i++)
             {  
@@ -42,9 +42,9 @@ namespace Transmitter_Configuration_Tool
                     m_ModelSlots[i, j] = CUpdateBasic.ModelBoards[i][j];
                 }
             }
-            for (eSlot = 0; eSlot < 4; eSlot++)
+            for (boardType = 0; boardType < 4; boardType++)
             {
-                m_BoardFileName[eSlot] = CUpdateBasic.BoardFileName[eSlot];
+                m_BoardFileName[boardType] = CUpdateBasic.BoardFileName[boardType];
             }
         }
 
