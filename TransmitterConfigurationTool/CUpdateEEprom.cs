@@ -633,7 +633,7 @@ namespace Transmitter_Configuration_Tool
             {
                 // Length counts every cell of the 2-column table, so it is halved to get the row
                 // count. For example, 5 rows give 10 cells and 10 / 2 = 5 rows.
-                int totalIndexNum = (int)(HistoryEepromVer.Length / 2);
+                int totalIndexNum = HistoryEepromVer.Length / 2;
 
                 for (int index = 0; index < totalIndexNum; index++)
                 {
@@ -671,10 +671,7 @@ namespace Transmitter_Configuration_Tool
 
             Byte[][] buffer = m_UpdateBuffer.EEPROMBuf;
             Byte[] tempbuf = new Byte[MAX_STRLEN_EEPROM_VER];
-            string strTransmitterEepromVer = null;
             supportedEepromVer = null;
-
-            strTransmitterEepromVer = remoteEepromVer;
 
             m_strTransmitterEepromVer = remoteEepromVer;
             // Only the first visible M400 form is updated. The M300 form is always updated
@@ -695,11 +692,11 @@ namespace Transmitter_Configuration_Tool
 
             if (HistoryEepromVer != null)
             {
-                int totalIndexNum = (int)(HistoryEepromVer.Length / 2);
+                int totalIndexNum = HistoryEepromVer.Length / 2;
 
                 for (int index = 0; index < totalIndexNum; index++)
                 {
-                    if (String.Equals(strTransmitterEepromVer, HistoryEepromVer[index, 0]))
+                    if (String.Equals(remoteEepromVer, HistoryEepromVer[index, 0]))
                     {
                         supportedEepromVer = HistoryEepromVer[index, 1];
                         break;

@@ -257,7 +257,7 @@ namespace Transmitter_Configuration_Tool
             for (i = 0; i < CUpdateBuffer.MAX_BOARDNUM; i++)
             {
                 //search file for each slot
-                fileName = m_ModelFileInfo.GetSlotFileNameViaModelNo(m_ModelNo, (int)i);
+                fileName = m_ModelFileInfo.GetSlotFileNameViaModelNo(m_ModelNo, i);
 
                 if (fileName == "")
                 {///if board not found don't read the file

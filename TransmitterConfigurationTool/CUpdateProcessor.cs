@@ -201,7 +201,7 @@ namespace Transmitter_Configuration_Tool
                 {
                     case UpdateStatus.STAT_READ:
                         //  if log update mode, after sending the log command, read out "W" and do nothing
-                        if((int)m_UpdateMode > (int)UPDATEMODE.MODE_COUNT)
+                        if(m_UpdateMode > UPDATEMODE.MODE_COUNT)
                         {
                             m_UpdateDevice.Read(m_ReadBuf_public);
 
@@ -294,7 +294,7 @@ namespace Transmitter_Configuration_Tool
                         break;
                     case UpdateStatus.STAT_WRITE:
 
-                        if((int)m_UpdateMode > (int)UPDATEMODE.MODE_COUNT)
+                        if(m_UpdateMode > UPDATEMODE.MODE_COUNT)
                         {
                             //  get  datalog
                             m_WriteBuf[0] = (byte)'D';
@@ -822,7 +822,7 @@ namespace Transmitter_Configuration_Tool
                         {
                             if(m_ModelBoards[(int)index] != CUpdateBasic.BOARDTYPE.BOARDTYPE_NONE)
                             {
-                                m_UpdateCMD = (UpdateCMD)(UpdateCMD.CMD_UM1U1 + (int)index - (int)CUpdateBasic.SLOTTYPE.BOARD_MAIN);
+                                m_UpdateCMD = UpdateCMD.CMD_UM1U1 + (int)index - (int)CUpdateBasic.SLOTTYPE.BOARD_MAIN;
                                 break;
                             }
                         }
@@ -855,7 +855,7 @@ namespace Transmitter_Configuration_Tool
 
                             //  check finish, go CMD_CSC
                             m_UpdateCMD = UpdateCMD.CMD_CSC;
-                            if((int)m_UpdateMode == (int)UPDATEMODE.MODE_UPLOAD)
+                            if(m_UpdateMode == UPDATEMODE.MODE_UPLOAD)
                             {
                                 m_UpdateEeprom.HeaderCopy(ref m_UpdateEeprom.m_TempHeader, ref m_UpdateEeprom.m_RemoteHeader);
                                 // loadBinFile2Buffer runs on the UI thread and must return bool. A
@@ -894,7 +894,7 @@ namespace Transmitter_Configuration_Tool
                     }
                 case UpdateCMD.CMD_CSC:
                     // CMD_CSC is begin download/upload transfer configuration
-                    if((int)m_UpdateMode == (int)UPDATEMODE.MODE_UPLOAD || m_UpdateMode == UPDATEMODE.MODE_DOWNLOAD)
+                    if(m_UpdateMode == UPDATEMODE.MODE_UPLOAD || m_UpdateMode == UPDATEMODE.MODE_DOWNLOAD)
                         m_UpdateCMD = UpdateCMD.CMD_CGB;       //  next CMD_CGB
                     else if(m_UpdateMode == UPDATEMODE.MODE_SETTIME)
                         m_UpdateCMD = UpdateCMD.CMD_CST;       //  next CMD_CST
