@@ -237,7 +237,7 @@ namespace Transmitter_Configuration_Tool
 	    //Calibration Setting
 	    public Byte []bCalSetA;                                      //**** Route to calibration setting
 	    public Byte []bCalSetB;                                      //****
-	    public Byte []bCalSetC;                                      //**** Edit:07th Setting up CO2's stability screen taking differene on CO2 and humid sensors
+	    public Byte []bCalSetC;                                      //**** Setting up CO2's stability screen taking differene on CO2 and humid sensors
 
 	    //CO2 Buffer table
 	    public Byte []bCO2BufferTable;                               //****

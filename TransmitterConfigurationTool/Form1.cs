@@ -91,8 +91,8 @@ namespace Transmitter_Configuration_Tool
             enSyncTime = () => setTimeToolStripMenuItem.Enabled = true;
             loadBinFile2Buffer = LoadBinFile2Buffer;
 
-            // The editor is created on this thread, and its handle exists before 003 code invokes
-            // on it.
+            // The editor is created on this thread, and its handle exists before the processor
+            // invokes on it.
             m_Editor.TopLevel = false;
             m_Editor.FormBorderStyle = FormBorderStyle.None;
             m_Editor.Dock = DockStyle.Fill;
