@@ -108,7 +108,7 @@ namespace Mono.WebKit
         public IElement Body { get { return m_Html.GetElementsByTagName("body")[0]; } }
         public string Url { get { return "about:blank"; } }
         public IElement CreateElement(string tagName) { return new Element(this, tagName); }
-        public IElementCollection GetElementsByTagName(string id) { return m_Html.Find(id); }
+        public IElementCollection GetElementsByTagName(string tagName) { return m_Html.Find(tagName); }
         public IElement Active { get { throw WebBrowser.No(); } }
         public string ActiveLinkColor { get { throw WebBrowser.No(); } set { throw WebBrowser.No(); } }
         public IElementCollection Anchors { get { throw WebBrowser.No(); } }
@@ -182,7 +182,7 @@ namespace Mono.WebKit
             set { m_Owner.Reset(); }
         }
 
-        public IElementCollection GetElementsByTagName(string id) { return new ElementList(Descendants().Where(e => Matches(e, id))); }
+        public IElementCollection GetElementsByTagName(string tagName) { return new ElementList(Descendants().Where(e => Matches(e, tagName))); }
 
         internal ElementList Find(string tagName)
         {
