@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using LsNvMem = NVMem;
 
 namespace M300DRALAVODll
 {
@@ -46,35 +45,35 @@ namespace M300DRALAVODll
             DataBind(data);
 
             // Drive Board 1 PN                     => BOARDINDEX_SLAVE1      EMfsiSlaveBoardPn 
-            data = new CfgData1(new UICtrl_Label(db1PN), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_PN, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db1PN), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_PN, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 1 SN                     => BOARDINDEX_SLAVE1      EMfsiSlaveBoardSerial 
-            data = new CfgData1(new UICtrl_Label(db1SN), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SN, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db1SN), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SN, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 1 HW                     => BOARDINDEX_SLAVE1      EMfsiSlaveBoardHwVer 
-            data = new CfgData1(new UICtrl_Label(db1HW), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_HW_VER, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db1HW), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_HW_VER, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 1 SW                     => BOARDINDEX_SLAVE1      EMfsiSlaveBoardSwVer 
-            data = new CfgData1(new UICtrl_Label(db1SW), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SW_VER, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db1SW), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SW_VER, BOARDINDEX.BOARDINDEX_SLAVE1, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 2 PN                     => BOARDINDEX_SLAVE2      EMfsiSlaveBoardPn 
-            data = new CfgData1(new UICtrl_Label(db2PN), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_PN, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db2PN), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_PN, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 2 SN                     => BOARDINDEX_SLAVE2      EMfsiSlaveBoardSerial 
-            data = new CfgData1(new UICtrl_Label(db2SN), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SN, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db2SN), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SN, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 2 HW                     => BOARDINDEX_SLAVE2      EMfsiSlaveBoardHwVer 
-            data = new CfgData1(new UICtrl_Label(db2HW), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_HW_VER, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db2HW), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_HW_VER, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
             DataBind(data);
 
             // Drive Board 2 SW                     => BOARDINDEX_SLAVE2      EMfsiSlaveBoardSwVer 
-            data = new CfgData1(new UICtrl_Label(db2SW), new LsNvMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SW_VER, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
+            data = new CfgData1(new UICtrl_Label(db2SW), new NVMem(E_NVMEM_S_FS_ID.ID_FS_SLAVEBOARD_SW_VER, BOARDINDEX.BOARDINDEX_SLAVE2, isOnlyRead: true));
             DataBind(data);
 
             // Language                             => BOARDINDEX_MAINBOARD   EMfsiLanguage 
