@@ -988,19 +988,19 @@ namespace M300DRALAVODll
             Html.EmptyLine(doc);
             Html.EmptyLine(doc);
 
-            HtmlElement ngleReport = Html.CreateTable(doc, tabPage4.Text.ToString());
+            HtmlElement channelTable = Html.CreateTable(doc, tabPage4.Text.ToString());
             //le Header
-            HtmlElement tableheadleReport = Html.CreateTableHeadWithSingleRow(doc, ngleReport);
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = label145.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label50.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label65.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label57.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label61.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label66.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label64.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label161.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label198.Text.ToString();
-            Html.CreateTextTH(doc, tableheadleReport).InnerText = chan1Analogfrm.label197.Text.ToString();
+            HtmlElement headRow = Html.CreateTableHeadWithSingleRow(doc, channelTable);
+            Html.CreateTextTH(doc, headRow).InnerText = label145.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label50.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label65.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label57.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label61.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label66.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label64.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label161.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label198.Text.ToString();
+            Html.CreateTextTH(doc, headRow).InnerText = chan1Analogfrm.label197.Text.ToString();
 
 
             int nChannel = 2;
@@ -1011,11 +1011,11 @@ namespace M300DRALAVODll
 
             for (int i = 0; i < nChannel; i++)
             {
-                HtmlElement tableBodyRow = Html.CreateTableBodyRow(doc, ngleReport);
+                HtmlElement tableBodyRow = Html.CreateTableBodyRow(doc, channelTable);
                 // The channel cell and the sensor cell each take the 4 passed to CreateTextTD, so
                 // each one sits beside all four of its channel's measurement rows.
                 HtmlElement tableCell = Html.CreateTextTD(doc, tableBodyRow, 4);
-                HtmlElement ngleReportChannelSensorSection = Html.CreateTextTD(doc, tableBodyRow, 4);
+                HtmlElement sensorCell = Html.CreateTextTD(doc, tableBodyRow, 4);
                 if (i == 0)
                 {
                     tableCell.InnerText = cleanCh1.Text.ToString();
@@ -1026,34 +1026,34 @@ namespace M300DRALAVODll
                 }
 
 
-                ChannelForm ngle = null;
+                ChannelForm channelForm = null;
                 if (Helper.GetCheckedSign(this, String.Format("rBCh{0}ISM", i + 1)) == this.CkeckSign)
                 {
-                    ngle = Helper.GetControl(this, String.Format("chan{0}ISMfrm", i + 1)) as ChannelForm;
+                    channelForm = Helper.GetControl(this, String.Format("chan{0}ISMfrm", i + 1)) as ChannelForm;
                 }
                 else
                 {
-                    ngle = Helper.GetControl(this, String.Format("chan{0}Analogfrm", i + 1)) as ChannelForm;
+                    channelForm = Helper.GetControl(this, String.Format("chan{0}Analogfrm", i + 1)) as ChannelForm;
                 }
 
                 // This reads the field named comboCh1SensorType, and the j loop reads the ch1m…
                 // names. Those names are used for both channel forms, so the channel 2 form is
                 // read through the same names.
-                ngleReportChannelSensorSection.InnerText = ngle.comboCh1SensorType.Text.ToString();
+                sensorCell.InnerText = channelForm.comboCh1SensorType.Text.ToString();
                 // There are four measurement rows per channel. A new body row is started after
                 // each one, so the table ends with an empty trailing row for each channel.
                 for (int j = 0; j < 4; j++)
                 {
 
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}Mode", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}Range", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}Resolution", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1M{0}Filter", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}FP", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}AM", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}BCh", (j + 1)));
-                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(ngle, String.Format("ch1m{0}BM", (j + 1)));
-                    tableBodyRow = Html.CreateTableBodyRow(doc, ngleReport);
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}Mode", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}Range", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}Resolution", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1M{0}Filter", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}FP", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}AM", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}BCh", (j + 1)));
+                    Html.CreateTextTD(doc, tableBodyRow).InnerText = Helper.GetEnabledControlText(channelForm, String.Format("ch1m{0}BM", (j + 1)));
+                    tableBodyRow = Html.CreateTableBodyRow(doc, channelTable);
 
                 }
             }
