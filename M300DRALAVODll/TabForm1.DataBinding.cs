@@ -929,17 +929,17 @@ namespace M300DRALAVODll
             Html.EmptyLine(doc);
 
             //sadjusting
-            string[,] strdjest = new string[2, 4];
-            strdjest[0, 0] = label156.Text.ToString();//language
-            strdjest[0, 1] = label153.Text.ToString();//summerTimeStart
-            strdjest[0, 2] = label154.Text.ToString();//summerTimeEnd
-            strdjest[0, 3] = label155.Text.ToString();//extraTimeShift
+            string[,] settingsTable = new string[2, 4];
+            settingsTable[0, 0] = label156.Text.ToString();//language
+            settingsTable[0, 1] = label153.Text.ToString();//summerTimeStart
+            settingsTable[0, 2] = label154.Text.ToString();//summerTimeEnd
+            settingsTable[0, 3] = label155.Text.ToString();//extraTimeShift
 
-            strdjest[1, 0] = Helper.GetEnabledControlText(this, "language");
-            strdjest[1, 1] = Helper.GetEnabledControlText(this, "sMonth") + "/" + Helper.GetEnabledControlText(this, "sDay");
-            strdjest[1, 2] = Helper.GetEnabledControlText(this, "wMonth") + "/" + Helper.GetEnabledControlText(this, "wDay");
-            strdjest[1, 3] = Helper.GetEnabledControlText(this, "shiftHour");
-            Html.ComposeTable(doc, strdjest, tabPage2.Text.ToString());
+            settingsTable[1, 0] = Helper.GetEnabledControlText(this, "language");
+            settingsTable[1, 1] = Helper.GetEnabledControlText(this, "sMonth") + "/" + Helper.GetEnabledControlText(this, "sDay");
+            settingsTable[1, 2] = Helper.GetEnabledControlText(this, "wMonth") + "/" + Helper.GetEnabledControlText(this, "wDay");
+            settingsTable[1, 3] = Helper.GetEnabledControlText(this, "shiftHour");
+            Html.ComposeTable(doc, settingsTable, tabPage2.Text.ToString());
             Html.EmptyLine(doc);
             Html.EmptyLine(doc);
         }
