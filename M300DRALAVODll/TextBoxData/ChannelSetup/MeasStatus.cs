@@ -59,18 +59,18 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
             // Channel 2 is skipped when absent, so its 8 bytes stay 0.
             for (int ch = 0; ch < 2; ++ch)
             {
-                int thisChnnel = 0; // 0 for channel1, 1 for channel2
-                // thisChnnel is the opposite channel to ch, the one the B source of a combined
+                int otherChannel = 0; // 0 for channel1, 1 for channel2
+                // otherChannel is the opposite channel to ch, the one the B source of a combined
                 // reading comes from.
-                if (ch == 0) { thisChnnel = 1; }
+                if (ch == 0) { otherChannel = 1; }
                 if (ch == 1)
                 {
                     if (!TabForm1.HasChannel2()) continue;
-                    thisChnnel = 0;
+                    otherChannel = 0;
                 }
                 for (int mode = 0; mode < 2; ++mode)
                 {
-                    int refChannel = 0; // 0 for channel1, 1 for channel2
+                    int otherChannelMode = 0; // 0 for channel1, 1 for channel2
                     if (ch == 0)
                     {
                         if (mode == 0)
@@ -85,9 +85,9 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
                             if (!mainForm.rBCh1ISM.Checked) continue;
                             else realForm = mainForm.chan1ISMfrm;
                         }
-                        // refChannel is the mode slot (0 analog, 1 ISM) of the other channel, used
+                        // otherChannelMode is the mode slot (0 analog, 1 ISM) of the other channel, used
                         // for the B source.
-                        refChannel = (mainForm.rBCh2Analog.Checked) ? 0 : 1;
+                        otherChannelMode = (mainForm.rBCh2Analog.Checked) ? 0 : 1;
                     }
                     if (ch == 1)
                     {
@@ -101,69 +101,67 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
                             if (!mainForm.rBCh2ISM.Checked) continue;
                             else realForm = mainForm.chan2ISMfrm;
                         }
-                        refChannel = (mainForm.rBCh1Analog.Checked) ? 0 : 1;
+                        otherChannelMode = (mainForm.rBCh1Analog.Checked) ? 0 : 1;
                     }
                     // Every display reads the ch1m* controls of the chosen form, whatever the
                     // channel.
                     for (int disp = 0; disp < 4; ++disp)
                     {
-                        int inDex = 0;
-                        int inDex2 = 0;
-                        int inDex3 = 0;
+                        int slot = 0;
+                        int aSourceSlot = 0;
+                        int bSourceSlot = 0;
                         bool bFound = false;
                         // Only displays set to A+B, A-B or A/B mark status.
                         if ((disp == 0) && CombineUnitSet.Contains(TabForm1.SelectedItemInEng(realForm.ch1m1Mode)))
                         {
                             bFound = true;
-                            inDex2 = realForm.ch1m1AM.SelectedIndex;
-                            inDex3 = realForm.ch1m1BM.SelectedIndex;
+                            aSourceSlot = realForm.ch1m1AM.SelectedIndex;
+                            bSourceSlot = realForm.ch1m1BM.SelectedIndex;
                         }
                         if ((disp == 1) && CombineUnitSet.Contains(TabForm1.SelectedItemInEng(realForm.ch1m2Mode)))
                         {
                             bFound = true;
-                            inDex2 = realForm.ch1m2AM.SelectedIndex;
-                            inDex3 = realForm.ch1m2BM.SelectedIndex;
+                            aSourceSlot = realForm.ch1m2AM.SelectedIndex;
+                            bSourceSlot = realForm.ch1m2BM.SelectedIndex;
                         }
                         if ((disp == 2) && CombineUnitSet.Contains(TabForm1.SelectedItemInEng(realForm.ch1m3Mode)))
                         {
                             bFound = true;
-                            inDex2 = realForm.ch1m3AM.SelectedIndex;
-                            inDex3 = realForm.ch1m3BM.SelectedIndex;
+                            aSourceSlot = realForm.ch1m3AM.SelectedIndex;
+                            bSourceSlot = realForm.ch1m3BM.SelectedIndex;
                         }
                         if ((disp == 3) && CombineUnitSet.Contains(TabForm1.SelectedItemInEng(realForm.ch1m4Mode)))
                         {
                             bFound = true;
-                            inDex2 = realForm.ch1m4AM.SelectedIndex;
-                            inDex3 = realForm.ch1m4BM.SelectedIndex;
+                            aSourceSlot = realForm.ch1m4AM.SelectedIndex;
+                            bSourceSlot = realForm.ch1m4BM.SelectedIndex;
                         }
 
                         if (bFound)
                         {
-                            // Chnnle0 || Chnnel1
-                            inDex = ch * 8 + mode * 4 + disp;
-                            m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex] = (byte)MeasStatusVal.BOSS_STATUS;
+                            slot = ch * 8 + mode * 4 + disp;
+                            m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + slot] = (byte)MeasStatusVal.BOSS_STATUS;
 
-                            // Chnnle0 || Chnnel1
-                            inDex2 += ch * 8 + mode * 4;
+                            aSourceSlot += ch * 8 + mode * 4;
                             // A slot already at 1 stays 1 and is not counted as a source.
-                            if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex2] == (byte)MeasStatusVal.FREEDOM_STATUS)
+                            if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + aSourceSlot] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex2] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + aSourceSlot] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex2] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
+                            else if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + aSourceSlot] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex2] += 1;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + aSourceSlot] += 1;
                             }
 
-                            // thisChnnel -- Chnnle0(1) || Chnnel1(0)
-                            inDex3 += thisChnnel * 8 + refChannel * 4;
-                            if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex3] == (byte)MeasStatusVal.FREEDOM_STATUS)
+                            // otherChannel -- Chnnle0(1) || Chnnel1(0)
+                            bSourceSlot += otherChannel * 8 + otherChannelMode * 4;
+                            if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + bSourceSlot] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex3] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + bSourceSlot] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
                             }
-                            else if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex3] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
+                            else if (m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + bSourceSlot] >= (byte)MeasStatusVal.WAITER_STATUS_BASE)
                             {
-                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + inDex3] += 1;
+                                m_UpdateBuffer.EEPROMBuf[(int)nvMem.boardIdx][index + bSourceSlot] += 1;
                             }
                         }
                     }
