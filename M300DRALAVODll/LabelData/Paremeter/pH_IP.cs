@@ -12,14 +12,14 @@ namespace M300DRALAVODll.LabelData.Paremeter
 		public static E_CHANNEL_ATTR GetSensorType(CfgData data)
 		{
 			CUpdateBuffer buffer = CUpdateBuffer.GetInstance();
-			Model data2 = Model.GetInstance();
+			Model model = Model.GetInstance();
             SLAVEBOARD slave;
 
 			// Get the sensor type
 			slave = ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
-			S_NVMEM_DATA_RES res0from = data2.GetNvmemDataRes((object)E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE);
+			S_NVMEM_DATA_RES attrRes = model.GetNvmemDataRes(E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE);
 			// Example: page 2, page size 256, start 10 on SLAVE2 gives index 523.
-			return (E_CHANNEL_ATTR)buffer.EEPROMBuf[0][(res0from.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + res0from.StartAddr + (slave == SLAVEBOARD.SLAVE1 ? 0 : 1))];
+			return (E_CHANNEL_ATTR)buffer.EEPROMBuf[0][(attrRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + attrRes.StartAddr + (slave == SLAVEBOARD.SLAVE1 ? 0 : 1))];
 		}
 
 		/// <summary>
