@@ -150,7 +150,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
             // this next function performs the filtering
-            if ((int)ChanAttr == (int)E_CHANNEL_ATTR.CHANATTR_ANALOG)
+            if (ChanAttr == E_CHANNEL_ATTR.CHANATTR_ANALOG)
                 return Unit_Filter(aAnalogUnits, aAnalogUnits.Count,
                     IsSI, 0, isSingleChan);
             else
@@ -246,7 +246,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             ArrayList aPressUnits = new ArrayList();
 
             //// this next function performs the filtering
-            if ((int)ChanAttr == (int)E_CHANNEL_ATTR.CHANATTR_ANALOG)
+            if (ChanAttr == E_CHANNEL_ATTR.CHANATTR_ANALOG)
                 return Unit_Filter(aUnits, aUnits.Count,
                     IsSI, 0, isSingleChan);
             else
@@ -305,7 +305,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             ArrayList aPressUnits = new ArrayList();
 
             //// this next function performs the filtering
-            if ((int)ChanAttr == (int)E_CHANNEL_ATTR.CHANATTR_ANALOG)
+            if (ChanAttr == E_CHANNEL_ATTR.CHANATTR_ANALOG)
                 return Unit_Filter(aUnits, aUnits.Count,
                     IsSI, 0, isSingleChan);
             else
@@ -351,7 +351,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             ArrayList OzonePressUnits = new ArrayList();
 
             //// this next function performs the filtering
-            if ((int)ChanAttr == (int)E_CHANNEL_ATTR.CHANATTR_ANALOG)
+            if (ChanAttr == E_CHANNEL_ATTR.CHANATTR_ANALOG)
                 return Unit_Filter(aUnits, aUnits.Count,
                     IsSI, 0, isSingleChan);
             else
@@ -416,7 +416,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             ArrayList OzonePressUnits = new ArrayList();
 
             //// this next function performs the filtering
-            if ((int)ChanAttr == (int)E_CHANNEL_ATTR.CHANATTR_ANALOG)
+            if (ChanAttr == E_CHANNEL_ATTR.CHANATTR_ANALOG)
                 return Unit_Filter(aUnits, aUnits.Count,
                     IsSI, 0, isSingleChan);
             else
@@ -657,7 +657,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 // This address must match the one computed in SetUI_ComboBox; if either changes
                 // alone, the default and the stored selection are taken from different sensor
                 // bytes.
-                int addr = (int)Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].Page
+                int addr = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].Page
                                     * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN)
                                     + Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].StartAddr
                                     + (SLAVEBOARD.SLAVE1 == frm.slave ? 0 : 2)
@@ -683,12 +683,12 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 TabForm1.ComboBoxAddRange(cb, strs);
 
                 //Set Selected String
-                var epeomOffest = (NVMemOffset_Meas)data.eeprom.offset;
+                var measOffset = (NVMemOffset_Meas)data.eeprom.offset;
                 // The meaid modulo 4 picks one of the four default slots for the sensor. Example:
                 // meaid 6 gives slot 2. Every list in both default tables therefore has to keep
                 // exactly four entries, or the indexer throws and the empty catch skips the
                 // selection.
-                var defaultVal = MeasurementUnit.GetDefaultUnitVal(frm.chanattr, key.Value, (int)epeomOffest.meaid%4);
+                var defaultVal = MeasurementUnit.GetDefaultUnitVal(frm.chanattr, key.Value, (int)measOffset.meaid%4);
 
                 for (int i = 0; i < lst.Count; i++)
                 {
@@ -744,7 +744,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                     case MODELTYPE.MODEL1_TYPE1: // Analog Transmitter
                     case MODELTYPE.MODEL2_TYPE3:
                     default:
-                        int addr = (int)Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].Page
+                        int addr = Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].Page
                                     * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN)
                                     + Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].StartAddr
                                     + (SLAVEBOARD.SLAVE1 == frm.slave ? 0 : 2)
@@ -769,11 +769,11 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                         TabForm1.ComboBoxAddRange(cb, strs);
 
                         //Set Selected String
-                        var defaultVal = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
+                        var storedVal = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
 
                         for (int i = 0; i < lst.Count; i++)
                         {
-                            if (Opts.CompareObj((int)lst[i], defaultVal))
+                            if (Opts.CompareObj((int)lst[i], storedVal))
                             {
                                 cb.SelectedIndex = i;
                                 return;
