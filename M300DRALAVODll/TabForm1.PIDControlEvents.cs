@@ -57,18 +57,18 @@ namespace M300DRALAVODll
 			pid1CornerLowMeas.Text = unit;
 			pid1CornerHighMeas.Text = unit;
 
-			var ctl_limit_ll = m_UI_DATA[pid1CornerLimitLow];
-			var ctl_limit_ll_pct = m_UI_DATA[pid1CornerLimitLowInPercent];
-			var ctl_limit_hh = m_UI_DATA[pid1CornerLimitHigh];
-			var ctl_limit_hh_pct = m_UI_DATA[pid1CornerLimitHighInPercent];
+			var cfg_limit_ll = m_UI_DATA[pid1CornerLimitLow];
+			var cfg_limit_ll_pct = m_UI_DATA[pid1CornerLimitLowInPercent];
+			var cfg_limit_hh = m_UI_DATA[pid1CornerLimitHigh];
+			var cfg_limit_hh_pct = m_UI_DATA[pid1CornerLimitHighInPercent];
 			
-			var ctl_set =  m_UI_DATA[pid1SP];
-			var ctl_deadb = m_UI_DATA[pid1DeadBand];
+			var cfg_set =  m_UI_DATA[pid1SP];
+			var cfg_deadb = m_UI_DATA[pid1DeadBand];
 			
 
 			// The value boxes are usable only after a real measurement (index above 0) is picked.
-			ctl_limit_ll.Enable = ctl_limit_ll_pct.Enable = ctl_limit_hh.Enable = ctl_limit_hh_pct.Enable =
-				ctl_set.Enable = ctl_deadb.Enable =
+			cfg_limit_ll.Enable = cfg_limit_ll_pct.Enable = cfg_limit_hh.Enable = cfg_limit_hh_pct.Enable =
+				cfg_set.Enable = cfg_deadb.Enable =
 				m_UI_DATA[pid1PropLow].Enable = m_UI_DATA[pid1PropHigh].Enable = pid1Meas.SelectedIndex > 0;
 			
 			//update meas string in edit box
@@ -184,12 +184,12 @@ namespace M300DRALAVODll
 			{
 				// A box index beyond the table, or a bad lookup, lands in the catch and falls back
 				// to the last accepted relay.
-				int selectIndex = (int)ComboBoxData.PIDControl.ROPLength1.Index2Value[ctl.SelectedIndex];
+				int relayNumber = (int)ComboBoxData.PIDControl.ROPLength1.Index2Value[ctl.SelectedIndex];
 				if(ctl.SelectedIndex > 0)
 				{
 					// A non-zero result means another function already holds this relay, so the
 					// selection goes back to the previous one.
-					if(CheckRelayConflict(selectIndex, "PID1PLRelay1") == 0)
+					if(CheckRelayConflict(relayNumber, "PID1PLRelay1") == 0)
 					{
 						pid1UsedPLRelay1 = (int)ComboBoxData.PIDControl.ROPLength1.Index2Value[ctl.SelectedIndex];
 					}
@@ -228,10 +228,10 @@ namespace M300DRALAVODll
 			}
 			try
 			{
-				int selectIndex = (int)ComboBoxData.PIDControl.ROPLength2.Index2Value[ctl.SelectedIndex];
+				int relayNumber = (int)ComboBoxData.PIDControl.ROPLength2.Index2Value[ctl.SelectedIndex];
 				if(ctl.SelectedIndex > 0)
 				{
-					if(CheckRelayConflict(selectIndex, "PID1PLRelay2") == 0)
+					if(CheckRelayConflict(relayNumber, "PID1PLRelay2") == 0)
 					{
 						pid1UsedPLRelay2 = (int)ComboBoxData.PIDControl.ROPLength2.Index2Value[ctl.SelectedIndex];
 					}
@@ -304,10 +304,10 @@ namespace M300DRALAVODll
 			}
 			try
 			{
-				int selectIndex = (int)ComboBoxData.PIDControl.ROPFrequency1.Index2Value[ctl.SelectedIndex];
+				int relayNumber = (int)ComboBoxData.PIDControl.ROPFrequency1.Index2Value[ctl.SelectedIndex];
 				if(ctl.SelectedIndex > 0)
 				{
-					if(CheckRelayConflict(selectIndex, "PID1PFRelay1") == 0)
+					if(CheckRelayConflict(relayNumber, "PID1PFRelay1") == 0)
 					{
 						pid1UsedPFRealy1 = (int)ComboBoxData.PIDControl.ROPFrequency1.Index2Value[ctl.SelectedIndex];
 					}
@@ -347,10 +347,10 @@ namespace M300DRALAVODll
 			}
 			try
 			{
-				int selectIndex = (int)ComboBoxData.PIDControl.ROPFrequency2.Index2Value[ctl.SelectedIndex];
+				int relayNumber = (int)ComboBoxData.PIDControl.ROPFrequency2.Index2Value[ctl.SelectedIndex];
 				if(ctl.SelectedIndex > 0)
 				{
-					if(CheckRelayConflict(selectIndex, "PID1PFRelay2") == 0)
+					if(CheckRelayConflict(relayNumber, "PID1PFRelay2") == 0)
 					{
 						pid1UsedPFRealy2 = (int)ComboBoxData.PIDControl.ROPFrequency2.Index2Value[ctl.SelectedIndex];
 					}
@@ -559,7 +559,7 @@ namespace M300DRALAVODll
 				// Bounds come from the stored values, not from the text boxes, so a number typed
 				// elsewhere counts only after that box has saved. Example: prop low 1, setpoint 7,
 				// deadband 1 gives a range of 1 to 6.
-				double tempMin = (double)basePrp, tempMax = (double)(baseSP-baseDead);
+				double tempMin = basePrp, tempMax = baseSP-baseDead;
 
 				if(tempValue < tempMin)
 				{
@@ -834,7 +834,7 @@ namespace M300DRALAVODll
 				double tempMax = TextBoxData.SetpointRelay.ValueCheck.ConfigData_Unit_MaxIniVal[unit];
 				// The deadband must fit on both sides of the setpoint inside the unit range.
 				// Example: range 0 to 14 with setpoint 4 gives min(4, 10) = 4.
-				tempMax = System.Math.Min((double)baseSP -  tempMin, tempMax - (double)baseSP);
+				tempMax = System.Math.Min(baseSP -  tempMin, tempMax - baseSP);
 				tempMin = 0;
 				
 				if (tempValue < tempMin || tempValue > tempMax)
