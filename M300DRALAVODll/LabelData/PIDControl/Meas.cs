@@ -43,10 +43,10 @@ namespace M300DRALAVODll.LabelData.PIDControl
 				data.ui.ctrl.Text = "";
 				return;
 			}
-			E_MEASUNITINDEX meaInc = CUpdateBuffer.GetCurrentMeas(slaveX, meaY);
+			E_MEASUNITINDEX unit = CUpdateBuffer.GetCurrentMeas(slaveX, meaY);
 			// The unit text is looked up from the shared unit table and then mapped the same way
 			// as the relay unit labels.
-			data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[meaInc];
+			data.ui.ctrl.Text = M300DRALAVODll.ComboBoxData.ChannelSetup.Unit.g_UnitDict[unit];
 			if (data.ui.ctrl.Text == "O2" || data.ui.ctrl.Text == "O3")
 			{
 				data.ui.ctrl.Text = "ppm" + data.ui.ctrl.Text;

@@ -73,8 +73,8 @@ namespace M300DRALAVODll.LabelData.SetpointRelay
 			default:
 				return;
 			}
-			E_MEASUNITINDEX meaInc = CUpdateBuffer.GetCurrentMeas(slaveX, meaX);
-			((Label)data.ui.ctrl).Text = MeaUnitForHyst.ContainsKey(meaInc) ? MeaUnitForHyst[meaInc] : "%";
+			E_MEASUNITINDEX unit = CUpdateBuffer.GetCurrentMeas(slaveX, meaX);
+			label.Text = MeaUnitForHyst.ContainsKey(unit) ? MeaUnitForHyst[unit] : "%";
 		}
 	}
 }
