@@ -152,7 +152,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
         /// <returns></returns>
         public static E_CHANNEL_ATTR GetSensorType(CfgData data)
         {
-            CUpdateBuffer nvData = CUpdateBuffer.GetInstance();
+            CUpdateBuffer buffer = CUpdateBuffer.GetInstance();
             Model modelInfo = Model.GetInstance();
             SLAVEBOARD slave = ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
 
@@ -160,7 +160,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             // Two bytes sit at StartAddr: offset 0 holds SLAVE1's channel attribute and offset 1
             // holds the other slave's. The slave comes from the CfgData offset, not from the form,
             // so this reads the stored buffer value.
-            return (E_CHANNEL_ATTR)nvData.EEPROMBuf[0][item.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + item.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];          
+            return (E_CHANNEL_ATTR)buffer.EEPROMBuf[0][item.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + item.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];          
 
         }
 
@@ -173,10 +173,9 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 cbox.Visible = data.Visible;
 
                 ChannelForm form = (ChannelForm)cbox.FindForm();
-                object[] items = Analogitems;
 
                 // 載入combox list中的項目
-                TabForm1.ComboBoxAddRange(cbox, items);
+                TabForm1.ComboBoxAddRange(cbox, Analogitems);
 
                 // 讀取combox value
                 int intValue = Opts.ConvertT<int>(CUpdateBuffer.GetNvmemValue(data.eeprom));
@@ -206,17 +205,16 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
 
 
                 ChannelForm form = (ChannelForm)cbox.FindForm();
-                object[] items = ISMitems;
 
                 // 載入combox list中的項目
-                TabForm1.ComboBoxAddRange(cbox, items);
+                TabForm1.ComboBoxAddRange(cbox, ISMitems);
 
                 // 判定目前是否為auto
                 byte mode = (byte)CUpdateBuffer.GetNvmemValue(new MainNVMem
                 (E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR_AUTO_FLAG, (SLAVEBOARD.SLAVE1 == form.slave ? 0 : 1)));
                 // Any nonzero flag selects "Auto" at index 0. This relies on every ISM list
                 // starting with "Auto" mapped to UNKNOWN.
-                if ((byte)mode != 0)
+                if (mode != 0)
                 {// Auto
                     cbox.SelectedIndex = 0; return;
                 }

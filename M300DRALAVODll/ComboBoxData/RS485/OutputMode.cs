@@ -29,8 +29,7 @@ namespace M300DRALAVODll.ComboBoxData.RS485
             ComboBox combobox = (ComboBox)data.ui.ctrl;
             combobox.Visible = data.Visible;
             combobox.Enabled = data.Enable;
-            object[] items = items_any;
-            TabForm1.ComboBoxAddRange(combobox, items);
+            TabForm1.ComboBoxAddRange(combobox, items_any);
             int nvramValCtrlByte = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
             ArrayList index2Value = Index2Value_any;
             // If the stored value matches no entry, the selection is left as it was.
