@@ -9,11 +9,11 @@ namespace M300DRALAVODll
         private void sp3v_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
-            if (i.IsInEvent) return;
-            i.IsInEvent = true;
-            if (sp3sig.SelectedIndex < 0) { i.IsInEvent = false; return; }
-            if (sp3Meas.SelectedIndex < 0) { i.IsInEvent = false; return; }
+            CfgData cfg = m_UI_DATA[t];
+            if (cfg.IsInEvent) return;
+            cfg.IsInEvent = true;
+            if (sp3sig.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
+            if (sp3Meas.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
             try
             {
                 if (!Helper.NumberChecker(t.Text)) throw new Exception();
@@ -47,23 +47,23 @@ namespace M300DRALAVODll
                         throw new Exception();
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
-            i.IsInEvent = false;
+            cfg.IsInEvent = false;
         }
         private void sp4v_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
-            if (i.IsInEvent) return;
-            i.IsInEvent = true;
-            if (sp4sig.SelectedIndex < 0) { i.IsInEvent = false; return; }
-            if (sp4Meas.SelectedIndex < 0) { i.IsInEvent = false; return; }
+            CfgData cfg = m_UI_DATA[t];
+            if (cfg.IsInEvent) return;
+            cfg.IsInEvent = true;
+            if (sp4sig.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
+            if (sp4Meas.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
             try
             {
                 if (!Helper.NumberChecker(t.Text)) throw new Exception();
@@ -97,23 +97,23 @@ namespace M300DRALAVODll
                         throw new Exception();
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
-            i.IsInEvent = false;
+            cfg.IsInEvent = false;
         }
         private void sp5v_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
-            if (i.IsInEvent) return;
-            i.IsInEvent = true;
-            if (sp5sig.SelectedIndex < 0) { i.IsInEvent = false; return; }
-            if (sp5Meas.SelectedIndex < 0) { i.IsInEvent = false; return; }
+            CfgData cfg = m_UI_DATA[t];
+            if (cfg.IsInEvent) return;
+            cfg.IsInEvent = true;
+            if (sp5sig.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
+            if (sp5Meas.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
             try
             {
                 if (!Helper.NumberChecker(t.Text)) throw new Exception();
@@ -147,23 +147,23 @@ namespace M300DRALAVODll
                         throw new Exception();
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
-            i.IsInEvent = false;
+            cfg.IsInEvent = false;
         }
         private void sp6v_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
-            if (i.IsInEvent) return;
-            i.IsInEvent = true;
-            if (sp6sig.SelectedIndex < 0) { i.IsInEvent = false; return; }
-            if (sp6Meas.SelectedIndex < 0) { i.IsInEvent = false; return; }
+            CfgData cfg = m_UI_DATA[t];
+            if (cfg.IsInEvent) return;
+            cfg.IsInEvent = true;
+            if (sp6sig.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
+            if (sp6Meas.SelectedIndex < 0) { cfg.IsInEvent = false; return; }
             try
             {
                 if (!Helper.NumberChecker(t.Text)) throw new Exception();
@@ -197,14 +197,14 @@ namespace M300DRALAVODll
                         throw new Exception();
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
-            i.IsInEvent = false;
+            cfg.IsInEvent = false;
         }
 
         private void sp1v_EnabledChanged(object sender, EventArgs e)
@@ -384,7 +384,7 @@ namespace M300DRALAVODll
         private void sp1RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp1Meas.SelectedIndex == 0) throw new Exception();
@@ -410,18 +410,18 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
         private void sp2RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp2Meas.SelectedIndex == 0) throw new Exception();
@@ -449,18 +449,18 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
         private void sp3RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp3Meas.SelectedIndex == 0) throw new Exception();
@@ -488,18 +488,18 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
         private void sp4RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp4Meas.SelectedIndex == 0) throw new Exception();
@@ -527,18 +527,18 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
         private void sp5RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp5Meas.SelectedIndex == 0) throw new Exception();
@@ -566,18 +566,18 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
         private void sp6RelayH_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
-            CfgData i = m_UI_DATA[t];
+            CfgData cfg = m_UI_DATA[t];
             try
             {
                 if (!Helper.NumberChecker(t.Text) || sp6Meas.SelectedIndex == 0) throw new Exception();
@@ -605,42 +605,42 @@ namespace M300DRALAVODll
                         throw new Exception("Value is out of range");
                     }
                 }
-                i.SaveUI();
+                cfg.SaveUI();
             }
             catch (Exception)
             {
-                i.SetUI();
+                cfg.SetUI();
             }
             t.Select(t.TextLength, 0);
         }
 
         private void pid1RPLR1_EnabledChanged(object sender, EventArgs e)
         {
-            ComboBox t = (ComboBox)sender;
-            CfgData i = m_UI_DATA[t];
+            ComboBox combo = (ComboBox)sender;
+            CfgData cfg = m_UI_DATA[combo];
             if (OnLoading) return;
-            RemoveRelay(i);
+            RemoveRelay(cfg);
         }
         private void pid1RPLR2_EnabledChanged(object sender, EventArgs e)
         {
-            ComboBox t = (ComboBox)sender;
-            CfgData i = m_UI_DATA[t];
+            ComboBox combo = (ComboBox)sender;
+            CfgData cfg = m_UI_DATA[combo];
             if (OnLoading) return;
-            RemoveRelay(i);
+            RemoveRelay(cfg);
         }
         private void pid1RPFR1_EnabledChanged(object sender, EventArgs e)
         {
-            ComboBox t = (ComboBox)sender;
-            CfgData i = m_UI_DATA[t];
+            ComboBox combo = (ComboBox)sender;
+            CfgData cfg = m_UI_DATA[combo];
             if (OnLoading) return;
-            RemoveRelay(i);
+            RemoveRelay(cfg);
         }
         private void pid1RPFR2_EnabledChanged(object sender, EventArgs e)
         {
-            ComboBox t = (ComboBox)sender;
-            CfgData i = m_UI_DATA[t];
+            ComboBox combo = (ComboBox)sender;
+            CfgData cfg = m_UI_DATA[combo];
             if (OnLoading) return;
-            RemoveRelay(i);
+            RemoveRelay(cfg);
         }
 
         private void transMitterModel_TextChanged(object sender, EventArgs e)
