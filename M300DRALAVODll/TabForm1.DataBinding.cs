@@ -285,8 +285,7 @@ namespace M300DRALAVODll
         /// </summary>
         private void ChanAttr_SetUI(object prio)
         {
-            UInt32 tmpPrio = (UInt32)prio;
-            UpdateUI(tmpPrio);
+            UpdateUI((uint)prio);
         }
 
         private void ChanAttr_SaveUI()
@@ -524,7 +523,7 @@ namespace M300DRALAVODll
                 // The stored value is rebuilt as (hi << 8) + lo. For example, bytes 0x1D and 0x0F
                 // give 0x1D0F, which must equal the CRC computed over the first pageSize - 2
                 // bytes.
-                if ((((int)(CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][(int)((i) * pageSize + pageSize - 2)]) << 8) + CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][(int)((i) * pageSize + pageSize - 1)]) != crc)
+                if ((((int)(CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][i * pageSize + pageSize - 2]) << 8) + CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][i * pageSize + pageSize - 1]) != crc)
                 {
                     break;
                 }
@@ -551,8 +550,8 @@ namespace M300DRALAVODll
                 ushort crc = CUpdateBuffer.CRC_GetCRC16_CCITT(ref buffer, (uint)(pageSize - 2));
                 byte hi = (byte)(crc >> 8);
                 byte lo = (byte)(crc);
-                CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][(int)((i) * pageSize + pageSize - 2)] = hi;
-                CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][(int)((i) * pageSize + pageSize - 1)] = lo;
+                CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][i * pageSize + pageSize - 2] = hi;
+                CUpdateBuffer.GetInstance().EEPROMBuf[(int)boardIdx][i * pageSize + pageSize - 1] = lo;
             }
         }
 

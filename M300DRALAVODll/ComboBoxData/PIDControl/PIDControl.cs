@@ -23,7 +23,7 @@ namespace M300DRALAVODll.ComboBoxData.PIDControl
 
             // A stored value missing from Index2Value gives -1, which clears the selection, and
             // save then skips the write.
-            int value = (int)Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
+            int value = Convert.ToInt32(CUpdateBuffer.GetNvmemValue(data.eeprom));
             combox.SelectedIndex = Value2Index(value);
         }
         public static void SaveUI_ComboBox(CfgData data)

@@ -30,26 +30,26 @@ namespace M300DRALAVODll.PanelData.ChannelSetup
 				int offsetValue;
 				// The Comp, Linear and Linear25 entries of one measurement share an offset: ISM
 				// uses 4 to 7 for measurements 1 to 4.
-				thisForm.m_UI_DATA[(Control)thisForm.ch1m1Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m1Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m1Linear25].eeprom.offset.value = offsetValue = 4;
+				thisForm.m_UI_DATA[thisForm.ch1m1Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m1Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m1Linear25].eeprom.offset.value = offsetValue = 4;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch1m2Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m2Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m2Linear25].eeprom.offset.value = offsetValue = 5;
+				thisForm.m_UI_DATA[thisForm.ch1m2Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m2Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m2Linear25].eeprom.offset.value = offsetValue = 5;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Linear25].eeprom.offset.value = offsetValue = 6;
+                thisForm.m_UI_DATA[thisForm.ch1m3Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m3Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m3Linear25].eeprom.offset.value = offsetValue = 6;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Linear25].eeprom.offset.value = offsetValue = 7;
+                thisForm.m_UI_DATA[thisForm.ch1m4Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m4Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m4Linear25].eeprom.offset.value = offsetValue = 7;
 
                 // Temperature source and value entries are disabled for ISM and enabled for
                 // analog.
-                thisForm.m_UI_DATA[(Control)thisForm.ch1TSource].Enable =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1TValue].Enable = false;
+                thisForm.m_UI_DATA[thisForm.ch1TSource].Enable =
+                thisForm.m_UI_DATA[thisForm.ch1TValue].Enable = false;
 
 				// Clearing the selection makes the next assignment of a real index count as a
 				// change.
@@ -66,24 +66,24 @@ namespace M300DRALAVODll.PanelData.ChannelSetup
 				int offsetValue;
 				// Analog uses offsets 0 to 3 for measurements 1 to 4, the ISM set shifted down by
 				// 4.
-				thisForm.m_UI_DATA[(Control)thisForm.ch1m1Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m1Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m1Linear25].eeprom.offset.value = offsetValue = 0;
+				thisForm.m_UI_DATA[thisForm.ch1m1Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m1Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m1Linear25].eeprom.offset.value = offsetValue = 0;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m2Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m2Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m2Linear25].eeprom.offset.value = offsetValue = 1;
+                thisForm.m_UI_DATA[thisForm.ch1m2Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m2Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m2Linear25].eeprom.offset.value = offsetValue = 1;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m3Linear25].eeprom.offset.value = offsetValue = 2;
+                thisForm.m_UI_DATA[thisForm.ch1m3Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m3Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m3Linear25].eeprom.offset.value = offsetValue = 2;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1m4Linear25].eeprom.offset.value = offsetValue = 3;
+                thisForm.m_UI_DATA[thisForm.ch1m4Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m4Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch1m4Linear25].eeprom.offset.value = offsetValue = 3;
 
-                thisForm.m_UI_DATA[(Control)thisForm.ch1TSource].Enable =
-                thisForm.m_UI_DATA[(Control)thisForm.ch1TValue].Enable = true;
+                thisForm.m_UI_DATA[thisForm.ch1TSource].Enable =
+                thisForm.m_UI_DATA[thisForm.ch1TValue].Enable = true;
 
 				// Same reset as for ISM, so a change is raised on the analog panel's sensor combo.
 				thisForm.chan1Analogfrm.comboCh1SensorType.SelectedIndex = -1;

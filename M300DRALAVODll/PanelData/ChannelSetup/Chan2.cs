@@ -24,26 +24,26 @@ namespace M300DRALAVODll.PanelData.ChannelSetup
 				// ISM measurement offsets
 				int offsetValue;
 				// ISM offsets for channel 2 are 12 to 15 for measurements 1 to 4.
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m1Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m1Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m1Linear25].eeprom.offset.value = offsetValue = 12;
+				thisForm.m_UI_DATA[thisForm.ch2m1Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m1Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m1Linear25].eeprom.offset.value = offsetValue = 12;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m2Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m2Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m2Linear25].eeprom.offset.value = offsetValue = 13;
+				thisForm.m_UI_DATA[thisForm.ch2m2Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m2Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m2Linear25].eeprom.offset.value = offsetValue = 13;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m3Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m3Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m3Linear25].eeprom.offset.value = offsetValue = 14;
+				thisForm.m_UI_DATA[thisForm.ch2m3Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m3Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m3Linear25].eeprom.offset.value = offsetValue = 14;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m4Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m4Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m4Linear25].eeprom.offset.value = offsetValue = 15;
+				thisForm.m_UI_DATA[thisForm.ch2m4Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m4Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m4Linear25].eeprom.offset.value = offsetValue = 15;
 
                 // Temperature entries follow the same rule as channel 1: off for ISM, on for
                 // analog.
-                thisForm.m_UI_DATA[(Control)thisForm.ch2TSource].Enable =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2TValue].Enable = false;
+                thisForm.m_UI_DATA[thisForm.ch2TSource].Enable =
+                thisForm.m_UI_DATA[thisForm.ch2TValue].Enable = false;
 
 				// The field is named comboCh1SensorType on the channel 2 panel too.
 				thisForm.chan2ISMfrm.comboCh1SensorType.SelectedIndex = -1; // force a change on these
@@ -59,24 +59,24 @@ namespace M300DRALAVODll.PanelData.ChannelSetup
 				int offsetValue;
 				// Analog offsets for channel 2 are 8 to 11, so channel 1 and 2 ranges never
 				// overlap.
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m1Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m1Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m1Linear25].eeprom.offset.value = offsetValue = 8;
+				thisForm.m_UI_DATA[thisForm.ch2m1Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m1Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m1Linear25].eeprom.offset.value = offsetValue = 8;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m2Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m2Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m2Linear25].eeprom.offset.value = offsetValue = 9;
+				thisForm.m_UI_DATA[thisForm.ch2m2Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m2Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m2Linear25].eeprom.offset.value = offsetValue = 9;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m3Comp].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m3Linear].eeprom.offset.value =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2m3Linear25].eeprom.offset.value = offsetValue = 10;
+				thisForm.m_UI_DATA[thisForm.ch2m3Comp].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m3Linear].eeprom.offset.value =
+                thisForm.m_UI_DATA[thisForm.ch2m3Linear25].eeprom.offset.value = offsetValue = 10;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m4Comp].eeprom.offset.value =
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m4Linear].eeprom.offset.value =
-				thisForm.m_UI_DATA[(Control)thisForm.ch2m4Linear25].eeprom.offset.value = offsetValue = 11;
+				thisForm.m_UI_DATA[thisForm.ch2m4Comp].eeprom.offset.value =
+				thisForm.m_UI_DATA[thisForm.ch2m4Linear].eeprom.offset.value =
+				thisForm.m_UI_DATA[thisForm.ch2m4Linear25].eeprom.offset.value = offsetValue = 11;
 
-				thisForm.m_UI_DATA[(Control)thisForm.ch2TSource].Enable =
-                thisForm.m_UI_DATA[(Control)thisForm.ch2TValue].Enable = true;
+				thisForm.m_UI_DATA[thisForm.ch2TSource].Enable =
+                thisForm.m_UI_DATA[thisForm.ch2TValue].Enable = true;
 
 				thisForm.chan2Analogfrm.comboCh1SensorType.SelectedIndex = -1;
 			}
