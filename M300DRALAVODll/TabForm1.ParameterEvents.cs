@@ -530,7 +530,7 @@ namespace M300DRALAVODll
                 float tempRatio;
                 // The stored measurement-unit flag picks the SI or non-SI unit list. The combo
                 // index must be read against the same list that filled it.
-                if (ComboBoxData.ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0))) /* SI */
+                if (ComboBoxData.ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0))) /* SI */
                 {
                     int unitIndex = ch1CalPressureUnit.SelectedIndex;
                     // A missing selection (-1) or an index past the list falls back to the first
@@ -619,7 +619,7 @@ namespace M300DRALAVODll
             {
                 temp = Convert.ToSingle(textBox.Text);
                 float tempRatio;
-                if (ComboBoxData.ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0))) /* SI */
+                if (ComboBoxData.ChannelSetup.MeasurementUnit.CheckFlag(CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0))) /* SI */
                 {
                     int unitIndex = ch1ProcPressureUnit.SelectedIndex;
                     if (unitIndex < 0 || unitIndex >= ComboBoxData.Paremeter.DOUnit.Index2Value_SI.Count) unitIndex = 0;

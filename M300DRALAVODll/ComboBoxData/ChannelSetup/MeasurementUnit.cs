@@ -145,7 +145,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
 
             // The SI flag is read fresh from main-board EEPROM each time a list is built, so the
             // list reflects whatever is in the buffer at call time.
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
@@ -185,7 +185,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 E_MEASUNITINDEX.UNIT_ADivideB
             };
 
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
@@ -239,7 +239,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 E_MEASUNITINDEX.UNIT_ADivideB
             };
 
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
@@ -298,7 +298,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 E_MEASUNITINDEX.UNIT_ADivideB
             };
 
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
@@ -344,7 +344,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 E_MEASUNITINDEX.UNIT_ADivideB
             };
 
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 
@@ -409,7 +409,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 E_MEASUNITINDEX.UNIT_AMinusB,
                 E_MEASUNITINDEX.UNIT_ADivideB
             };
-            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 4898, 0);
+            byte IsSI = CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0);
 
             int isSingleChan = CheckSingleChan(TabForm1.m_ModelType);
 

@@ -309,7 +309,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
             // metric list.
             if (ChannelSetup.MeasurementUnit.CheckFlag(
                 CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN, 
-                4898, 0)))
+                (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(combox, items_SI);
 
@@ -354,7 +354,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
             // list; SI index 0 writes 3 (hPa).
             if (ChannelSetup.MeasurementUnit.CheckFlag(
                 CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN,
-                4898, 0)))
+                (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 // hpa : 3, kpa : 2
                 value = Opts.ConvertT<byte>(Index2Value_SI[combox.SelectedIndex]);
@@ -475,7 +475,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
 
             if (ChannelSetup.MeasurementUnit.CheckFlag(
                 CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN,
-                4898, 0)))
+                (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 TabForm1.ComboBoxAddRange(combox, items_SI);
 
@@ -516,7 +516,7 @@ namespace M300DRALAVODll.ComboBoxData.Paremeter
             byte value;
             if (ChannelSetup.MeasurementUnit.CheckFlag(
                 CUpdateBuffer.GetEepromValueByte(BOARDINDEX.BOARDINDEX_MAIN,
-                4898, 0)))
+                (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_SIUNITMODE, 0)))
             {
                 // hpa : 3, kpa : 2
                 value = Opts.ConvertT<byte>(Index2Value_SI[combox.SelectedIndex]);
