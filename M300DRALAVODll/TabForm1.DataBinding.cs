@@ -448,7 +448,7 @@ namespace M300DRALAVODll
             // Clears 52 bytes starting at offset 5888 of the main-board buffer before the controls
             // write their values back, so whatever area is there starts from zero on every save
             // and only what SaveUI writes survives.
-            Array.Clear(CUpdateBuffer.GetInstance().EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN], 5888, 52);
+            Array.Clear(CUpdateBuffer.GetInstance().EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN], (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_FAV_MENUID, PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_PAGE_23_RESERVE - PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_FAV_MENUID);
 
             // When nothing is bound this returns with isUpdateEepromOn still true, so every later
             // call also returns at once and no further save reaches the buffer.
