@@ -513,7 +513,7 @@ namespace M300DRALAVODll
         {
             int pageSize = CUpdateBuffer.GetNvmemPageSize(boardIdx);
 
-            for (int i = 0; i < (64); i++)
+            for (int i = 0; i < CUpdateBuffer.GetInstance().EEPROM_LOGIC_PAGE_NUM; i++)
             {
                 byte[] buffer = new byte[pageSize - 2];
                 Array.Clear(buffer, 0, buffer.Length);
@@ -540,7 +540,7 @@ namespace M300DRALAVODll
             int pageSize = CUpdateBuffer.GetNvmemPageSize(boardIdx);
 
             byte[] buffer = new byte[pageSize - 2];
-            for (int i = 0; i < (64); i++)
+            for (int i = 0; i < CUpdateBuffer.GetInstance().EEPROM_LOGIC_PAGE_NUM; i++)
             {
                 Array.Clear(buffer, 0, buffer.Length);
                 // The source is always the main-board buffer while the target uses boardIdx, so
