@@ -726,8 +726,8 @@ namespace M300DRALAVODll
             E_CHANNEL_ATTR[] ret = new E_CHANNEL_ATTR[2];
             S_NVMEM_DATA_RES dataRes = m_Product.GetNvmemDataRes(E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE);
 
-            ret[0] = (E_CHANNEL_ATTR)m_UpdateBuffer.EEPROMBuf[0][(dataRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + dataRes.StartAddr)];
-            ret[1] = (E_CHANNEL_ATTR)m_UpdateBuffer.EEPROMBuf[0][(dataRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + dataRes.StartAddr + 1)];
+            ret[0] = (E_CHANNEL_ATTR)m_UpdateBuffer.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][(dataRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + dataRes.StartAddr)];
+            ret[1] = (E_CHANNEL_ATTR)m_UpdateBuffer.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][(dataRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + dataRes.StartAddr + 1)];
 
             return ret;
         }

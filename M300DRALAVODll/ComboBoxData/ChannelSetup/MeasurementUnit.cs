@@ -667,7 +667,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                 // analog channel or +1 otherwise. Example: page 3, page size 64, start 10, second
                 // slave, non-analog gives 192 + 10 + 2 + 1 = 205. The table thus holds two bytes
                 // per slave, analog first.
-                var type = (int)CUpdateBuffer.GetInstance().EEPROMBuf[0][addr];
+                var type = (int)CUpdateBuffer.GetInstance().EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][addr];
                 var key = new KeyValuePair<E_CHANNEL_ATTR, E_SENSOR_TYPE>(
                     frm.chanattr, (E_SENSOR_TYPE)type);
 
@@ -749,7 +749,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
                                     + Model.GetInstance().NVMem_Main_FS_Table[E_NVMEM_M_FS_ID.ID_FS_CHAN_SENSOR].StartAddr
                                     + (SLAVEBOARD.SLAVE1 == frm.slave ? 0 : 2)
                                     + (frm.chanattr == E_CHANNEL_ATTR.CHANATTR_ANALOG ? 0 : 1);
-                        var type = (int)CUpdateBuffer.GetInstance().EEPROMBuf[0][addr];
+                        var type = (int)CUpdateBuffer.GetInstance().EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][addr];
                         // The raw sensor type is stored in Helper.ChanType as a side effect,
                         // before the list is built, so other code sees the type of the last
                         // channel that was shown.

@@ -160,7 +160,7 @@ namespace M300DRALAVODll.ComboBoxData.ChannelSetup
             // Two bytes sit at StartAddr: offset 0 holds SLAVE1's channel attribute and offset 1
             // holds the other slave's. The slave comes from the CfgData offset, not from the form,
             // so this reads the stored buffer value.
-            return (E_CHANNEL_ATTR)buffer.EEPROMBuf[0][item.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + item.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];          
+            return (E_CHANNEL_ATTR)buffer.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][item.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + item.StartAddr + (SLAVEBOARD.SLAVE1 == slave ? 0 : 1)];          
 
         }
 

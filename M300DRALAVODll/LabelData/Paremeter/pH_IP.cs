@@ -19,7 +19,7 @@ namespace M300DRALAVODll.LabelData.Paremeter
 			slave = ((NVMemOffset_Paremeter)data.eeprom.offset).slave;
 			S_NVMEM_DATA_RES attrRes = model.GetNvmemDataRes(E_NVMEM_M_FS_ID.ID_FS_CHANNEL_ATTRIBUTE);
 			// Example: page 2, page size 256, start 10 on SLAVE2 gives index 523.
-			return (E_CHANNEL_ATTR)buffer.EEPROMBuf[0][(attrRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + attrRes.StartAddr + (slave == SLAVEBOARD.SLAVE1 ? 0 : 1))];
+			return (E_CHANNEL_ATTR)buffer.EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN][(attrRes.Page * CUpdateBuffer.GetNvmemPageSize(BOARDINDEX.BOARDINDEX_MAIN) + attrRes.StartAddr + (slave == SLAVEBOARD.SLAVE1 ? 0 : 1))];
 		}
 
 		/// <summary>
