@@ -1065,7 +1065,7 @@ namespace M300DRALAVODll
 		{
 			ComboBox control485 = sender as ComboBox;
 			// In RS485 mode 0 all eight line selectors are disabled, and nothing is saved.
-			if(RS485Mode.SelectedIndex == 0)
+			if(RS485Mode.SelectedIndex == (int)E_485Mode.RS485_OFF)
 			{
 				EnableLine1To8(false);
 				return;

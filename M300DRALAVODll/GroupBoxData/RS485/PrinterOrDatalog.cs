@@ -16,7 +16,7 @@ namespace M300DRALAVODll.GroupBoxData.RS485
 			try
 			{
 				GroupBox gb = (GroupBox)data.ui.ctrl;
-				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 2)
+				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == (int)E_485Mode.RS485_DATALOG)
 				{
 					gb.Text = TabForm1.GetInstance().message_translation["Message25"];
 				}

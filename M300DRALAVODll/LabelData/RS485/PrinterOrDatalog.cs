@@ -14,7 +14,7 @@ namespace M300DRALAVODll.LabelData.RS485
 			try
 			{
 				Label label = (Label)data.ui.ctrl;
-				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 2)
+				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == (int)E_485Mode.RS485_DATALOG)
 				{
 					label.Text = TabForm1.GetInstance().message_translation["Message26"];
 				}
@@ -35,7 +35,7 @@ namespace M300DRALAVODll.LabelData.RS485
 			try
 			{
 				Label label = (Label)data.ui.ctrl;
-				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == 1)
+				if (((ComboBox)TabForm1.GetInstance().m_UI_DATA[TabForm1.GetInstance().RS485Mode].ui.ctrl).SelectedIndex == (int)E_485Mode.RS485_PRINTER)
 				{
 					label.Visible = true;
 				}
