@@ -20,7 +20,7 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
         {
             TextBox ctrl = (TextBox)data.ui.ctrl;
             ctrl.Visible = data.Visible;
-            ctrl.Enabled = (CUpdateBuffer.GetCurrentSensorType((SLAVEBOARD)((data.eeprom.offset.value == 0) ? 1 : 2)).Key == E_CHANNEL_ATTR.CHANATTR_ANALOG);
+            ctrl.Enabled = (CUpdateBuffer.GetCurrentSensorType((data.eeprom.offset.value == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2).Key == E_CHANNEL_ATTR.CHANATTR_ANALOG);
             // A disabled box is not loaded and keeps its previous text.
             if (!ctrl.Enabled) return;
             try
@@ -36,7 +36,7 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
             TextBox ctrl = (TextBox)data.ui.ctrl;
             // This checks data.Enable and the channel's sensor type, not the control's Enabled state.
             if (!data.Enable) return;
-            if (CUpdateBuffer.GetCurrentSensorType((SLAVEBOARD)((data.eeprom.offset.value == 0) ? 1 : 2)).Key != E_CHANNEL_ATTR.CHANATTR_ANALOG) return;
+            if (CUpdateBuffer.GetCurrentSensorType((data.eeprom.offset.value == 0) ? SLAVEBOARD.SLAVE1 : SLAVEBOARD.SLAVE2).Key != E_CHANNEL_ATTR.CHANATTR_ANALOG) return;
             try
             {
                 Opts.SaveUI_TextBox(data);
