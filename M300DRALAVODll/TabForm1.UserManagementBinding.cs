@@ -29,144 +29,144 @@ namespace M300DRALAVODll
             // argument is the menu ID that the checkbox stands for. So one slot is shared by many
             // controls, and each control is told apart only by its menu ID.
             var unuserFavMonitorCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavMonitor, (byte)26, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavMonitor, (byte)TreeMenuID.MONITOR, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavMonitorCfg);
 
             var unuserFavMessageCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavMessages, (byte)27, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavMessages, (byte)TreeMenuID.MESSAGES, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavMessageCfg);
 
             var unuserFavISMDiagCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavISMDiag, (byte)28, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavISMDiag, (byte)TreeMenuID.ISM_DIAG, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavISMDiagCfg);
 
             var unuserFavCalDataCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavCalData, (byte)29, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavCalData, (byte)TreeMenuID.CAL_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCalDataCfg);
 
             var unuserFavSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavSensor, (byte)30, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavSensor, (byte)TreeMenuID.SENSOR_DIAGNOSTICS, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavSensorCfg);
 
             var unuserFavHWSWCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavHWSW, (byte)31, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavHWSW, (byte)TreeMenuID.HARDWARE_SOFTWARE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavHWSWCfg);
 
             var unuserFavCalSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavCalSensor, (byte)20, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavCalSensor, (byte)TreeMenuID.CAL_ANA_SENSOR, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCalSensorCfg);
 
             var unuserFavCalEletronicCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavCalEletronics, (byte)21, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavCalEletronics, (byte)TreeMenuID.CAL_ANA_ELE, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCalEletronicCfg);
 
             var unuserFavCalMeterCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavCalMeter, (byte)22, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavCalMeter, (byte)TreeMenuID.CAL_ANA_METER, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCalMeterCfg);
 
             var unuserFavCalAoutCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavCalAout, (byte)23, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavCalAout, (byte)TreeMenuID.CAL_ANA_AOUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCalAoutCfg);
 
             var unuserFavMaintenanceCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavMaintenance, (byte)25, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavMaintenance, (byte)TreeMenuID.MAINTENANCE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavMaintenanceCfg);
 
             var unuserFavPharmaCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavPharma, (byte)32, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavPharma, (byte)TreeMenuID.PHARMA_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavPharmaCfg);
 
             var unuserFavMeasurementCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavMeasurement, (byte)1, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavMeasurement, (byte)TreeMenuID.MEASUREMENT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavMeasurementCfg);
 
             var unuserFavAoutputsCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavAoutputs, (byte)2, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavAoutputs, (byte)TreeMenuID.ANALOG_OUTPUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavAoutputsCfg);
 
             var unuserFavSetpointCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavSetpoint, (byte)3, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavSetpoint, (byte)TreeMenuID.SETPOINT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavSetpointCfg);
 
             var unuserFavISMSetupCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavISMSetup, (byte)4, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavISMSetup, (byte)TreeMenuID.ISM_SETUP, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavISMSetupCfg);
 
             var unuserFavGeneralAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavGeneralAlarm, (byte)5, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavGeneralAlarm, (byte)TreeMenuID.GENERAL_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavGeneralAlarmCfg);
 
             var unuserFavISMAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavISMAlarm, (byte)6, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavISMAlarm, (byte)TreeMenuID.ISM_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavISMAlarmCfg);
 
             var unuserFavCleanCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavClean, (byte)7, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavClean, (byte)TreeMenuID.CLEAN, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavCleanCfg);
 
             var unuserFavDisplayCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavDisplay, (byte)8, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavDisplay, (byte)TreeMenuID.DISPLAY, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavDisplayCfg);
 
             var unuserFavDigitalInputsCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavDigitalInputs, (byte)9, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavDigitalInputs, (byte)TreeMenuID.DIGITAL_INPUTS, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavDigitalInputsCfg);
 
             var unuserFavSystemCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavSystem, (byte)10, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavSystem, (byte)TreeMenuID.SYSTEM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavSystemCfg);
 
             var unuserFavPIDCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavPID, (byte)11, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavPID, (byte)TreeMenuID.PID, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavPIDCfg);
 
             var unuserFavServiceCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavService, (byte)12, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavService, (byte)TreeMenuID.SERVICE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavServiceCfg);
 
             var unuserFavResetCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavReset, (byte)15, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavReset, (byte)TreeMenuID.RESET_DEFAULT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavResetCfg);
 
             var unuserFavRS485Cfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavRS485, (byte)33, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavRS485, (byte)TreeMenuID.RS485_COMM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavRS485Cfg);
 
             // The two USB menu IDs, 34 and 35, use SetUI_USBCheckBox for loading, while saving
             // stays on the shared SaveUI_CheckBox. The same pairing is repeated in every slot.
             var unuserFavUSBDatalogCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavUSBDatalog, (byte)34, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavUSBDatalog, (byte)TreeMenuID.USB_DATALOG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavUSBDatalogCfg);
 
             var unuserFavConfUSBCfg = new CfgData2(
-                new UICtrl_CheckBox(unuserFavConfUSB, (byte)35, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(unuserFavConfUSB, (byte)TreeMenuID.USB_CONFIG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(unuserFavIndex)));
             DataBind(unuserFavConfUSBCfg);
 
@@ -185,142 +185,142 @@ namespace M300DRALAVODll
             // admin ID/password offset of 0.
             int adminFavIndex = 0;
             var adminFavMonitorCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavMonitor, (byte)26, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavMonitor, (byte)TreeMenuID.MONITOR, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavMonitorCfg);
 
             var adminFavMessageCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavMessages, (byte)27, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavMessages, (byte)TreeMenuID.MESSAGES, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavMessageCfg);
 
             var adminFavISMDiagCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavISMDiag, (byte)28, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavISMDiag, (byte)TreeMenuID.ISM_DIAG, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavISMDiagCfg);
 
             var adminFavCalDataCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavCalData, (byte)29, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavCalData, (byte)TreeMenuID.CAL_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCalDataCfg);
 
             var adminFavSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavSensor, (byte)30, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavSensor, (byte)TreeMenuID.SENSOR_DIAGNOSTICS, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavSensorCfg);
 
             var adminFavHWSWCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavHWSW, (byte)31, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavHWSW, (byte)TreeMenuID.HARDWARE_SOFTWARE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavHWSWCfg);
 
             var adminFavCalSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavCalSensor, (byte)20, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavCalSensor, (byte)TreeMenuID.CAL_ANA_SENSOR, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCalSensorCfg);
 
             var adminFavCalEletronicCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavCalEletronics, (byte)21, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavCalEletronics, (byte)TreeMenuID.CAL_ANA_ELE, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCalEletronicCfg);
 
             var adminFavCalMeterCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavCalMeter, (byte)22, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavCalMeter, (byte)TreeMenuID.CAL_ANA_METER, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCalMeterCfg);
 
             var adminFavCalAoutCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavCalAout, (byte)23, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavCalAout, (byte)TreeMenuID.CAL_ANA_AOUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCalAoutCfg);
 
             var adminFavMaintenanceCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavMaintenance, (byte)25, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavMaintenance, (byte)TreeMenuID.MAINTENANCE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavMaintenanceCfg);
 
             var adminFavPharmaCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavPharma, (byte)32, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavPharma, (byte)TreeMenuID.PHARMA_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavPharmaCfg);
 
             var adminFavMeasurementCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavMeasurement, (byte)1, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavMeasurement, (byte)TreeMenuID.MEASUREMENT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavMeasurementCfg);
 
             var adminFavAoutputsCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavAoutputs, (byte)2, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavAoutputs, (byte)TreeMenuID.ANALOG_OUTPUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavAoutputsCfg);
 
             var adminFavSetpointCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavSetpoint, (byte)3, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavSetpoint, (byte)TreeMenuID.SETPOINT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavSetpointCfg);
 
             var adminFavISMSetupCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavISMSetup, (byte)4, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavISMSetup, (byte)TreeMenuID.ISM_SETUP, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavISMSetupCfg);
 
             var adminFavGeneralAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavGeneralAlarm, (byte)5, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavGeneralAlarm, (byte)TreeMenuID.GENERAL_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavGeneralAlarmCfg);
 
             var adminFavISMAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavISMAlarm, (byte)6, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavISMAlarm, (byte)TreeMenuID.ISM_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavISMAlarmCfg);
 
             var adminFavCleanCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavClean, (byte)7, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavClean, (byte)TreeMenuID.CLEAN, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavCleanCfg);
 
             var adminFavDisplayCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavDisplay, (byte)8, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavDisplay, (byte)TreeMenuID.DISPLAY, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavDisplayCfg);
 
             var adminFavDigitalInputsCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavDigitalInputs, (byte)9, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavDigitalInputs, (byte)TreeMenuID.DIGITAL_INPUTS, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavDigitalInputsCfg);
 
             var adminFavSystemCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavSystem, (byte)10, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavSystem, (byte)TreeMenuID.SYSTEM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavSystemCfg);
 
             var adminFavPIDCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavPID, (byte)11, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavPID, (byte)TreeMenuID.PID, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavPIDCfg);
 
             var adminFavServiceCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavService, (byte)12, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavService, (byte)TreeMenuID.SERVICE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavServiceCfg);
 
             var adminFavResetCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavReset, (byte)15, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavReset, (byte)TreeMenuID.RESET_DEFAULT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavResetCfg);
 
             var adminFavRS485Cfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavRS485, (byte)33, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavRS485, (byte)TreeMenuID.RS485_COMM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavRS485Cfg);
 
             var adminFavUSBDatalogCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavUSBDatalog, (byte)34, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavUSBDatalog, (byte)TreeMenuID.USB_DATALOG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavUSBDatalogCfg);
 
             var adminFavConfUSBCfg = new CfgData2(
-                new UICtrl_CheckBox(adminFavConfUSB, (byte)35, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(adminFavConfUSB, (byte)TreeMenuID.USB_CONFIG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(adminFavIndex)));
             DataBind(adminFavConfUSBCfg);
 
@@ -403,142 +403,142 @@ namespace M300DRALAVODll
             DataBind(user1AccessResetCfg);
 
             var user1FavMonitorCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavMonitor, (byte)26, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavMonitor, (byte)TreeMenuID.MONITOR, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavMonitorCfg);
 
             var user1FavMessageCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavMessages, (byte)27, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavMessages, (byte)TreeMenuID.MESSAGES, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavMessageCfg);
 
             var user1FavISMDiagCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavISMDiag, (byte)28, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavISMDiag, (byte)TreeMenuID.ISM_DIAG, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavISMDiagCfg);
 
             var user1FavCalDataCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavCalData, (byte)29, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavCalData, (byte)TreeMenuID.CAL_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCalDataCfg);
 
             var user1FavSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavSensor, (byte)30, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavSensor, (byte)TreeMenuID.SENSOR_DIAGNOSTICS, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavSensorCfg);
 
             var user1FavHWSWCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavHWSW, (byte)31, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavHWSW, (byte)TreeMenuID.HARDWARE_SOFTWARE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavHWSWCfg);
 
             var user1FavCalSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavCalSensor, (byte)20, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavCalSensor, (byte)TreeMenuID.CAL_ANA_SENSOR, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCalSensorCfg);
 
             var user1FavCalEletronicCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavCalEletronics, (byte)21, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavCalEletronics, (byte)TreeMenuID.CAL_ANA_ELE, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCalEletronicCfg);
 
             var user1FavCalMeterCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavCalMeter, (byte)22, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavCalMeter, (byte)TreeMenuID.CAL_ANA_METER, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCalMeterCfg);
 
             var user1FavCalAoutCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavCalAout, (byte)23, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavCalAout, (byte)TreeMenuID.CAL_ANA_AOUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCalAoutCfg);
 
             var user1FavMaintenanceCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavMaintenance, (byte)25, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavMaintenance, (byte)TreeMenuID.MAINTENANCE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavMaintenanceCfg);
 
             var user1FavPharmaCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavPharma, (byte)32, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavPharma, (byte)TreeMenuID.PHARMA_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavPharmaCfg);
 
             var user1FavMeasurementCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavMeasurement, (byte)1, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavMeasurement, (byte)TreeMenuID.MEASUREMENT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavMeasurementCfg);
 
             var user1FavAoutputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavAoutputs, (byte)2, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavAoutputs, (byte)TreeMenuID.ANALOG_OUTPUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavAoutputsCfg);
 
             var user1FavSetpointCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavSetpoint, (byte)3, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavSetpoint, (byte)TreeMenuID.SETPOINT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavSetpointCfg);
 
             var user1FavISMSetupCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavISMSetup, (byte)4, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavISMSetup, (byte)TreeMenuID.ISM_SETUP, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavISMSetupCfg);
 
             var user1FavGeneralAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavGeneralAlarm, (byte)5, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavGeneralAlarm, (byte)TreeMenuID.GENERAL_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavGeneralAlarmCfg);
 
             var user1FavISMAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavISMAlarm, (byte)6, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavISMAlarm, (byte)TreeMenuID.ISM_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavISMAlarmCfg);
 
             var user1FavCleanCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavClean, (byte)7, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavClean, (byte)TreeMenuID.CLEAN, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavCleanCfg);
 
             var user1FavDisplayCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavDisplay, (byte)8, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavDisplay, (byte)TreeMenuID.DISPLAY, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavDisplayCfg);
 
             var user1FavDigitalInputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavDigitalInputs, (byte)9, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavDigitalInputs, (byte)TreeMenuID.DIGITAL_INPUTS, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavDigitalInputsCfg);
 
             var user1FavSystemCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavSystem, (byte)10, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavSystem, (byte)TreeMenuID.SYSTEM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavSystemCfg);
 
             var user1FavPIDCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavPID, (byte)11, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavPID, (byte)TreeMenuID.PID, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavPIDCfg);
 
             var user1FavServiceCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavService, (byte)12, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavService, (byte)TreeMenuID.SERVICE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavServiceCfg);
 
             var user1FavResetCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavReset, (byte)15, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavReset, (byte)TreeMenuID.RESET_DEFAULT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavResetCfg);
 
             var user1FavRS485Cfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavRS485, (byte)33, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavRS485, (byte)TreeMenuID.RS485_COMM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavRS485Cfg);
 
             var user1FavUSBDatalogCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavUSBDatalog, (byte)34, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavUSBDatalog, (byte)TreeMenuID.USB_DATALOG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavUSBDatalogCfg);
 
             var user1FavConfUSBCfg = new CfgData2(
-                new UICtrl_CheckBox(user1FavConfUSB, (byte)35, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user1FavConfUSB, (byte)TreeMenuID.USB_CONFIG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user1Index)));
             DataBind(user1FavConfUSBCfg);
 
@@ -612,142 +612,142 @@ namespace M300DRALAVODll
             DataBind(user2AccessResetCfg);
 
             var user2FavMonitorCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavMonitor, (byte)26, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavMonitor, (byte)TreeMenuID.MONITOR, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavMonitorCfg);
 
             var user2FavMessageCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavMessages, (byte)27, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavMessages, (byte)TreeMenuID.MESSAGES, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavMessageCfg);
 
             var user2FavISMDiagCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavISMDiag, (byte)28, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavISMDiag, (byte)TreeMenuID.ISM_DIAG, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavISMDiagCfg);
 
             var user2FavCalDataCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavCalData, (byte)29, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavCalData, (byte)TreeMenuID.CAL_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCalDataCfg);
 
             var user2FavSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavSensor, (byte)30, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavSensor, (byte)TreeMenuID.SENSOR_DIAGNOSTICS, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavSensorCfg);
 
             var user2FavHWSWCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavHWSW, (byte)31, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavHWSW, (byte)TreeMenuID.HARDWARE_SOFTWARE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavHWSWCfg);
 
             var user2FavCalSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavCalSensor, (byte)20, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavCalSensor, (byte)TreeMenuID.CAL_ANA_SENSOR, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCalSensorCfg);
 
             var user2FavCalEletronicCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavCalEletronics, (byte)21, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavCalEletronics, (byte)TreeMenuID.CAL_ANA_ELE, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCalEletronicCfg);
 
             var user2FavCalMeterCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavCalMeter, (byte)22, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavCalMeter, (byte)TreeMenuID.CAL_ANA_METER, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCalMeterCfg);
 
             var user2FavCalAoutCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavCalAout, (byte)23, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavCalAout, (byte)TreeMenuID.CAL_ANA_AOUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCalAoutCfg);
 
             var user2FavMaintenanceCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavMaintenance, (byte)25, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavMaintenance, (byte)TreeMenuID.MAINTENANCE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavMaintenanceCfg);
 
             var user2FavPharmaCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavPharma, (byte)32, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavPharma, (byte)TreeMenuID.PHARMA_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavPharmaCfg);
 
             var user2FavMeasurementCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavMeasurement, (byte)1, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavMeasurement, (byte)TreeMenuID.MEASUREMENT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavMeasurementCfg);
 
             var user2FavAoutputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavAoutputs, (byte)2, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavAoutputs, (byte)TreeMenuID.ANALOG_OUTPUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavAoutputsCfg);
 
             var user2FavSetpointCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavSetpoint, (byte)3, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavSetpoint, (byte)TreeMenuID.SETPOINT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavSetpointCfg);
 
             var user2FavISMSetupCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavISMSetup, (byte)4, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavISMSetup, (byte)TreeMenuID.ISM_SETUP, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavISMSetupCfg);
 
             var user2FavGeneralAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavGeneralAlarm, (byte)5, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavGeneralAlarm, (byte)TreeMenuID.GENERAL_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavGeneralAlarmCfg);
 
             var user2FavISMAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavISMAlarm, (byte)6, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavISMAlarm, (byte)TreeMenuID.ISM_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavISMAlarmCfg);
 
             var user2FavCleanCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavClean, (byte)7, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavClean, (byte)TreeMenuID.CLEAN, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavCleanCfg);
 
             var user2FavDisplayCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavDisplay, (byte)8, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavDisplay, (byte)TreeMenuID.DISPLAY, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavDisplayCfg);
 
             var user2FavDigitalInputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavDigitalInputs, (byte)9, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavDigitalInputs, (byte)TreeMenuID.DIGITAL_INPUTS, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavDigitalInputsCfg);
 
             var user2FavSystemCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavSystem, (byte)10, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavSystem, (byte)TreeMenuID.SYSTEM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavSystemCfg);
 
             var user2FavPIDCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavPID, (byte)11, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavPID, (byte)TreeMenuID.PID, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavPIDCfg);
 
             var user2FavServiceCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavService, (byte)12, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavService, (byte)TreeMenuID.SERVICE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavServiceCfg);
 
             var user2FavResetCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavReset, (byte)15, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavReset, (byte)TreeMenuID.RESET_DEFAULT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavResetCfg);
 
             var user2FavRS485Cfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavRS485, (byte)33, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavRS485, (byte)TreeMenuID.RS485_COMM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavRS485Cfg);
 
             var user2FavUSBDatalogCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavUSBDatalog, (byte)34, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavUSBDatalog, (byte)TreeMenuID.USB_DATALOG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavUSBDatalogCfg);
 
             var user2FavConfUSBCfg = new CfgData2(
-                new UICtrl_CheckBox(user2FavConfUSB, (byte)35, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user2FavConfUSB, (byte)TreeMenuID.USB_CONFIG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user2Index)));
             DataBind(user2FavConfUSBCfg);
 
@@ -822,142 +822,142 @@ namespace M300DRALAVODll
             DataBind(user3AccessResetCfg);
             
             var user3FavMonitorCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavMonitor, (byte)26, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavMonitor, (byte)TreeMenuID.MONITOR, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavMonitorCfg);
 
             var user3FavMessageCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavMessages, (byte)27, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavMessages, (byte)TreeMenuID.MESSAGES, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavMessageCfg);
 
             var user3FavISMDiagCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavISMDiag, (byte)28, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavISMDiag, (byte)TreeMenuID.ISM_DIAG, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavISMDiagCfg);
 
             var user3FavCalDataCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavCalData, (byte)29, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavCalData, (byte)TreeMenuID.CAL_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCalDataCfg);
 
             var user3FavSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavSensor, (byte)30, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavSensor, (byte)TreeMenuID.SENSOR_DIAGNOSTICS, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavSensorCfg);
 
             var user3FavHWSWCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavHWSW, (byte)31, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavHWSW, (byte)TreeMenuID.HARDWARE_SOFTWARE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavHWSWCfg);
 
             var user3FavCalSensorCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavCalSensor, (byte)20, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavCalSensor, (byte)TreeMenuID.CAL_ANA_SENSOR, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCalSensorCfg);
 
             var user3FavCalEletronicCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavCalEletronics, (byte)21, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavCalEletronics, (byte)TreeMenuID.CAL_ANA_ELE, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCalEletronicCfg);
 
             var user3FavCalMeterCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavCalMeter, (byte)22, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavCalMeter, (byte)TreeMenuID.CAL_ANA_METER, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCalMeterCfg);
 
             var user3FavCalAoutCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavCalAout, (byte)23, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavCalAout, (byte)TreeMenuID.CAL_ANA_AOUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCalAoutCfg);
 
             var user3FavMaintenanceCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavMaintenance, (byte)25, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavMaintenance, (byte)TreeMenuID.MAINTENANCE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavMaintenanceCfg);
 
             var user3FavPharmaCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavPharma, (byte)32, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavPharma, (byte)TreeMenuID.PHARMA_DATA, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavPharmaCfg);
 
             var user3FavMeasurementCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavMeasurement, (byte)1, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavMeasurement, (byte)TreeMenuID.MEASUREMENT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavMeasurementCfg);
 
             var user3FavAoutputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavAoutputs, (byte)2, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavAoutputs, (byte)TreeMenuID.ANALOG_OUTPUT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavAoutputsCfg);
 
             var user3FavSetpointCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavSetpoint, (byte)3, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavSetpoint, (byte)TreeMenuID.SETPOINT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavSetpointCfg);
 
             var user3FavISMSetupCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavISMSetup, (byte)4, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavISMSetup, (byte)TreeMenuID.ISM_SETUP, Favorite.SetUI_CheckDisableBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavISMSetupCfg);
 
             var user3FavGeneralAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavGeneralAlarm, (byte)5, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavGeneralAlarm, (byte)TreeMenuID.GENERAL_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavGeneralAlarmCfg);
 
             var user3FavISMAlarmCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavISMAlarm, (byte)6, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavISMAlarm, (byte)TreeMenuID.ISM_ALARM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavISMAlarmCfg);
 
             var user3FavCleanCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavClean, (byte)7, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavClean, (byte)TreeMenuID.CLEAN, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavCleanCfg);
 
             var user3FavDisplayCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavDisplay, (byte)8, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavDisplay, (byte)TreeMenuID.DISPLAY, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavDisplayCfg);
 
             var user3FavDigitalInputsCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavDigitalInputs, (byte)9, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavDigitalInputs, (byte)TreeMenuID.DIGITAL_INPUTS, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavDigitalInputsCfg);
 
             var user3FavSystemCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavSystem, (byte)10, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavSystem, (byte)TreeMenuID.SYSTEM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavSystemCfg);
 
             var user3FavPIDCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavPID, (byte)11, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavPID, (byte)TreeMenuID.PID, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavPIDCfg);
 
             var user3FavServiceCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavService, (byte)12, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavService, (byte)TreeMenuID.SERVICE, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavServiceCfg);
 
             var user3FavResetCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavReset, (byte)15, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavReset, (byte)TreeMenuID.RESET_DEFAULT, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavResetCfg);
 
             var user3FavRS485Cfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavRS485, (byte)33, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavRS485, (byte)TreeMenuID.RS485_COMM, Favorite.SetUI_CheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavRS485Cfg);
 
             var user3FavUSBDatalogCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavUSBDatalog, (byte)34, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavUSBDatalog, (byte)TreeMenuID.USB_DATALOG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavUSBDatalogCfg);
 
             var user3FavConfUSBCfg = new CfgData2(
-                new UICtrl_CheckBox(user3FavConfUSB, (byte)35, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
+                new UICtrl_CheckBox(user3FavConfUSB, (byte)TreeMenuID.USB_CONFIG, Favorite.SetUI_USBCheckBox, Favorite.SaveUI_CheckBox),
                 new MainNVMem(E_NVMEM_M_FS_ID.ID_FS_FAV_MENUID, new NVMemOffset_Favorite(user3Index)));
             DataBind(user3FavConfUSBCfg);
         }
