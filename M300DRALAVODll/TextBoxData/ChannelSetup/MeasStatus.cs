@@ -70,7 +70,7 @@ namespace M300DRALAVODll.TextBoxData.ChannelSetup
                 }
                 for (int mode = 0; mode < 2; ++mode)
                 {
-                    int otherChannelMode = 0; // 0 for channel1, 1 for channel2
+                    int otherChannelMode = 0; // 0 analog, 1 ISM
                     if (ch == 0)
                     {
                         if (mode == 0)
