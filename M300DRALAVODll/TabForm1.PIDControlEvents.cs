@@ -531,19 +531,15 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
-			// Returning here clears IsInEvent first, so later Leave events on this box still
-			// run.
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
@@ -602,17 +598,15 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
@@ -643,18 +637,16 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 			
 			try
 			{
@@ -708,17 +700,15 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
@@ -749,18 +739,16 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 			
 			try
 			{
@@ -810,17 +798,15 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
@@ -868,18 +854,16 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
@@ -917,18 +901,16 @@ namespace M300DRALAVODll
 			var ctl_cfg = m_UI_DATA[ctl];
 			if (ctl_cfg.IsInEvent)
 				return;
-			ctl_cfg.IsInEvent = true;
 			
 			if(pid1Ch.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
 			if(pid1Meas.SelectedIndex < 0)
 			{
-				ctl_cfg.IsInEvent = false;
 				return;
 			}
+			ctl_cfg.IsInEvent = true;
 
 			try
 			{
