@@ -287,8 +287,8 @@ namespace Transmitter_Configuration_Tool
                         }
                         else
                         {
-                            // A failed device read reports an error but leaves the state
-                            // unchanged, so the read is tried again on the next pass.
+                            // A failed device read ends the transfer, as a failed write does.
+                            Clear();
                             ShowMessage(CUpdateBasic.STRTINGLIST.Error3);
                         }
                         break;

@@ -7,7 +7,8 @@ namespace Transmitter_Configuration_Tool
     /// <summary>
     /// Stand-in for the transmitter, which these machines cannot reach (its link is a USB serial
     /// port). It answers the commands CUpdateProcessor writes from an EEPROM image held in memory,
-    /// with the CRCs the processor checks. Fault replaces the next reply to FaultCommand once.
+    /// with the CRCs the processor checks. Fault replaces the next reply to FaultCommand once;
+    /// a null reply makes every read fail until the next command, as an unplugged transmitter does.
     /// </summary>
     public class TransmitterStandIn : CUpdateDevice
     {
@@ -26,6 +27,10 @@ namespace Transmitter_Configuration_Tool
 
         public override bool Read(byte[] pbuf)
         {
+            if (m_Reply == null)
+            {
+                return false;
+            }
             Array.Copy(m_Reply, pbuf, m_Reply.Length);
             m_Reply = new byte[0];
             return true;

@@ -180,6 +180,18 @@ public class ProgramJobTests : IClassFixture<MainWindow>
     }
 
     [Fact]
+    public void UploadEndsOnceWhenTheTransmitterStopsAnswering()
+    {
+        m_Window.Transmitter.FaultCommand = "CGD";
+        m_Window.Transmitter.Fault = r => null;
+
+        m_Window.Form.Upload();
+
+        Assert.Equal("Communication with the transmitter failed.", m_Window.WaitForMessage());
+        Assert.Single(m_Window.Messages);
+    }
+
+    [Fact]
     public void ReportWritesTheEditorsConfigurationIntoAnHtmlFile()
     {
         m_Window.Form.OpenConfiguration(Folder(Image(TwoChannelPN, "TANK1")));
