@@ -559,13 +559,15 @@ namespace M300DRALAVODll
         {
             TextBox sourceBox = (TextBox)sender;
             
-            // Backspace, 0x08, is always allowed through so that text can be deleted.
-            if (e.KeyChar == 0x08) return;
+            // Backspace, 0x08, and the other control keys (copy, cut, paste) are always allowed
+            // through so that text can be deleted and copied.
+            if (char.IsControl(e.KeyChar)) return;
 
-            // The pattern is not anchored, so a match only requires a number somewhere in the
-            // text. For example, "12" followed by "a" makes "12a", which still matches and is
-            // accepted. The check is made only on key presses, so pasted text is not checked.
-            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(sourceBox.Text + e.KeyChar, @"(\-?\d+\.?\d*)");
+            // The text the box will hold after this key must be a number, or the "-" that starts a
+            // negative one. For example, "12" followed by "a" makes "12a", which is refused. The check
+            // is made only on key presses, so pasted text is not checked.
+            string text = sourceBox.Text.Remove(sourceBox.SelectionStart, sourceBox.SelectionLength).Insert(sourceBox.SelectionStart, e.KeyChar.ToString());
+            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, @"^(\-?\d+\.?\d*|\-)$");
             if (match.Success)
             {
                 e.Handled = false;

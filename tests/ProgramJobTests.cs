@@ -192,6 +192,18 @@ public class ProgramJobTests : IClassFixture<MainWindow>
     }
 
     [Fact]
+    public void AnEditorNumberBoxRefusesALetterAndTakesAMinusInFront()
+    {
+        TextBox box = M300DRALAVODll.TabForm1.GetInstance().pid1SP;
+        box.Text = "12";
+
+        box.SelectionStart = 2;
+        Assert.True(Type(box, 'a'));
+        box.SelectionStart = 0;
+        Assert.False(Type(box, '-'));
+    }
+
+    [Fact]
     public void ReportWritesTheEditorsConfigurationIntoAnHtmlFile()
     {
         m_Window.Form.OpenConfiguration(Folder(Image(TwoChannelPN, "TANK1")));
@@ -249,6 +261,14 @@ public class ProgramJobTests : IClassFixture<MainWindow>
             }
         }
         return image.Select(b => (byte[])b.Clone()).ToArray();
+    }
+
+    /// <summary>Types a key into a box as the keyboard does; true when the box refuses it.</summary>
+    private static bool Type(TextBox box, char key)
+    {
+        KeyPressEventArgs e = new KeyPressEventArgs(key);
+        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+        return e.Handled;
     }
 
     private static string Folder(byte[][] image)
