@@ -384,11 +384,13 @@ namespace M300DRALAVODll
 
                 isUpdateUIOn = true;
 
-                // When the list is empty this returns with isUpdateUIOn still true, which blocks
-                // every later refresh. The same happens if something outside the per-item catch
-                // throws.
+                // An empty list clears the guard again before it returns, so later refreshes run.
+                // Only a throw outside the per-item catch leaves it set.
                 if (ui_data.Count <= 0)
+                {
+                    isUpdateUIOn = false;
                     return;
+                }
 
                 // The loop walks numeric priorities from startPriority up to Count - 1 and skips
                 // missing keys. Keys at or above Count are never reached; for example, keys {0, 1,
@@ -450,10 +452,12 @@ namespace M300DRALAVODll
             // and only what SaveUI writes survives.
             Array.Clear(CUpdateBuffer.GetInstance().EEPROMBuf[(int)BOARDINDEX.BOARDINDEX_MAIN], (int)PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_FAV_MENUID, PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_PAGE_23_RESERVE - PelroTra.LANVETIA.Model.EEPROM_MAINFIELD.ADDR_FAV_MENUID);
 
-            // When nothing is bound this returns with isUpdateEepromOn still true, so every later
-            // call also returns at once and no further save reaches the buffer.
+            // When nothing is bound the flag is cleared again before returning, so later saves run.
             if (ui_data.Count <= 0)
+            {
+                isUpdateEepromOn = false;
                 return;
+            }
 
             foreach (var data in ui_data)
             {
