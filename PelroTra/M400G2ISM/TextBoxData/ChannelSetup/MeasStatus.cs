@@ -74,9 +74,15 @@ namespace PelroTra.M400G2ISM.TextBoxData.ChannelSetup
                     brd_num = 0;
                 }
 
+                // C = 0 is the channel's analog block and C = 1 its ISM block. This model reads the
+                // ISM forms only, so the analog block stays free.
                 for (int C = 0; C < 2; C++)
                 {
                     int chan_num = 0;
+                    if (C == 0)
+                    {
+                        continue;
+                    }
                     if (S == 0)
                     {
                         CurrChannelForm = tab_frm.chan1ISMfrm;
@@ -141,7 +147,8 @@ namespace PelroTra.M400G2ISM.TextBoxData.ChannelSetup
                                 m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_a] = (byte)(m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_a] + 1);
                             }
 
-                            meas_num_b += S * 8 + (C * 4);
+                            // Source B lies on the other channel (brd_num), whose form is ISM as well.
+                            meas_num_b += brd_num * 8 + (C * 4);
                             if (m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_b] == (byte)MeasStatusVal.FREEDOM_STATUS)
                             {
                                 m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_b] = (byte)MeasStatusVal.WAITER_STATUS_BASE;
