@@ -567,9 +567,9 @@ namespace M300DRALAVODll
             // through so that text can be deleted and copied.
             if (char.IsControl(e.KeyChar)) return;
 
-            // The text the box will hold after this key must be a number, or the "-" that starts a
-            // negative one. For example, "12" followed by "a" makes "12a", which is refused. The check
-            // is made only on key presses, so pasted text is not checked.
+            // The text the box will hold after this key must be a number, or the "-" that starts
+            // a negative one. For example, "12" followed by "a" makes "12a", which is refused. The
+            // check is made only on key presses, so pasted text is not checked.
             string text = sourceBox.Text.Remove(sourceBox.SelectionStart, sourceBox.SelectionLength).Insert(sourceBox.SelectionStart, e.KeyChar.ToString());
             System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, @"^(\-?\d+\.?\d*|\-)$");
             if (match.Success)

@@ -129,7 +129,7 @@ namespace PelroTra.M400G2ISM.TextBoxData.ChannelSetup
                         if (is_combine)
                         {
                             // Result slot = (S×2 + C)×4 + M, which stays within the 16 bytes. For
-                            // example, S=1, C=0, M=2 gives 10.
+                            // example, S=1, C=1, M=2 gives 14.
                             meas_num_main = ((S * 2) + C) * 4 + M;
                             m_UpdateBuffer.EEPROMBuf[(int)NVMem.boardIdx][EEPROM_offset + meas_num_main] = (byte)MeasStatusVal.BOSS_STATUS;
 
