@@ -382,15 +382,12 @@ namespace M300DRALAVODll
                 if (isUpdateUIOn)
                     return;
 
-                isUpdateUIOn = true;
-
-                // An empty list clears the guard again before it returns, so later refreshes run.
-                // Only a throw outside the per-item catch leaves it set.
+                // An empty list returns before the guard is set, so later refreshes run. Only a
+                // throw outside the per-item catch leaves the guard set.
                 if (ui_data.Count <= 0)
-                {
-                    isUpdateUIOn = false;
                     return;
-                }
+
+                isUpdateUIOn = true;
 
                 // The loop walks numeric priorities from startPriority up to Count - 1 and skips
                 // missing keys. Keys at or above Count are never reached; for example, keys {0, 1,

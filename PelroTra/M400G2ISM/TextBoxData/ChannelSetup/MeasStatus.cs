@@ -75,14 +75,11 @@ namespace PelroTra.M400G2ISM.TextBoxData.ChannelSetup
                 }
 
                 // C = 0 is the channel's analog block and C = 1 its ISM block. This model reads the
-                // ISM forms only, so the analog block stays free.
-                for (int C = 0; C < 2; C++)
+                // ISM forms only, so the loop starts at the ISM block and the analog block stays
+                // free.
+                for (int C = 1; C < 2; C++)
                 {
                     int chan_num = 0;
-                    if (C == 0)
-                    {
-                        continue;
-                    }
                     if (S == 0)
                     {
                         CurrChannelForm = tab_frm.chan1ISMfrm;
